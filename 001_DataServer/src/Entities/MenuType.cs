@@ -1,0 +1,8 @@
+using System.ComponentModel.DataAnnotations;
+
+namespace DataServer.Entities
+{
+    public class MenuType : BaseModelsCodes
+    {
+    }
+}

@@ -1,0 +1,45 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace DataServer.Entities
+{
+    /// <summary>
+    /// A project may belong to a department through CodeDepartamento, which is optional; families
+    /// and subfamilies refer to a project by Code.
+    /// </summary>
+    public class TProyectos
+    {
+
+        [Key]
+        [StringLength(20)]
+        public string? Code { get; set; }
+        [StringLength(20)]
+        public string? ApplicationCode { get; set; }
+        [StringLength(20)]
+        public string? BussinessCode { get; set; }
+        [Required]
+        [StringLength(50)]
+        public string Name { get; set; } = "";
+        [StringLength(20)]
+        public string? CodeDepartamento { get; set; }
+        [Required]
+        public bool IsActive { get; set; } = true;
+        [Required]
+        [StringLength(50)]
+        public string CreateUser { get; set; }
+        [Required]
+        public DateTime CreateDate { get; set; }  = DateTime.Now;
+        [StringLength(50)]
+        public string? ModifyUser { get; set; }
+        /// <summary>
+        /// Null until the first change or soft delete, and set together with the matching user
+        /// field.
+        /// </summary>
+        public DateTime? ModifyDate { get; set; }
+        [StringLength(50)]
+        public string? DeleteUser { get; set; }
+        public DateTime? DeleteDate { get; set; }
+
+    }
+}

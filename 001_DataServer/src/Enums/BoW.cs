@@ -1,0 +1,11 @@
+namespace DataServer.Enums
+{
+    /// <summary>
+    /// Barcode variants.
+    /// </summary>
+    public enum BoW
+    {
+        Standard,
+        Numeric
+    }
+}

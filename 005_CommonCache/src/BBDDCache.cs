@@ -1,0 +1,7 @@
+namespace Common.Cache
+{
+    public static class BBDDCache
+    {
+        public static string oCadenaConexionBBDD { get; set; }
+    }
+}
