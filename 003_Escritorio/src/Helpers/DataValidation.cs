@@ -1,3 +1,4 @@
+using DLL_Plantillas.Clases;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using Escritorio.Clases;

@@ -1,3 +1,4 @@
+using DLL_Plantillas.Clases;
 using System;
 using System.ComponentModel;
 using System.Data;

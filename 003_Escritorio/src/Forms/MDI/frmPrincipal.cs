@@ -1,3 +1,4 @@
+using DLL_Plantillas.Clases;
 using DataServer;
 using DataServer.Enums;
 using DataServer.Models;
@@ -108,7 +109,7 @@ namespace Escritorio.Forms.MDI
             // that dialog is closed.
             if(new TFacturasModel("ALBA-V").Select_Lista_FacturacionAutomatica_Generada().Rows.Count>0)
             {
-                EventosBotones(TipoBarra.FacturacionAutomaticaGenerada);
+                EventosBotones(TipoBarra.FacturacionGenerada);
             }
 
             // This is the first load of the cards and grid. After that, timer1, enabled in the
@@ -162,7 +163,7 @@ namespace Escritorio.Forms.MDI
                 case TipoBarra.PresupuestoVentas:
                     AbrirFormulario<frmPresupuestoVentas>("");
                     break;
-                case TipoBarra.PedidosVentas:
+                case TipoBarra.PedidoVentas:
                     AbrirFormulario<frmPedidoVentas>("");
                     break;
                 case TipoBarra.FacturasVentas:
@@ -171,76 +172,76 @@ namespace Escritorio.Forms.MDI
                 case TipoBarra.FacturasCompras:
                     AbrirFormulario<frmFacturasCompras>("");
                     break;
-                case TipoBarra.AlbarnesCompras:
+                case TipoBarra.AlbaranesCompras:
                     AbrirFormulario<frmAlbaranCompras>("");
                     break;
-                case TipoBarra.AlbaranVentas:
+                case TipoBarra.AlbaranesVentas:
                     AbrirFormulario<frmAlbaranVentas>("");
                     break;
-                case TipoBarra.DeudasLista:
+                case TipoBarra.CobrosPagos:
                     AbrirFormulario<frmDeudasLista>("");
                     break;
-                case TipoBarra.CatProfesionalLista:
+                case TipoBarra.Categorias:
                     AbrirFormulario<frmCatProfesionalLista>("");
                     break;
-                case TipoBarra.TrabajadoresLista:
+                case TipoBarra.Empleados:
                     AbrirFormulario<frmTrabajadoresLista>("");
                     break;
-                case TipoBarra.NominasLista:
+                case TipoBarra.Nominas:
                     AbrirFormulario<frmNominasLista>("");
                     break;
-                case TipoBarra.SeguridadSocialLista:
+                case TipoBarra.SegSocial:
                     AbrirFormulario<frmSeguridadSocialLista>("");
                     break;
-                case TipoBarra.InfFacturasEmitidas:
+                case TipoBarra.InformeFrasEmitidas:
                     AbrirFormulario<frmListFacturasEmitidas>("");
                     break;
-                case TipoBarra.InfFacturasRecibidas:
+                case TipoBarra.InformeFrasRecibidas:
                     AbrirFormulario<frmListFacturasRecibidas>("");
                     break;
-                case TipoBarra.InfAlbaranesEmitidos:
+                case TipoBarra.InformeAlbaranesEmitidos:
                     AbrirFormulario<frmListAlbaranesEmitidos>("");
                     break;
-                case TipoBarra.InfDeclaracion347:
+                case TipoBarra.Informe347:
                     AbrirFormulario<frmList347>("");
                     break;
-                case TipoBarra.InfEntradas:
+                case TipoBarra.InformeEntradas:
                     AbrirFormulario<frmListEntradas>("");
                     break;
-                case TipoBarra.AlmacenLista:
+                case TipoBarra.Almacenes:
                     AbrirFormulario<frmAlmacenLista>("");
                     break;
-                case TipoBarra.ArticulosLista:
+                case TipoBarra.Articulos:
                     AbrirFormulario<frmArticulosLista>("");
                     break;
-                case TipoBarra.FamiliasLista:
+                case TipoBarra.Familias:
                     AbrirFormulario<frmFamiliasVentasLista>("");
                     break;
-                case TipoBarra.FPagoLista:
+                case TipoBarra.FormasPago:
                     AbrirFormulario<frmFPagoLista>("");
                     break;
-                case TipoBarra.TipoIvaLista:
+                case TipoBarra.TipoIva:
                     AbrirFormulario<frmTIvaLista>("");
                     break;
-                case TipoBarra.ClientesLista:
+                case TipoBarra.Clientes:
                     AbrirFormulario<frmClientesLista>("");
                     break;
-                case TipoBarra.ProveedoresLista:
+                case TipoBarra.Proveedores:
                     AbrirFormulario<frmProveedoresLista>("");
                     break;
-                case TipoBarra.TransportesLista:
+                case TipoBarra.Transportes:
                     AbrirFormulario<frmTransportesLista>("");
                     break;
-                case TipoBarra.TipoEstadoEnvioLista:
+                case TipoBarra.EstadosEnvios:
                     AbrirFormulario<frmTipoEstadoEnvioLista>("");
                     break;
-                case TipoBarra.InfRendimiento:
+                case TipoBarra.InformeRendimiento:
                     AbrirFormulario<frmInfomresRendimiento>("");
                     break;
-                case TipoBarra.Facturacion:
+                case TipoBarra.Facturar:
                     AbrirFormulario<frmFacturacion>("");
                     break;
-                case TipoBarra.FacturacionAutomaticaGenerada:
+                case TipoBarra.FacturacionGenerada:
                     // Automatic invoicing opens modally and is disposed on close, unlike the other
                     // entries, which are embedded in pCentral.
                     using (frmFacturaonAutomaticaGenerada facturasGeneradas = new frmFacturaonAutomaticaGenerada())
@@ -778,37 +779,37 @@ namespace Escritorio.Forms.MDI
         }
         private void linkGeneFactVentas_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            EventosBotones(TipoBarra.Facturacion);
+            EventosBotones(TipoBarra.Facturar);
         }
 
         private void linkTesoreria_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            EventosBotones(TipoBarra.DeudasLista);
+            EventosBotones(TipoBarra.CobrosPagos);
         }
 
         private void linkAutoFacturacion_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            EventosBotones(TipoBarra.FacturacionAutomaticaGenerada);
+            EventosBotones(TipoBarra.FacturacionGenerada);
         }
 
         private void linkInfVentas_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            EventosBotones(TipoBarra.InfFacturasEmitidas);
+            EventosBotones(TipoBarra.InformeFrasEmitidas);
         }
 
         private void linkInfCompras_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            EventosBotones(TipoBarra.InfFacturasRecibidas);
+            EventosBotones(TipoBarra.InformeFrasRecibidas);
         }
 
         private void linkInf347_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            EventosBotones(TipoBarra.InfDeclaracion347);
+            EventosBotones(TipoBarra.Informe347);
         }
 
         private void linkInfRendimiento_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            EventosBotones(TipoBarra.InfRendimiento);
+            EventosBotones(TipoBarra.InformeRendimiento);
         }
 
         private void linkPresuVentas_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -818,12 +819,12 @@ namespace Escritorio.Forms.MDI
 
         private void linkPedidosVentas_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            EventosBotones(TipoBarra.PedidosVentas);
+            EventosBotones(TipoBarra.PedidoVentas);
         }
 
         private void linkAlbaVentas_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            EventosBotones(TipoBarra.AlbaranVentas);
+            EventosBotones(TipoBarra.AlbaranesVentas);
         }
 
         private void linkFactuVentas_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -833,7 +834,7 @@ namespace Escritorio.Forms.MDI
 
         private void linkAlbaCompras_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            EventosBotones(TipoBarra.AlbarnesCompras);
+            EventosBotones(TipoBarra.AlbaranesCompras);
         }
 
         private void linkFactuCompras_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -843,42 +844,42 @@ namespace Escritorio.Forms.MDI
 
         private void linkAlmacenes_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            EventosBotones(TipoBarra.AlmacenLista);
+            EventosBotones(TipoBarra.Almacenes);
         }
 
         private void linkArticulos_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            EventosBotones(TipoBarra.ArticulosLista);
+            EventosBotones(TipoBarra.Articulos);
         }
 
         private void linkFamilias_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            EventosBotones(TipoBarra.FamiliasLista);
+            EventosBotones(TipoBarra.Familias);
         }
 
         private void linkClientes_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            EventosBotones(TipoBarra.ClientesLista);
+            EventosBotones(TipoBarra.Clientes);
         }
 
         private void linkProveedores_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            EventosBotones(TipoBarra.ProveedoresLista);
+            EventosBotones(TipoBarra.Proveedores);
         }
 
         private void linkFPago_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            EventosBotones(TipoBarra.FPagoLista);
+            EventosBotones(TipoBarra.FormasPago);
         }
 
         private void linkTransportes_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            EventosBotones(TipoBarra.TransportesLista);
+            EventosBotones(TipoBarra.Transportes);
         }
 
         private void linkTipoIva_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            EventosBotones(TipoBarra.TipoIvaLista);
+            EventosBotones(TipoBarra.TipoIva);
         }
 
         /// <summary>

@@ -1,0 +1,135 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DLL_Plantillas.Clases;
+
+namespace DLL_Plantillas.Objects
+{
+    /// <summary>
+    /// Template of the list screens the dashboard opens inside its central panel: a title, a row
+    /// of buttons each list adds for itself, and a read-only grid of the rows CargarDatos gives.
+    /// A list shows only the columns it names in Columnas (every column when it names none).
+    /// </summary>
+    public class frmMaestroLista : Form
+    {
+        protected Label lblTitulo;
+        protected FlowLayoutPanel panelBotones;
+        protected DataGridView dtgDatos;
+        protected BindingSource bsDatos;
+
+        public frmMaestroLista()
+        {
+            InitializeComponent();
+        }
+
+        private void InitializeComponent()
+        {
+            this.lblTitulo = new Label();
+            this.panelBotones = new FlowLayoutPanel();
+            this.dtgDatos = new DataGridView();
+            this.bsDatos = new BindingSource();
+            ((System.ComponentModel.ISupportInitialize)(this.dtgDatos)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // lblTitulo
+            // 
+            this.lblTitulo.BackColor = ConfigEntorno.BackColorTitulo;
+            this.lblTitulo.Dock = DockStyle.Top;
+            this.lblTitulo.Font = new Font("Segoe UI", 14F, FontStyle.Bold);
+            this.lblTitulo.ForeColor = Color.White;
+            this.lblTitulo.Height = 40;
+            this.lblTitulo.Name = "lblTitulo";
+            this.lblTitulo.TextAlign = ContentAlignment.MiddleLeft;
+            // 
+            // panelBotones
+            // 
+            this.panelBotones.Dock = DockStyle.Top;
+            this.panelBotones.Height = 42;
+            this.panelBotones.Name = "panelBotones";
+            // 
+            // dtgDatos
+            // 
+            this.dtgDatos.AllowUserToAddRows = false;
+            this.dtgDatos.AllowUserToDeleteRows = false;
+            this.dtgDatos.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
+            this.dtgDatos.BackgroundColor = ConfigEntorno.BackColorPanelCentralNormal;
+            this.dtgDatos.DataSource = this.bsDatos;
+            this.dtgDatos.Dock = DockStyle.Fill;
+            this.dtgDatos.MultiSelect = false;
+            this.dtgDatos.Name = "dtgDatos";
+            this.dtgDatos.ReadOnly = true;
+            this.dtgDatos.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            this.dtgDatos.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(this.dtgDatos_DataBindingComplete);
+            // 
+            // frmMaestroLista
+            // 
+            this.BackColor = ConfigEntorno.BackColorPanelCentralNormal;
+            this.ClientSize = new Size(1000, 600);
+            this.Controls.Add(this.dtgDatos);
+            this.Controls.Add(this.panelBotones);
+            this.Controls.Add(this.lblTitulo);
+            this.Name = "frmMaestroLista";
+            this.Load += new EventHandler(this.frmMaestroLista_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.dtgDatos)).EndInit();
+            this.ResumeLayout(false);
+        }
+
+        public void setTitulo(string cTitulo)
+        {
+            this.lblTitulo.Text = cTitulo;
+            this.Text = cTitulo;
+        }
+
+        /// <summary>The rows of the list; each list asks its model for them.</summary>
+        protected virtual DataTable CargarDatos()
+        {
+            return null;
+        }
+
+        /// <summary>The columns shown, in order; null shows every column of the data.</summary>
+        protected virtual string[] Columnas => null;
+
+        /// <summary>The row under the cursor, or null when the list is empty.</summary>
+        protected DataRowView FilaActual => this.bsDatos.Current as DataRowView;
+
+        /// <summary>Adds a button to the list's button row.</summary>
+        protected Button AgregarBoton(string cTexto, EventHandler oClick)
+        {
+            var boton = new Button
+            {
+                AutoSize = true,
+                FlatStyle = FlatStyle.Flat,
+                Height = 34,
+                Name = "btn" + cTexto.Replace(" ", ""),
+                Text = cTexto,
+            };
+            boton.Click += oClick;
+            this.panelBotones.Controls.Add(boton);
+            return boton;
+        }
+
+        /// <summary>Reads the rows again, e.g. after an editor saved a change.</summary>
+        public void Recargar()
+        {
+            this.bsDatos.DataSource = CargarDatos();
+        }
+
+        private void frmMaestroLista_Load(object sender, EventArgs e)
+        {
+            Recargar();
+        }
+
+        private void dtgDatos_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            if (Columnas == null)
+                return;
+            foreach (DataGridViewColumn columna in this.dtgDatos.Columns)
+                columna.Visible = Columnas.Contains(columna.DataPropertyName);
+            var mostradas = Columnas.Where(this.dtgDatos.Columns.Contains).ToList();
+            for (int i = 0; i < mostradas.Count; i++)
+                this.dtgDatos.Columns[mostradas[i]].DisplayIndex = i;
+        }
+    }
+}
