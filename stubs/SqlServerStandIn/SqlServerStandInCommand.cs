@@ -1,7 +1,8 @@
 // Stand-in for SQL Server (part of the SqlServerStandIn provider): a command whose T-SQL text is
 // rewritten for SQLite when it runs. Parameters are Mono.Data.Sqlite's, bound by @name; a
-// DateTime value is bound as the text 'yyyy-MM-dd HH:mm:ss' that the database keeps for dates, a
-// Guid as its text, as the schema's rows give them.
+// DateTime value is bound as the text 'yyyy-MM-dd HH:mm:ss' that the database keeps for dates (a
+// 'yyyy-MM-dd' text as its midnight, as SQL Server reads it against a date), a Guid as its text,
+// as the schema's rows give them.
 using System;
 using System.Data;
 using System.Data.Common;
@@ -85,6 +86,8 @@ namespace SqlServerStandIn
                     parameter.DbType = DbType.String;
                     parameter.Value = date.ToString(TSqlFunctions.DateTimeFormat, CultureInfo.InvariantCulture);
                 }
+                else if (parameter.Value is string text && text.Length == 10 && DateTime.TryParseExact(text, "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out _))
+                    parameter.Value = text + " 00:00:00";
                 else if (parameter.Value is Guid guid)
                 {
                     parameter.DbType = DbType.String;

@@ -215,11 +215,11 @@ namespace SqlServerStandIn
             }
         }
 
-        /// <summary>CAST(x AS date): 'yyyy-MM-dd', which compares with 'yyyy-MM-dd' literals.</summary>
+        /// <summary>CAST(x AS date): midnight of that day, as date parameters and 'yyyy-MM-dd' literals are.</summary>
         [SqliteFunction(Name = "tsql_date", Arguments = 1, FuncType = FunctionType.Scalar)]
         private sealed class DateCast : SqliteFunction
         {
-            public override object Invoke(object[] args) => Result(ToDate(args[0])?.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
+            public override object Invoke(object[] args) => Result(ToDate(args[0])?.Date.ToString(DateTimeFormat, CultureInfo.InvariantCulture));
         }
 
         [SqliteFunction(Name = "tsql_datetime", Arguments = 1, FuncType = FunctionType.Scalar)]

@@ -2,13 +2,15 @@
 // program's SQL uses into SQL that SQLite runs. Only those forms: TOP n, '+' joining text, CAST,
 // CONVERT, ISNULL, GETDATE, the datepart keyword of DATEADD/DATEDIFF, N'' literals, inline table
 // functions called in FROM, CREATE FUNCTION .. RETURNS TABLE and the restricted CREATE TABLE of
-// the schema scripts. FORMAT, MONTH, YEAR, DAY, CEILING and the CAST targets run as the SQLite
+// the schema scripts, and 'yyyy-MM-dd' literals, which become the 'yyyy-MM-dd HH:mm:ss' text the
+// database keeps for dates. FORMAT, MONTH, YEAR, DAY, CEILING and the CAST targets run as the SQLite
 // functions of TSqlFunctions.cs; [names], @parameters, ROUND, REPLACE and UPDATE .. FROM run as
 // SQLite has them.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace SqlServerStandIn
 {
@@ -36,6 +38,8 @@ namespace SqlServerStandIn
             public Group() { }
             public Group(IEnumerable<object> items) : base(items) { }
         }
+
+        private static readonly Regex DateLiteral = new Regex(@"^'\d{4}-\d{2}-\d{2}'$");
 
         /// <summary>The table that keeps the table functions of the schema in the database file.</summary>
         internal const string FunctionsTable = "tsql_functions";
@@ -100,7 +104,11 @@ namespace SqlServerStandIn
                 else if ((c == 'N' || c == 'n') && i + 1 < n && sql[i + 1] == '\'')
                     i++; // N'text' is text to SQLite
                 else if (c == '\'')
-                    current.Add(new Token(Kind.Text, sql.Substring(start, (i = Quoted(sql, i, '\'')) - start)));
+                {
+                    string text = sql.Substring(start, (i = Quoted(sql, i, '\'')) - start);
+                    // A 'yyyy-MM-dd' literal means midnight of that day, as SQL Server reads it as a date.
+                    current.Add(new Token(Kind.Text, DateLiteral.IsMatch(text) ? text.Insert(11, " 00:00:00") : text));
+                }
                 else if (c == '[')
                     current.Add(new Token(Kind.Name, sql.Substring(start, (i = Quoted(sql, i, ']')) - start)));
                 else if (c == '"')
