@@ -26,7 +26,7 @@ namespace SqlServerStandIn
             {
                 typeof(Format), typeof(Month), typeof(Year), typeof(Day), typeof(Ceiling), typeof(DateAdd),
                 typeof(DateDiff), typeof(BitCast), typeof(DecimalCast), typeof(DecimalText), typeof(DateCast),
-                typeof(DateTimeCast), typeof(TextCast)
+                typeof(TextCast)
             })
                 SqliteFunction.RegisterFunction(type);
         }
@@ -116,10 +116,8 @@ namespace SqlServerStandIn
             switch (((string)part).ToLowerInvariant())
             {
                 case "year": case "yy": case "yyyy": return "year";
-                case "quarter": case "qq": case "q": return "quarter";
                 case "month": case "mm": case "m": return "month";
-                case "day": case "dd": case "d": case "dayofyear": case "dy": case "y": return "day";
-                case "week": case "wk": case "ww": return "week";
+                case "day": case "dd": case "d": return "day";
                 case "hour": case "hh": return "hour";
                 case "minute": case "mi": case "n": return "minute";
                 case "second": case "ss": case "s": return "second";
@@ -140,10 +138,8 @@ namespace SqlServerStandIn
                 switch (Part(args[0]))
                 {
                     case "year": date = date.Value.AddYears(n); break;
-                    case "quarter": date = date.Value.AddMonths(3 * n); break;
                     case "month": date = date.Value.AddMonths(n); break;
                     case "day": date = date.Value.AddDays(n); break;
-                    case "week": date = date.Value.AddDays(7 * n); break;
                     case "hour": date = date.Value.AddHours(n); break;
                     case "minute": date = date.Value.AddMinutes(n); break;
                     default: date = date.Value.AddSeconds(n); break;
@@ -166,10 +162,8 @@ namespace SqlServerStandIn
                 switch (Part(args[0]))
                 {
                     case "year": return (long)(b.Year - a.Year);
-                    case "quarter": return (long)((b.Year - a.Year) * 4 + (b.Month - 1) / 3 - (a.Month - 1) / 3);
                     case "month": return (long)((b.Year - a.Year) * 12 + b.Month - a.Month);
                     case "day": return (long)(b.Date - a.Date).TotalDays;
-                    case "week": return (long)((b.Date.AddDays(-(int)b.DayOfWeek) - a.Date.AddDays(-(int)a.DayOfWeek)).TotalDays / 7);
                     case "hour": return (long)(Truncate(b, TimeSpan.TicksPerHour) - Truncate(a, TimeSpan.TicksPerHour)) / TimeSpan.TicksPerHour;
                     case "minute": return (long)(Truncate(b, TimeSpan.TicksPerMinute) - Truncate(a, TimeSpan.TicksPerMinute)) / TimeSpan.TicksPerMinute;
                     default: return (long)(Truncate(b, TimeSpan.TicksPerSecond) - Truncate(a, TimeSpan.TicksPerSecond)) / TimeSpan.TicksPerSecond;
@@ -220,12 +214,6 @@ namespace SqlServerStandIn
         private sealed class DateCast : SqliteFunction
         {
             public override object Invoke(object[] args) => Result(ToDate(args[0])?.Date.ToString(DateTimeFormat, CultureInfo.InvariantCulture));
-        }
-
-        [SqliteFunction(Name = "tsql_datetime", Arguments = 1, FuncType = FunctionType.Scalar)]
-        private sealed class DateTimeCast : SqliteFunction
-        {
-            public override object Invoke(object[] args) => Result(ToDate(args[0])?.ToString(DateTimeFormat, CultureInfo.InvariantCulture));
         }
 
         /// <summary>CAST(x AS char(n) / varchar(n)): text cut to n (0: no limit); char pads to n.</summary>

@@ -382,14 +382,8 @@ namespace SqlServerStandIn
                 case "decimal":
                 case "numeric":
                     return Call("tsql_decimal", expr, Number(size.Count > 1 ? size[1] : "0"));
-                case "money":
-                    return Call("tsql_decimal", expr, Number("4"));
                 case "date":
                     return Call("tsql_date", expr);
-                case "datetime":
-                case "datetime2":
-                case "smalldatetime":
-                    return Call("tsql_datetime", expr);
                 case "char":
                 case "nchar":
                     return Call("tsql_text", expr, Number(size.Count > 0 ? size[0] : "30"), Number("1"));
@@ -400,10 +394,8 @@ namespace SqlServerStandIn
                 case "bigint":
                 case "smallint":
                 case "tinyint":
-                case "float":
-                case "real":
                     var cast = new Group(expr);
-                    cast.Add(new Token(Kind.Space, " AS " + (name == "float" || name == "real" ? "REAL" : "INTEGER")));
+                    cast.Add(new Token(Kind.Space, " AS INTEGER"));
                     return new List<object> { new Token(Kind.Word, "CAST"), cast };
                 default:
                     throw new NotSupportedException("CAST/CONVERT to " + name + " is not handled by the SQL Server stand-in");
