@@ -7,45 +7,20 @@ using DataServer.Interfaces;
 namespace DataServer.Repositories
 {
     /// <summary>
-    /// The companies (Business, keyed by Id, the company code of every BussinessCode) and the
+    /// The companies (Business, keyed by Id, the company code every BussinessCode holds) and the
     /// licence each one holds (Business_Licencias).
     /// </summary>
-    public class BussinessRepository : SqlBase, IBussinessRepository
+    public class BussinessRepository : MaestroRepository, IBussinessRepository
     {
-        #region atributes
-        private string oNameTable = "Business";
-        private string nameKey = "Id";
+        #region constructor
+
+        public BussinessRepository() : base("Business", "Name", new[] { "Id" }, false)
+        {
+        }
+
         #endregion
 
         #region metodos
-
-        public DataTable Select_Lista_Registros()
-        {
-            return SqlSelect(oNameTable, "select * from " + oNameTable + " order by Id");
-        }
-
-        public DataTable Select_Lista_RegistrosView(bool oReport = false)
-        {
-            return SqlSelect(oNameTable, "select B.Id Codigo, B.Name Nombre, B.Description Descripcion from " + oNameTable + " B order by B.Id");
-        }
-
-        public DataTable Select_Id_Registro(string eID)
-        {
-            SqlParams.Add("Id", eID ?? "");
-            DataTable res = SqlSelect(oNameTable, "select * from " + oNameTable + " where " + nameKey + " = @Id");
-            SetPrimaryKey(res, new string[] { nameKey });
-            return res;
-        }
-
-        public DataTable Select_NewRow_Registro()
-        {
-            return this.NuevaFila(oNameTable, nameKey);
-        }
-
-        public int Delete_Registro(DataTable dt, int eRow)
-        {
-            return this.BorrarFila(dt, eRow, oNameTable, nameKey);
-        }
 
         /// <summary>
         /// Stores cLicencia as the licence of the session's company; returns the rows written.

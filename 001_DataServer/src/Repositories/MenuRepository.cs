@@ -9,32 +9,45 @@ namespace DataServer.Repositories
     /// and MenuNivel; each row also holds the pop-up panel it opens (SubMenuPanelName,
     /// Element_SubMenu, MenuX, MenuY) and the form it opens (MenuAction, MenuSpecific).
     /// </summary>
-    public class MenuRepository : SqlBase, IMenuRepository
+    public class MenuRepository : MaestroRepository, IMenuRepository
     {
-        #region atributes
-        private string oNameTable = "Menu";
-        private string nameKey = "MenuId";
-        private string oOrden = " order by MenuNivel, MenuParentId, MenuOrder";
+        #region constructor
+
+        public MenuRepository() : base("Menu", "MenuDescription", new[] { "MenuId" }, false)
+        {
+        }
+
         #endregion
 
         #region metodos
 
-        public DataTable CargarCombo()
+        protected override string OrdenLista()
         {
-            return SqlSelect(oNameTable, "select MenuId Value, MenuDescription Display from " + oNameTable + " where IsActive = 1" + oOrden);
-        }
-
-        public DataTable Select_Lista_Registros()
-        {
-            return SqlSelect(oNameTable, "select * from " + oNameTable + oOrden);
+            return "MenuNivel, MenuParentId, MenuOrder";
         }
 
         /// <summary>
-        /// Every entry, in tree order.
+        /// The active entries that meet the conditions, in tree order.
+        /// </summary>
+        private DataTable Activos(params string[] condiciones)
+        {
+            var todas = new string[condiciones.Length + 1];
+            todas[0] = "IsActive = 1";
+            condiciones.CopyTo(todas, 1);
+            return SqlSelect(oNameTable, "select * from Menu" + Where("", todas) + " order by " + OrdenLista());
+        }
+
+        public DataTable CargarCombo()
+        {
+            return Combo();
+        }
+
+        /// <summary>
+        /// Every active entry.
         /// </summary>
         public DataTable Select_Lista_RegistrosView()
         {
-            return SqlSelect(oNameTable, "select * from " + oNameTable + " where IsActive = 1" + oOrden);
+            return Activos();
         }
 
         /// <summary>
@@ -43,16 +56,16 @@ namespace DataServer.Repositories
         public DataTable Select_Lista_RegistrosView(int parent)
         {
             SqlParams.Add("Parent", parent);
-            return SqlSelect(oNameTable, "select * from " + oNameTable + " where IsActive = 1 and MenuParentId = @Parent" + oOrden);
+            return Activos("MenuParentId = @Parent");
         }
 
         /// <summary>
-        /// The entry named menuName (the name of its button).
+        /// The entry whose button is named menuName.
         /// </summary>
         public DataTable Select_Lista_RegistrosView(string menuName)
         {
             SqlParams.Add("Name", menuName ?? "");
-            return SqlSelect(oNameTable, "select * from " + oNameTable + " where IsActive = 1 and MenuName = @Name");
+            return Activos("MenuName = @Name");
         }
 
         /// <summary>
@@ -61,7 +74,7 @@ namespace DataServer.Repositories
         public DataTable Select_Lista_RegistrosView_por_Nivel(int nivel)
         {
             SqlParams.Add("Nivel", nivel);
-            return SqlSelect(oNameTable, "select * from " + oNameTable + " where IsActive = 1 and MenuNivel = @Nivel" + oOrden);
+            return Activos("MenuNivel = @Nivel");
         }
 
         /// <summary>
@@ -70,8 +83,8 @@ namespace DataServer.Repositories
         public DataTable Select_Lista_RegistrosViewNivel(int menuNivel)
         {
             SqlParams.Add("Nivel", menuNivel);
-            return SqlSelect(oNameTable, "select MenuId, MenuName, MenuDescription, MenuPanelName, MenuAction from " + oNameTable +
-                                         " where IsActive = 1 and MenuNivel = @Nivel" + oOrden);
+            return SqlSelect(oNameTable, "select MenuId, MenuName, MenuDescription, MenuPanelName, MenuAction from Menu" +
+                                         Where("", "IsActive = 1", "MenuNivel = @Nivel") + " order by " + OrdenLista());
         }
 
         /// <summary>
@@ -80,7 +93,7 @@ namespace DataServer.Repositories
         public DataTable Select_Lista_PanelNivel(int menuNivel)
         {
             SqlParams.Add("Nivel", menuNivel);
-            return SqlSelect(oNameTable, "select distinct MenuPanelName from " + oNameTable + " where IsActive = 1 and MenuNivel = @Nivel order by MenuPanelName");
+            return SqlSelect(oNameTable, "select distinct MenuPanelName from Menu" + Where("", "IsActive = 1", "MenuNivel = @Nivel") + " order by MenuPanelName");
         }
 
         /// <summary>
@@ -88,7 +101,7 @@ namespace DataServer.Repositories
         /// </summary>
         public DataTable Select_Lista_Formulario()
         {
-            return SqlSelect(oNameTable, "select distinct MenuAction from " + oNameTable + " where MenuAction <> '' order by MenuAction");
+            return SqlSelect(oNameTable, "select distinct MenuAction from Menu where MenuAction <> '' order by MenuAction");
         }
 
         /// <summary>
@@ -97,33 +110,15 @@ namespace DataServer.Repositories
         public DataTable Select_MenuName_Registro(string eMenuName)
         {
             SqlParams.Add("Name", eMenuName ?? "");
-            DataTable res = SqlSelect(oNameTable, "select * from " + oNameTable + " where MenuName = @Name");
-            SetPrimaryKey(res, new string[] { nameKey });
+            DataTable res = SqlSelect(oNameTable, "select * from Menu where MenuName = @Name");
+            if (res != null)
+                SetPrimaryKey(res, nameKeys);
             return res;
         }
 
         public DataTable Select_Id_Registro(int eID)
         {
-            SqlParams.Add("Id", eID);
-            DataTable res = SqlSelect(oNameTable, "select * from " + oNameTable + " where " + nameKey + " = @Id");
-            SetPrimaryKey(res, new string[] { nameKey });
-            return res;
-        }
-
-        /// <summary>
-        /// A new entry with the next MenuId.
-        /// </summary>
-        public DataTable Select_NewRow_Registro()
-        {
-            int nId = int.Parse(SqlSelect(oNameTable, "select ISNULL(MAX(MenuId),0) + 1 from " + oNameTable).Valor());
-            DataTable res = this.NuevaFila(oNameTable, nameKey);
-            res.Rows[0][nameKey] = nId;
-            return res;
-        }
-
-        public int Delete_Registro(DataTable dt, int eRow)
-        {
-            return this.BorrarFila(dt, eRow, oNameTable, nameKey);
+            return Registro(eID);
         }
 
         #endregion

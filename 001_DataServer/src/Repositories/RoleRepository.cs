@@ -6,26 +6,32 @@ using DataServer.Interfaces;
 namespace DataServer.Repositories
 {
     /// <summary>
-    /// User roles (entity Role, table AspNetRoles, keyed by the text Id) and, through AspNetUserRoles, the roles each user
-    /// holds.
+    /// User roles (entity Role, table AspNetRoles, keyed by the text Id) and, through
+    /// AspNetUserRoles, the roles each user holds.
     /// </summary>
-    public class RoleRepository : SqlBase, IRolesRepository
+    public class RoleRepository : MaestroRepository, IRolesRepository
     {
-        #region atributes
-        private string oNameTable = "AspNetRoles";
-        private string nameKey = "Id";
+        #region constructor
+
+        public RoleRepository() : base("AspNetRoles", "Name", new[] { "Id" }, false)
+        {
+        }
+
         #endregion
 
         #region metodos
 
-        public DataTable Select_Lista_Registros()
+        protected override string OrdenLista()
         {
-            return SqlSelect(oNameTable, "select * from " + oNameTable + " order by Name");
+            return "Name";
         }
 
-        public DataTable Select_Lista_RegistrosView(bool oReport = false)
+        /// <summary>
+        /// A new role's Id is a new Guid, as text.
+        /// </summary>
+        protected override void ValoresNuevaFila(DataRow row)
         {
-            return SqlSelect(oNameTable, "select R.Id, R.Name Rol from " + oNameTable + " R order by R.Name");
+            row["Id"] = Guid.NewGuid().ToString();
         }
 
         /// <summary>
@@ -34,9 +40,8 @@ namespace DataServer.Repositories
         public DataTable Select_Lista_RegistrosEmpleado(string cod)
         {
             SqlParams.Add("User", cod ?? "");
-            return SqlSelect(oNameTable, "select R.* from " + oNameTable + @" R
-                where exists (select 1 from AspNetUserRoles UR where UR.RoleId = R.Id and UR.UserId = @User)
-                order by R.Name");
+            return SqlSelect(oNameTable, "select R.* from AspNetRoles R" +
+                Where("R.", "exists (select 1 from AspNetUserRoles UR where UR.RoleId = R.Id and UR.UserId = @User)") + " order by R.Name");
         }
 
         /// <summary>
@@ -47,30 +52,7 @@ namespace DataServer.Repositories
             SqlParams.Add("User", userId ?? "");
             return SqlSelect(oNameTable, @"select R.Id, R.Name Rol,
                        CAST(CASE WHEN exists (select 1 from AspNetUserRoles UR where UR.RoleId = R.Id and UR.UserId = @User) THEN 1 ELSE 0 END as bit) Asignado
-                from " + oNameTable + " R order by R.Name");
-        }
-
-        public DataTable Select_Id_Registro(string eID)
-        {
-            SqlParams.Add("Id", eID ?? "");
-            DataTable res = SqlSelect(oNameTable, "select * from " + oNameTable + " where " + nameKey + " = @Id");
-            SetPrimaryKey(res, new string[] { nameKey });
-            return res;
-        }
-
-        /// <summary>
-        /// A new role with a new Guid, as text, for its Id.
-        /// </summary>
-        public DataTable Select_NewRow_Registro()
-        {
-            DataTable res = this.NuevaFila(oNameTable, nameKey);
-            res.Rows[0][nameKey] = Guid.NewGuid().ToString();
-            return res;
-        }
-
-        public int Delete_Registro(DataTable dt, int eRow)
-        {
-            return this.BorrarFila(dt, eRow, oNameTable, nameKey);
+                from AspNetRoles R order by R.Name");
         }
 
         #endregion

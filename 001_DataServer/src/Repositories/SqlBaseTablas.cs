@@ -1,64 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Linq;
 
 namespace DataServer.Repositories
 {
     /// <summary>
-    /// The steps every DataTable repository shares: a new row to insert, and a delete that
-    /// reports how many rows it removed. Values always travel as SqlParams.
+    /// What the repositories with more than one table share: the statements on rows that meet a
+    /// condition, counting first so they can tell how many rows they touched. Values always travel
+    /// as SqlParams.
     /// </summary>
     internal static class SqlBaseTablas
     {
-        /// <summary>
-        /// Returns the columns of the table with one new row, keyed by nameKey, so SqlWrite inserts
-        /// it. The row starts active, for the session's application, company and user, created
-        /// now, and with a new Guid when the key is a Guid.
-        /// </summary>
-        public static DataTable NuevaFila(this SqlBase db, string tabla, params string[] nameKey)
-        {
-            DataTable res = db.SqlSelect(tabla, "select * from " + tabla + " where 1 = 0");
-            DataRow fila = res.NewRow();
-            foreach (DataColumn col in res.Columns)
-            {
-                if (col.DataType == typeof(Guid) && nameKey.Contains(col.ColumnName))
-                    fila[col] = Guid.NewGuid();
-                else if (col.ColumnName == "ApplicationCode")
-                    fila[col] = Common.Cache.UserLoginCache.CodeApplication;
-                else if (col.ColumnName == "BussinessCode")
-                    fila[col] = Common.Cache.UserLoginCache.codEmpresa;
-                else if (col.ColumnName == "IsActive")
-                    fila[col] = true;
-                else if (col.ColumnName == "CreateUser")
-                    fila[col] = Common.Cache.UserLoginCache.UserName;
-                else if (col.ColumnName == "CreateDate")
-                    fila[col] = DateTime.Now;
-            }
-            res.Rows.Add(fila);
-            db.SetPrimaryKey(res, nameKey);
-            return res;
-        }
-
-        /// <summary>
-        /// Deletes from the database the row at index eRow of dt, found by its key columns, and
-        /// drops it from dt. Returns the number of rows deleted.
-        /// </summary>
-        public static int BorrarFila(this SqlBase db, DataTable dt, int eRow, string tabla, params string[] nameKey)
-        {
-            DataRow fila = dt.Rows[eRow];
-            var valores = new Dictionary<string, object>();
-            for (int i = 0; i < nameKey.Length; i++)
-                valores.Add("k" + i, fila[nameKey[i]]);
-            int borrados = db.Borrar(tabla, string.Join(" and ", nameKey.Select((k, i) => k + " = @k" + i)), valores);
-            fila.Delete();
-            // A row read from the database stays in dt as Deleted until accepted; accepting it
-            // here takes it out, so dt matches the table again.
-            if (fila.RowState == DataRowState.Deleted)
-                fila.AcceptChanges();
-            return borrados;
-        }
-
         /// <summary>
         /// Deletes the rows of the table that meet the condition and returns how many there were.
         /// </summary>
@@ -95,22 +47,11 @@ namespace DataServer.Repositories
         }
 
         /// <summary>
-        /// The condition that keeps alias's rows to the session's application and company; the two
-        /// values go to SqlParams as @App and @Emp for the next statement.
-        /// </summary>
-        public static string Tenant(this SqlBase db, string alias)
-        {
-            db.SqlParams["App"] = Common.Cache.UserLoginCache.CodeApplication;
-            db.SqlParams["Emp"] = Common.Cache.UserLoginCache.codEmpresa;
-            return " and " + alias + ".ApplicationCode = @App and " + alias + ".BussinessCode = @Emp ";
-        }
-
-        /// <summary>
         /// A key held as text: the Guid it spells, for Guid key columns, or the text itself.
         /// </summary>
         public static object Clave(string id)
         {
-            return Guid.TryParse(id, out Guid g) ? (object)g : id;
+            return Guid.TryParse(id, out Guid g) ? (object)g : id ?? "";
         }
 
         /// <summary>
@@ -139,6 +80,45 @@ namespace DataServer.Repositories
         public static string Valor(this DataTable dt)
         {
             return dt == null || dt.Rows.Count == 0 ? "" : dt.Rows[0][0].ToString();
+        }
+    }
+
+    /// <summary>
+    /// A table a repository handles beside its own (a party's customer rows, an article's
+    /// components...), with the shared master-table steps: its rows are found by the first key
+    /// column (e.g. the party's Guid), new rows start as MaestroRepository starts them.
+    /// </summary>
+    internal sealed class Tabla : MaestroRepository
+    {
+        public Tabla(string eNameTable, bool eTenant, params string[] eNameKeys) : base(eNameTable, "Name", eNameKeys, eTenant)
+        {
+        }
+
+        /// <summary>
+        /// The rows whose first key column is eID, keyed by all the key columns for SqlWrite.
+        /// </summary>
+        public DataTable Filas(object eID)
+        {
+            return Registro(eID);
+        }
+
+        /// <summary>
+        /// Deletes the rows whose first key column is eID; returns how many there were.
+        /// </summary>
+        public int BorrarFilas(object eID)
+        {
+            return Borrar(eID);
+        }
+
+        /// <summary>
+        /// A new row with its own Guid in Id, tied to eIdPadre through the column colPadre.
+        /// </summary>
+        public DataTable NuevaFila(string colPadre, object eIdPadre)
+        {
+            DataTable dt = Select_NewRow_Registro();
+            dt.Rows[0]["Id"] = Guid.NewGuid();
+            dt.Rows[0][colPadre] = eIdPadre;
+            return dt;
         }
     }
 }

@@ -10,14 +10,13 @@ namespace DataServer.Repositories
     /// Articles (TArticulos), their stock per warehouse (TArticulos_Almacen), their components
     /// (TArticulos_Compuestos) and the lot movements of their stock (TArticulos_Almacen_Partidas).
     /// </summary>
-    public class TArticulosRepository : SqlBase, ITArticulosRepository
+    public class TArticulosRepository : MaestroRepository, ITArticulosRepository
     {
         #region atributes
-        private string oNameTable = "TArticulos";
-        private string nameKey = "Code";
         private string oNameTableAlmacen = "TArticulos_Almacen";
         private string oNameTableCompuestos = "TArticulos_Compuestos";
         private string oNameTablePartidas = "TArticulos_Almacen_Partidas";
+        private readonly Tabla oCompuestos = new Tabla("TArticulos_Compuestos", true, "Id");
 
         /// <summary>
         /// The columns a document line takes from an article: its price for the third party
@@ -35,18 +34,21 @@ namespace DataServer.Repositories
                       A.PrecioCoste) PrecioCosteMedio ";
         #endregion
 
-        #region metodos
+        #region constructor
 
-        public DataTable Select_Lista_Registros()
+        public TArticulosRepository() : base("TArticulos")
         {
-            return SqlSelect(oNameTable, "select * from " + oNameTable + " order by Code");
         }
+
+        #endregion
+
+        #region metodos
 
         /// <summary>
         /// The article list with its family and total stock; the report version gives the amounts
         /// as formatted text.
         /// </summary>
-        public DataTable Select_Lista_RegistrosView(bool oReport = false)
+        public override DataTable Select_Lista_RegistrosView(bool oReport = false)
         {
             string oCampos = oReport
                 ? @"A.Code Codigo, A.Name Nombre, ISNULL(F.Name,'') Familia,
@@ -58,8 +60,7 @@ namespace DataServer.Repositories
                     A.PrecioCoste [Precio Coste], A.PrecioVenta [Precio Venta], A.CodeIva Iva,
                     ISNULL((SELECT SUM(S.StockActual) FROM TArticulos_Almacen S WHERE S.CodeArticulo = A.Code),0) Stock";
             return SqlSelect(oNameTable, "select " + oCampos + @"
-                from TArticulos A LEFT JOIN TFamilias F ON F.Code = A.CodeFamilia
-                order by A.Code");
+                from TArticulos A LEFT JOIN TFamilias F ON F.Code = A.CodeFamilia" + Where("A.") + " order by A.Code");
         }
 
         /// <summary>
@@ -70,7 +71,6 @@ namespace DataServer.Repositories
         {
             SqlParams.Add("Delegacion", delegacionCode ?? "");
             SqlParams.Add("Desde", DateTime.Today.AddMonths(-12));
-            string tenant = this.Tenant("C");
             #region comandosql
             string comandoSQL = @"
                 SELECT L.CodeArticulo Codigo, A.Name Nombre,
@@ -78,8 +78,8 @@ namespace DataServer.Repositories
                        SUM(L.nImporteNeto) Importe
                 FROM TDocumentos_ALV_Cab C
                      INNER JOIN TDocumentos_ALV_Lineas L ON C.DocId = L.DocId
-                     INNER JOIN TArticulos A ON A.Code = L.CodeArticulo
-                WHERE C.DelegacionCode = @Delegacion AND C.Fecha_Doc >= @Desde " + tenant + @"
+                     INNER JOIN TArticulos A ON A.Code = L.CodeArticulo" +
+                Where("C.", "C.DelegacionCode = @Delegacion", "C.Fecha_Doc >= @Desde") + @"
                 GROUP BY L.CodeArticulo, A.Name
                 ORDER BY SUM(L.nCantidad) DESC";
             #endregion
@@ -97,18 +97,9 @@ namespace DataServer.Repositories
             DataTable res = SqlSelect(oNameTableAlmacen, @"
                 SELECT S.Id, ISNULL(AL.Name, S.CodeAlmacen) Almacen, S.StockActual, S.StockMinimo, S.StockMaximo,
                        S.CodeAlmacen, S.CodeArticulo, S.ApplicationCode, S.BussinessCode, S.IsActive, S.ModifyUser, S.ModifyDate
-                FROM TArticulos_Almacen S LEFT JOIN TAlmacen AL ON AL.Code = S.CodeAlmacen
-                WHERE S.CodeArticulo = @Code
+                FROM TArticulos_Almacen S LEFT JOIN TAlmacen AL ON AL.Code = S.CodeAlmacen" + Where("S.", "S.CodeArticulo = @Code") + @"
                 ORDER BY S.CodeAlmacen");
             SetPrimaryKey(res, new string[] { "Id" });
-            return res;
-        }
-
-        public DataTable Select_Id_Registro(string eID)
-        {
-            SqlParams.Add("Id", eID ?? "");
-            DataTable res = SqlSelect(oNameTable, "select * from " + oNameTable + " where " + nameKey + " = @Id");
-            SetPrimaryKey(res, new string[] { nameKey });
             return res;
         }
 
@@ -126,7 +117,7 @@ namespace DataServer.Repositories
         public DataTable Select_Id_RegistroLike(string eID)
         {
             SqlParams.Add("Id", (eID ?? "") + "%");
-            return SqlSelect(oNameTable, "select * from " + oNameTable + " where " + nameKey + " like @Id order by " + nameKey);
+            return SqlSelect(oNameTable, "select * from " + oNameTable + Where("", "Code like @Id") + " order by Code");
         }
 
         /// <summary>
@@ -146,38 +137,24 @@ namespace DataServer.Repositories
                 SqlParams.Add("Tercero", SqlBaseTablas.Clave(eTercero ?? ""));
                 comandoSQL = "select " + string.Format(oCamposLinea, "ISNULL(P.nPrecio, A.PrecioVenta)", "ISNULL(P.DtoLinea, A.DtoLinea)") + @"
                     from TArticulos A
-                         LEFT JOIN TTercero_Precios P ON P.CodeArticulo = A.Code AND P.IdTercero = @Tercero
-                    where " + oFiltro + " order by A.Code";
+                         LEFT JOIN TTercero_Precios P ON P.CodeArticulo = A.Code AND P.IdTercero = @Tercero" + Where("A.", oFiltro) + " order by A.Code";
             }
             else
                 comandoSQL = "select " + string.Format(oCamposLinea, "A.PrecioCoste", "0") + @"
-                    from TArticulos A where " + oFiltro + " order by A.Code";
+                    from TArticulos A" + Where("A.", oFiltro) + " order by A.Code";
             return SqlSelect(oNameTable, comandoSQL);
-        }
-
-        public DataTable Select_NewRow_Registro()
-        {
-            return this.NuevaFila(oNameTable, nameKey);
-        }
-
-        public int Delete_Registro(DataTable dt, int eRow)
-        {
-            return this.BorrarFila(dt, eRow, oNameTable, nameKey);
         }
 
         public int Delete_Registro(string eCode)
         {
-            return this.Borrar(oNameTable, nameKey + " = @Id", new Dictionary<string, object> { { "Id", eCode ?? "" } });
+            return Borrar(eCode ?? "");
         }
 
         #region Compuestos
 
         public DataTable Select_Id_RegistroCompuesto(long eID)
         {
-            SqlParams.Add("Id", eID);
-            DataTable res = SqlSelect(oNameTableCompuestos, "select * from " + oNameTableCompuestos + " where Id = @Id");
-            SetPrimaryKey(res, new string[] { "Id" });
-            return res;
+            return oCompuestos.Filas(eID);
         }
 
         /// <summary>
@@ -186,9 +163,8 @@ namespace DataServer.Repositories
         public DataTable Select_Id_RegistrosCompuesto(long id)
         {
             SqlParams.Add("Id", id);
-            DataTable res = SqlSelect(oNameTableCompuestos, "select * from " + oNameTableCompuestos + @"
-                where TArticulosCode = (select C.TArticulosCode from TArticulos_Compuestos C where C.Id = @Id)
-                order by Id");
+            DataTable res = SqlSelect(oNameTableCompuestos, "select * from " + oNameTableCompuestos +
+                Where("", "TArticulosCode = (select C.TArticulosCode from TArticulos_Compuestos C where C.Id = @Id)") + " order by Id");
             SetPrimaryKey(res, new string[] { "Id" });
             return res;
         }
@@ -203,8 +179,7 @@ namespace DataServer.Repositories
             return SqlSelect(oNameTableCompuestos, @"
                 SELECT C.Id, C.TArticulosDetalleCode Codigo, C.Descripcion, C.nCantidad Cantidad,
                        C.PVPRecomendado PVP, C.UltimoCoste [Ultimo Coste], C.PrecioCosteMedio [Coste Medio]
-                FROM TArticulos_Compuestos C
-                WHERE C.TArticulosCode = @Code
+                FROM TArticulos_Compuestos C" + Where("C.", "C.TArticulosCode = @Code") + @"
                 ORDER BY C.Id");
         }
 
@@ -222,8 +197,7 @@ namespace DataServer.Repositories
                        CONVERT(DECIMAL(12,2), CASE WHEN T.Coste = 0 THEN 0 ELSE (T.PVP - T.Coste) * 100 / T.Coste END) MargenUC,
                        CONVERT(DECIMAL(12,2), CASE WHEN T.PVP = 0 THEN 0 ELSE (T.PVP - T.Coste) * 100 / T.PVP END) MargenPVP
                 FROM (SELECT SUM(C.nCantidad * C.PVPRecomendado) PVP, SUM(C.nCantidad * C.UltimoCoste) Coste
-                      FROM TArticulos_Compuestos C
-                      WHERE C.TArticulosCode = @Code
+                      FROM TArticulos_Compuestos C" + Where("C.", "C.TArticulosCode = @Code") + @"
                       GROUP BY C.TArticulosCode) T";
             #endregion
             return SqlSelect(oNameTableCompuestos, comandoSQL);
@@ -236,7 +210,7 @@ namespace DataServer.Repositories
         {
             SqlParams.Add("Id", (eID ?? "") + "%");
             return SqlSelect(oNameTable, "select " + string.Format(oCamposLinea, "A.PrecioVenta", "A.DtoLinea") + @"
-                from TArticulos A where A.Code like @Id order by A.Code");
+                from TArticulos A" + Where("A.", "A.Code like @Id") + " order by A.Code");
         }
 
         /// <summary>
@@ -245,7 +219,7 @@ namespace DataServer.Repositories
         public DataTable Select_NewRow_RegistroLinea(string eCodeArticulo)
         {
             long nId = long.Parse(SqlSelect(oNameTableCompuestos, "select ISNULL(MAX(Id),0) + 1 from " + oNameTableCompuestos).Valor());
-            DataTable res = this.NuevaFila(oNameTableCompuestos, "Id");
+            DataTable res = oCompuestos.Select_NewRow_Registro();
             res.Rows[0]["Id"] = nId;
             res.Rows[0]["TArticulosCode"] = eCodeArticulo;
             return res;
@@ -253,7 +227,7 @@ namespace DataServer.Repositories
 
         public int Delete_RegistroCompuestos(long eCode)
         {
-            return this.Borrar(oNameTableCompuestos, "Id = @Id", new Dictionary<string, object> { { "Id", eCode } });
+            return oCompuestos.BorrarFilas(eCode);
         }
 
         #endregion
@@ -280,15 +254,13 @@ namespace DataServer.Repositories
         private DataTable Select_Albaran_por_Articulo(string oCab, string oLineas, string oTercero, string eCodeArticulo)
         {
             SqlParams.Add("Code", eCodeArticulo ?? "");
-            string tenant = this.Tenant("C");
             #region comandosql
             string comandoSQL = $@"
                 SELECT L.Id, C.EjercicioCode + '/' + C.SerieCode + '/' + C.NumeroDoc Albaran, C.Fecha_Doc Fecha,
                        C.Name {oTercero}, L.Descripcion,
                        L.nCantidad Cantidad, L.nPrecio Precio, L.nPorcDto Dto,
                        L.nImporteNeto Importe
-                FROM {oCab} C INNER JOIN {oLineas} L ON C.DocId = L.DocId
-                WHERE L.CodeArticulo = @Code {tenant}
+                FROM {oCab} C INNER JOIN {oLineas} L ON C.DocId = L.DocId {Where("C.", "L.CodeArticulo = @Code")}
                 ORDER BY C.Fecha_Doc DESC, L.Id DESC";
             #endregion
             return SqlSelect(oLineas, comandoSQL);
@@ -324,13 +296,13 @@ namespace DataServer.Repositories
             SqlParams.Add("Articulo", codArticulo ?? "");
             DataTable res;
             if (string.IsNullOrEmpty(codePartida))
-                res = SqlSelect(oNameTableAlmacen, @"select SUM(StockActual) from TArticulos_Almacen
-                                                     where CodeAlmacen = @Almacen and CodeArticulo = @Articulo");
+                res = SqlSelect(oNameTableAlmacen, "select SUM(StockActual) from TArticulos_Almacen" +
+                                                   Where("", "CodeAlmacen = @Almacen", "CodeArticulo = @Articulo"));
             else
             {
                 SqlParams.Add("Partida", codePartida);
-                res = SqlSelect(oNameTablePartidas, @"select SUM(nCantidad) from TArticulos_Almacen_Partidas
-                                                      where CodeAlmacen = @Almacen and CodeArticulo = @Articulo and CodePartida = @Partida");
+                res = SqlSelect(oNameTablePartidas, "select SUM(nCantidad) from TArticulos_Almacen_Partidas" +
+                                                    Where("", "CodeAlmacen = @Almacen", "CodeArticulo = @Articulo", "CodePartida = @Partida"));
             }
             return decimal.TryParse(res.Valor(), out decimal stock) && stock >= ncantidad;
         }
@@ -381,8 +353,7 @@ namespace DataServer.Repositories
             SqlParams.Add("Code", codeArticulo ?? "");
             return SqlSelect(oNameTablePartidas, @"
                 SELECT P.CodeAlmacen, ISNULL(AL.Name, P.CodeAlmacen) Almacen, P.CodePartida Partida, SUM(P.nCantidad) Stock
-                FROM TArticulos_Almacen_Partidas P LEFT JOIN TAlmacen AL ON AL.Code = P.CodeAlmacen
-                WHERE P.CodeArticulo = @Code
+                FROM TArticulos_Almacen_Partidas P LEFT JOIN TAlmacen AL ON AL.Code = P.CodeAlmacen" + Where("P.", "P.CodeArticulo = @Code") + @"
                 GROUP BY P.CodeAlmacen, AL.Name, P.CodePartida
                 HAVING SUM(P.nCantidad) <> 0
                 ORDER BY P.CodeAlmacen, P.CodePartida");
@@ -396,8 +367,7 @@ namespace DataServer.Repositories
             SqlParams.Add("Code", codeArticulo ?? "");
             return SqlSelect(oNameTableAlmacen, @"
                 SELECT S.CodeAlmacen, ISNULL(AL.Name, S.CodeAlmacen) Almacen, S.StockActual, S.StockMinimo, S.StockMaximo
-                FROM TArticulos_Almacen S LEFT JOIN TAlmacen AL ON AL.Code = S.CodeAlmacen
-                WHERE S.CodeArticulo = @Code
+                FROM TArticulos_Almacen S LEFT JOIN TAlmacen AL ON AL.Code = S.CodeAlmacen" + Where("S.", "S.CodeArticulo = @Code") + @"
                 ORDER BY S.CodeAlmacen");
         }
 

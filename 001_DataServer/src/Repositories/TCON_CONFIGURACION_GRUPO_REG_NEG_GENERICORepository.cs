@@ -9,11 +9,14 @@ namespace DataServer.Repositories
     /// (TCON_CONFIGURACION_GRUPO_REG_NEG_GENERICO, keyed by Code). A document's
     /// CodeGrupoRegistroNegocioGenerico names one of these rows.
     /// </summary>
-    public class TCON_CONFIGURACION_GRUPO_REG_NEG_GENERICORepository : SqlBase, ITCON_CONFIGURACION_GRUPO_REG_NEG_GENERICORepository
+    public class TCON_CONFIGURACION_GRUPO_REG_NEG_GENERICORepository : MaestroRepository, ITCON_CONFIGURACION_GRUPO_REG_NEG_GENERICORepository
     {
-        #region atributes
-        private string oNameTable = "TCON_CONFIGURACION_GRUPO_REG_NEG_GENERICO";
-        private string nameKey = "Code";
+        #region constructor
+
+        public TCON_CONFIGURACION_GRUPO_REG_NEG_GENERICORepository() : base("TCON_CONFIGURACION_GRUPO_REG_NEG_GENERICO", "CodeGrupoRegistroGenerico")
+        {
+        }
+
         #endregion
 
         #region metodos
@@ -28,9 +31,8 @@ namespace DataServer.Repositories
                 select C.Code Value, ISNULL(G.Name, C.CodeGrupoRegistroGenerico) + ' - ' + ISNULL(P.Name, C.CodeGrupoRegistroGenericoProducto) Display
                 from TCON_CONFIGURACION_GRUPO_REG_NEG_GENERICO C
                      LEFT JOIN TCON_GRUPO_REG_NEG_GENERICO G ON G.Code = C.CodeGrupoRegistroGenerico
-                     LEFT JOIN TCON_GRUPO_REG_NEG_GENERICO_PRODUCTO P ON P.Code = C.CodeGrupoRegistroGenericoProducto
-                where C.IsActive = 1 " + (string.IsNullOrWhiteSpace(Filtro) ? "" : " and (" + Filtro + ")") + @"
-                order by C.Code");
+                     LEFT JOIN TCON_GRUPO_REG_NEG_GENERICO_PRODUCTO P ON P.Code = C.CodeGrupoRegistroGenericoProducto" +
+                Where("C.", "C.IsActive = 1", string.IsNullOrWhiteSpace(Filtro) ? null : "(" + Filtro + ")") + " order by C.Code");
         }
 
         /// <summary>
@@ -49,34 +51,11 @@ namespace DataServer.Repositories
             return CargarCombo("C.CodeCtaCompras <> ''");
         }
 
-        public DataTable Select_Lista_Registros()
-        {
-            return SqlSelect(oNameTable, "select * from " + oNameTable + " order by Code");
-        }
-
-        public DataTable Select_Lista_RegistrosView(bool oReport = false)
+        public override DataTable Select_Lista_RegistrosView(bool oReport = false)
         {
             return SqlSelect(oNameTable, @"select C.Code Codigo, C.CodeGrupoRegistroGenerico [Grupo Negocio], C.CodeGrupoRegistroGenericoProducto [Grupo Producto],
                                                   C.CodeCtaVentas [Cta. Ventas], C.CodeCtaCompras [Cta. Compras]
-                                           from " + oNameTable + " C order by C.Code");
-        }
-
-        public DataTable Select_Id_Registro(string eID)
-        {
-            SqlParams.Add("Id", eID ?? "");
-            DataTable res = SqlSelect(oNameTable, "select * from " + oNameTable + " where " + nameKey + " = @Id");
-            SetPrimaryKey(res, new string[] { nameKey });
-            return res;
-        }
-
-        public DataTable Select_NewRow_Registro()
-        {
-            return this.NuevaFila(oNameTable, nameKey);
-        }
-
-        public int Delete_Registro(DataTable dt, int eRow)
-        {
-            return this.BorrarFila(dt, eRow, oNameTable, nameKey);
+                                           from TCON_CONFIGURACION_GRUPO_REG_NEG_GENERICO C" + Where("C.") + " order by C.Code");
         }
 
         #endregion

@@ -6,16 +6,24 @@ namespace DataServer.Repositories
 {
     /// <summary>
     /// The ledger accounts (TCON_CUENTAS_CONTABLES, keyed by Code; the account number is
-    /// Code_Cuenta).
+    /// Code_Cuenta), in account number order.
     /// </summary>
-    public class TCuentasContablesRepository : SqlBase, ITCuentasContablesRepository
+    public class TCuentasContablesRepository : MaestroRepository, ITCuentasContablesRepository
     {
-        #region atributes
-        private string oNameTable = "TCON_CUENTAS_CONTABLES";
-        private string nameKey = "Code";
+        #region constructor
+
+        public TCuentasContablesRepository() : base("TCON_CUENTAS_CONTABLES")
+        {
+        }
+
         #endregion
 
         #region metodos
+
+        protected override string OrdenLista()
+        {
+            return "Code_Cuenta";
+        }
 
         /// <summary>
         /// Value (Code) and Display (number and name) of the active accounts; oFiltro, when given,
@@ -23,37 +31,14 @@ namespace DataServer.Repositories
         /// </summary>
         public DataTable CargarCombo(string oFiltro = "")
         {
-            return SqlSelect(oNameTable, "select Code Value, Code_Cuenta + ' - ' + Name Display from " + oNameTable + " where IsActive = 1 " +
-                                         (string.IsNullOrWhiteSpace(oFiltro) ? "" : " and (" + oFiltro + ")") + " order by Code_Cuenta");
+            return SqlSelect(oNameTable, "select Code Value, Code_Cuenta + ' - ' + Name Display from TCON_CUENTAS_CONTABLES" +
+                                         Where("", "IsActive = 1", string.IsNullOrWhiteSpace(oFiltro) ? null : "(" + oFiltro + ")") + " order by Code_Cuenta");
         }
 
-        public DataTable Select_Lista_Registros()
+        public override DataTable Select_Lista_RegistrosView(bool oReport = false)
         {
-            return SqlSelect(oNameTable, "select * from " + oNameTable + " order by Code_Cuenta");
-        }
-
-        public DataTable Select_Lista_RegistrosView(bool oReport = false)
-        {
-            return SqlSelect(oNameTable, "select C.Code, C.Code_Cuenta Cuenta, C.Name Nombre, C.CodeGrupo Grupo, C.CodeSubGrupo SubGrupo from " +
-                                         oNameTable + " C order by C.Code_Cuenta");
-        }
-
-        public DataTable Select_Id_Registro(string eID)
-        {
-            SqlParams.Add("Id", eID ?? "");
-            DataTable res = SqlSelect(oNameTable, "select * from " + oNameTable + " where " + nameKey + " = @Id");
-            SetPrimaryKey(res, new string[] { nameKey });
-            return res;
-        }
-
-        public DataTable Select_NewRow_Registro()
-        {
-            return this.NuevaFila(oNameTable, nameKey);
-        }
-
-        public int Delete_Registro(DataTable dt, int eRow)
-        {
-            return this.BorrarFila(dt, eRow, oNameTable, nameKey);
+            return SqlSelect(oNameTable, "select C.Code, C.Code_Cuenta Cuenta, C.Name Nombre, C.CodeGrupo Grupo, C.CodeSubGrupo SubGrupo from TCON_CUENTAS_CONTABLES C" +
+                                         Where("C.") + " order by C.Code_Cuenta");
         }
 
         #endregion

@@ -6,54 +6,37 @@ using DataServer.Interfaces;
 namespace DataServer.Repositories
 {
     /// <summary>
-    /// Fiscal years: Code is the two-digit key ("25") and Name the year the documents carry in
-    /// EjercicioCode ("2025"); IsBlocked closes a year to new documents.
+    /// Fiscal years (entity TEjercicio, table TEjercicios): Code is the two-digit key ("25") and
+    /// Name the year the documents carry in EjercicioCode ("2025"); IsBlocked closes a year.
     /// </summary>
-    public class TEjercicioRepository : SqlBase, ITEjercicioRepository
+    public class TEjercicioRepository : MaestroRepository, ITEjercicioRepository
     {
-        #region atributes
-        private string oNameTable = "TEjercicios";
-        private string nameKey = "Code";
+        #region constructor
+
+        public TEjercicioRepository() : base("TEjercicios")
+        {
+        }
+
         #endregion
 
         #region metodos
+
+        protected override string OrdenLista()
+        {
+            return "Name";
+        }
 
         /// <summary>
         /// Value and Display are both the year, oldest first.
         /// </summary>
         public DataTable CargarCombo()
         {
-            return SqlSelect(oNameTable, "select Name Value, Name Display from " + oNameTable + " where IsActive = 1 order by Name");
+            return SqlSelect(oNameTable, "select Name Value, Name Display from " + oNameTable + Where("", "IsActive = 1") + " order by Name");
         }
 
-        public DataTable Select_Lista_Registros()
+        public override DataTable Select_Lista_RegistrosView(bool oReport = false)
         {
-            return SqlSelect(oNameTable, "select * from " + oNameTable + " order by Name");
-        }
-
-        public DataTable Select_Lista_RegistrosView(bool oReport = false)
-        {
-            return SqlSelect(oNameTable, "select Code Codigo, Name Ejercicio, IsBlocked Bloqueado from " + oNameTable + " order by Name");
-        }
-
-        public DataTable Select_Id_Registro(string eID)
-        {
-            SqlParams.Add("Id", eID ?? "");
-            DataTable res = SqlSelect(oNameTable, "select * from " + oNameTable + " where " + nameKey + " = @Id");
-            SetPrimaryKey(res, new string[] { nameKey });
-            return res;
-        }
-
-        public DataTable Select_NewRow_Registro()
-        {
-            DataTable res = this.NuevaFila(oNameTable, nameKey);
-            res.Rows[0]["IsBlocked"] = false;
-            return res;
-        }
-
-        public int Delete_Registro(DataTable dt, int eRow)
-        {
-            return this.BorrarFila(dt, eRow, oNameTable, nameKey);
+            return SqlSelect(oNameTable, "select Code Codigo, Name Ejercicio, IsBlocked Bloqueado from " + oNameTable + Where("") + " order by Name");
         }
 
         /// <summary>
@@ -62,13 +45,13 @@ namespace DataServer.Repositories
         public bool Isblocked(string oEjercicioName)
         {
             SqlParams.Add("Name", oEjercicioName ?? "");
-            DataTable res = SqlSelect(oNameTable, "select IsBlocked from " + oNameTable + " where Name = @Name");
+            DataTable res = SqlSelect(oNameTable, "select IsBlocked from " + oNameTable + Where("", "Name = @Name"));
             return res != null && res.Rows.Count > 0 && Convert.ToBoolean(res.Rows[0][0]);
         }
 
         /// <summary>
-        /// Adds the open fiscal year oEjercicioCode ("25") named oYear ("2025"); false when a year
-        /// with that code exists or the write fails.
+        /// Adds the open fiscal year oEjercicioCode ("25") named oYear ("2025"); false when the year
+        /// exists or the write fails.
         /// </summary>
         public bool GenerateEjercicio(string oEjercicioCode, string oYear)
         {
@@ -77,6 +60,7 @@ namespace DataServer.Repositories
             DataTable res = Select_NewRow_Registro();
             res.Rows[0]["Code"] = oEjercicioCode;
             res.Rows[0]["Name"] = oYear;
+            res.Rows[0]["IsBlocked"] = false;
             DataSet ds = new DataSet();
             ds.Tables.Add(res);
             try

@@ -9,33 +9,23 @@ namespace DataServer.Repositories
     /// The application settings of each company (Mae_Config_App, keyed by IdConfigApp) and the
     /// Verifactu service settings of each environment (Mae_Verifactu).
     /// </summary>
-    public class TMaeConfigAppRepository : SqlBase, ITMaeConfigAppRepository
+    public class TMaeConfigAppRepository : MaestroRepository, ITMaeConfigAppRepository
     {
-        #region atributes
-        private string oNameTable = "Mae_Config_App";
-        private string nameKey = "IdConfigApp";
+        #region constructor
+
+        public TMaeConfigAppRepository() : base("Mae_Config_App", "AppName", new[] { "IdConfigApp" })
+        {
+        }
+
         #endregion
 
         #region metodos
 
-        public DataTable Select_Lista_Registros()
+        public override DataTable Select_Lista_RegistrosView(bool oReport = false)
         {
-            return SqlSelect(oNameTable, "select * from " + oNameTable + " order by IdConfigApp");
-        }
-
-        public DataTable Select_Lista_RegistrosView(bool oReport = false)
-        {
-            return SqlSelect(oNameTable, @"select C.IdConfigApp Codigo, C.AppName Nombre, C.BussinessCode Empresa,
-                                                  C.DefaultEjercicio Ejercicio, C.DefaultDelegacion Delegacion, C.DefaultAlmacen Almacen
-                                           from Mae_Config_App C order by C.IdConfigApp");
-        }
-
-        public DataTable Select_Id_Registro(string eID)
-        {
-            SqlParams.Add("Id", eID ?? "");
-            DataTable res = SqlSelect(oNameTable, "select * from " + oNameTable + " where " + nameKey + " = @Id");
-            SetPrimaryKey(res, new string[] { nameKey });
-            return res;
+            return SqlSelect(oNameTable, @"select C.IdConfigApp Codigo, C.AppName Nombre, C.DefaultEjercicio Ejercicio,
+                                                  C.DefaultDelegacion Delegacion, C.DefaultAlmacen Almacen
+                                           from Mae_Config_App C" + Where("C.") + " order by C.IdConfigApp");
         }
 
         /// <summary>
@@ -46,18 +36,9 @@ namespace DataServer.Repositories
             SqlParams.Add("App", Common.Cache.UserLoginCache.CodeApplication);
             SqlParams.Add("Emp", eID ?? "");
             DataTable res = SqlSelect(oNameTable, "select * from " + oNameTable + " where ApplicationCode = @App and BussinessCode = @Emp");
-            SetPrimaryKey(res, new string[] { nameKey });
+            if (res != null)
+                SetPrimaryKey(res, nameKeys);
             return res;
-        }
-
-        public DataTable Select_NewRow_Registro()
-        {
-            return this.NuevaFila(oNameTable, nameKey);
-        }
-
-        public int Delete_Registro(DataTable dt, int eRow)
-        {
-            return this.BorrarFila(dt, eRow, oNameTable, nameKey);
         }
 
         /// <summary>
@@ -80,8 +61,8 @@ namespace DataServer.Repositories
         /// </summary>
         public DataTable CargarComboEntornosVerifactu()
         {
-            string tenant = this.Tenant("V");
-            return SqlSelect("Mae_Verifactu", "select distinct V.Entorno Value, V.Entorno Display from Mae_Verifactu V where V.IsActive = 1 " + tenant + " order by V.Entorno");
+            return SqlSelect("Mae_Verifactu", "select distinct V.Entorno Value, V.Entorno Display from Mae_Verifactu V" +
+                                              Where("V.", "V.IsActive = 1") + " order by V.Entorno");
         }
 
         /// <summary>
@@ -90,8 +71,7 @@ namespace DataServer.Repositories
         public DataTable ObtenerVerifactuEntorno(string eEntorno)
         {
             SqlParams.Add("Entorno", eEntorno ?? "");
-            string tenant = this.Tenant("V");
-            return SqlSelect("Mae_Verifactu", "select * from Mae_Verifactu V where V.Entorno = @Entorno " + tenant);
+            return SqlSelect("Mae_Verifactu", "select * from Mae_Verifactu V" + Where("V.", "V.Entorno = @Entorno"));
         }
 
         #endregion

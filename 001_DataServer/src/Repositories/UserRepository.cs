@@ -6,49 +6,36 @@ using DataServer.Interfaces;
 namespace DataServer.Repositories
 {
     /// <summary>
-    /// The application users (AspNetUsers, keyed by the text Id).
+    /// The application users (AspNetUsers, keyed by the text Id), shown by UserName.
     /// </summary>
-    public class UserRepository : SqlBase, IUserRepository
+    public class UserRepository : MaestroRepository, IUserRepository
     {
-        #region atributes
-        private string oNameTable = "AspNetUsers";
-        private string nameKey = "Id";
+        #region constructor
+
+        public UserRepository() : base("AspNetUsers", "UserName", new[] { "Id" }, false)
+        {
+        }
+
         #endregion
 
         #region metodos
 
-        public DataTable Select_Lista_Registros()
+        protected override string OrdenLista()
         {
-            return SqlSelect(oNameTable, "select * from " + oNameTable + " order by UserName");
-        }
-
-        public DataTable Select_Lista_RegistrosView(bool oReport = false)
-        {
-            return SqlSelect(oNameTable, "select U.Id, U.UserName Usuario, U.SurName1 Apellido1, U.SurName2 Apellido2, U.Email from " +
-                                         oNameTable + " U order by U.UserName");
-        }
-
-        public DataTable Select_Id_Registro(string eID)
-        {
-            SqlParams.Add("Id", eID ?? "");
-            DataTable res = SqlSelect(oNameTable, "select * from " + oNameTable + " where " + nameKey + " = @Id");
-            SetPrimaryKey(res, new string[] { nameKey });
-            return res;
+            return "UserName";
         }
 
         /// <summary>
-        /// A new user with a new Guid, as text, for its Id.
+        /// A new user's Id is a new Guid, as text.
         /// </summary>
-        public DataTable Select_NewRow_Registro()
+        protected override void ValoresNuevaFila(DataRow row)
         {
-            DataTable res = this.NuevaFila(oNameTable, nameKey);
-            res.Rows[0][nameKey] = Guid.NewGuid().ToString();
-            return res;
+            row["Id"] = Guid.NewGuid().ToString();
         }
 
-        public int Delete_Registro(DataTable dt, int eRow)
+        public override DataTable Select_Lista_RegistrosView(bool oReport = false)
         {
-            return this.BorrarFila(dt, eRow, oNameTable, nameKey);
+            return SqlSelect(oNameTable, "select U.Id, U.UserName Usuario, U.SurName1 Apellido1, U.SurName2 Apellido2, U.Email from AspNetUsers U order by U.UserName");
         }
 
         #endregion

@@ -6,31 +6,29 @@ using DataServer.Interfaces;
 namespace DataServer.Repositories
 {
     /// <summary>
-    /// The user-role links (AspNetUserRoles), one row per UserId and RoleId pair.
+    /// The user-role links (AspNetUserRoles), one row per UserId and RoleId pair; a user's links
+    /// are found by its UserId.
     /// </summary>
-    public class UserRolesRepository : SqlBase, IUserRolesRepository
+    public class UserRolesRepository : MaestroRepository, IUserRolesRepository
     {
-        #region atributes
-        private string oNameTable = "AspNetUserRoles";
-        private string oNameTableRoles = "AspNetRoles";
-        private static readonly string[] nameKey = { "UserId", "RoleId" };
+        #region constructor
+
+        public UserRolesRepository() : base("AspNetUserRoles", "RoleId", new[] { "UserId", "RoleId" }, false)
+        {
+        }
+
         #endregion
 
         #region metodos
 
-        public DataTable Select_Lista_Registros()
-        {
-            return SqlSelect(oNameTable, "select * from " + oNameTable + " order by UserId");
-        }
-
         /// <summary>
         /// Every link with the user's and the role's names.
         /// </summary>
-        public DataTable Select_Lista_RegistrosView(bool oReport = false)
+        public override DataTable Select_Lista_RegistrosView(bool oReport = false)
         {
             return SqlSelect(oNameTable, @"select UR.UserId, UR.RoleId, U.UserName Usuario, R.Name Rol
                 from AspNetUserRoles UR LEFT JOIN AspNetUsers U ON U.Id = UR.UserId
-                     LEFT JOIN " + oNameTableRoles + @" R ON R.Id = UR.RoleId
+                     LEFT JOIN AspNetRoles R ON R.Id = UR.RoleId
                 order by U.UserName, R.Name");
         }
 
@@ -41,29 +39,8 @@ namespace DataServer.Repositories
         {
             SqlParams.Add("User", userId ?? "");
             return SqlSelect(oNameTable, @"select UR.UserId, UR.RoleId, R.Name Rol
-                from AspNetUserRoles UR LEFT JOIN " + oNameTableRoles + @" R ON R.Id = UR.RoleId
+                from AspNetUserRoles UR LEFT JOIN AspNetRoles R ON R.Id = UR.RoleId
                 where UR.UserId = @User order by R.Name");
-        }
-
-        /// <summary>
-        /// The links of the user eID, keyed by user and role.
-        /// </summary>
-        public DataTable Select_Id_Registro(string eID)
-        {
-            SqlParams.Add("Id", eID ?? "");
-            DataTable res = SqlSelect(oNameTable, "select * from " + oNameTable + " where UserId = @Id");
-            SetPrimaryKey(res, nameKey);
-            return res;
-        }
-
-        public DataTable Select_NewRow_Registro()
-        {
-            return this.NuevaFila(oNameTable, nameKey);
-        }
-
-        public int Delete_Registro(DataTable dt, int eRow)
-        {
-            return this.BorrarFila(dt, eRow, oNameTable, nameKey);
         }
 
         public bool Delete_Rol(string userId, string roleId)
@@ -74,7 +51,7 @@ namespace DataServer.Repositories
 
         public bool Delete_RolAll(string userId)
         {
-            return this.Borrar(oNameTable, "UserId = @User", new Dictionary<string, object> { { "User", userId ?? "" } }) > 0;
+            return Borrar(userId ?? "") > 0;
         }
 
         /// <summary>
@@ -87,7 +64,7 @@ namespace DataServer.Repositories
                 return false;
             foreach (var v in valores)
                 SqlParams.Add(v.Key, v.Value);
-            return SqlSelect(oNameTable, "insert into " + oNameTable + " (UserId, RoleId) values (@User, @Role)") != null;
+            return SqlSelect(oNameTable, "insert into AspNetUserRoles (UserId, RoleId) values (@User, @Role)") != null;
         }
 
         /// <summary>
@@ -96,7 +73,7 @@ namespace DataServer.Repositories
         public bool Add_RolAll(string userId)
         {
             SqlParams.Add("User", userId ?? "");
-            return SqlSelect(oNameTable, "insert into " + oNameTable + " (UserId, RoleId) select @User, R.Id from " + oNameTableRoles + @" R
+            return SqlSelect(oNameTable, @"insert into AspNetUserRoles (UserId, RoleId) select @User, R.Id from AspNetRoles R
                 where not exists (select 1 from AspNetUserRoles UR where UR.UserId = @User and UR.RoleId = R.Id)") != null;
         }
 
