@@ -45,3 +45,12 @@ CREATE TABLE Business_Licencias (
     ModifyDate datetime NULL
 )
 GO
+
+-- Columns the program reads and writes on third parties that the entities lack: the tax id of a
+-- party (the carrier editor binds DNI_CIF; TTerceroRepository looks parties up by it) and the
+-- IRPF withholding of a supplier (the carrier editor sets PorcIRPF on the supplier row).
+ALTER TABLE TTERCERO ADD DNI_CIF nvarchar(20) NULL
+GO
+
+ALTER TABLE TTercero_Proveedores ADD PorcIRPF decimal(5,2) NOT NULL DEFAULT 0
+GO

@@ -69,14 +69,14 @@ namespace DataServer.Repositories
         }
 
         /// <summary>
-        /// The parties of the type: id (hidden), name, town, phones, e-mail and ledger account; the
-        /// report gives the full address instead of the id and the account.
+        /// The parties of the type: id (hidden), tax id, name, town, phones, e-mail and ledger
+        /// account; the report gives the full address instead of the id and the account.
         /// </summary>
         public override DataTable Select_Lista_RegistrosView(bool oReport = false)
         {
             string oCampos = oReport
-                ? "T.Name + ' ' + ISNULL(T.Apellidos,'') Nombre, T.Direccion, T.CodPostal, T.Poblation Poblacion, T.Province Provincia, T.Telefono1 Telefono, T.Email"
-                : "T.Id, T.Name + ' ' + ISNULL(T.Apellidos,'') Nombre, T.Poblation Poblacion, T.Telefono1 Telefono, T.Movil, T.Email, T.CodeCtaContable [Cta. Contable]";
+                ? "T.DNI_CIF [DNI/CIF], T.Name + ' ' + ISNULL(T.Apellidos,'') Nombre, T.Direccion, T.CodPostal, T.Poblation Poblacion, T.Province Provincia, T.Telefono1 Telefono, T.Email"
+                : "T.Id, T.DNI_CIF [DNI/CIF], T.Name + ' ' + ISNULL(T.Apellidos,'') Nombre, T.Poblation Poblacion, T.Telefono1 Telefono, T.Movil, T.Email, T.CodeCtaContable [Cta. Contable]";
             return SqlSelect(oNameTable, "select " + oCampos + " from TTERCERO T" +
                                          Where("T.", Condicion("CodeTipoTercero", oTipoTercero, "T.")) + " order by T.Name");
         }
@@ -228,13 +228,13 @@ namespace DataServer.Repositories
         }
 
         /// <summary>
-        /// The party's prices for printing, each row with the party's name.
+        /// The party's prices for printing, each row with the party's tax id and name.
         /// </summary>
         public DataTable Select_Lista_RegistroPrecios_Report(string eCodTercero)
         {
             SqlParams.Add("Id", SqlBaseTablas.Clave(eCodTercero));
             return SqlSelect("TTercero_Precios", @"
-                select T.Name + ' ' + ISNULL(T.Apellidos,'') Cliente, P.CodeArticulo Articulo, A.Name Nombre,
+                select T.DNI_CIF [DNI/CIF], T.Name + ' ' + ISNULL(T.Apellidos,'') Cliente, P.CodeArticulo Articulo, A.Name Nombre,
                        FORMAT(CONVERT(DECIMAL(12,2),P.nPrecio),'N2') Precio, FORMAT(CONVERT(DECIMAL(12,2),P.DtoLinea),'N2') Dto
                 from TTercero_Precios P INNER JOIN TTERCERO T ON T.Id = P.IdTercero
                      LEFT JOIN TArticulos A ON A.Code = P.CodeArticulo" + Where("P.", "P.IdTercero = @Id") + " order by P.CodeArticulo");
@@ -308,7 +308,7 @@ namespace DataServer.Repositories
         {
             SqlParams.Add("Id", eID);
             return SqlSelect(oNameTable, @"
-                select T.Name, T.Apellidos, T.Direccion, T.CodPostal, T.Poblation, T.Province, T.CodePais,
+                select T.DNI_CIF, T.Name, T.Apellidos, T.Direccion, T.CodPostal, T.Poblation, T.Province, T.CodePais,
                        T.Telefono1, T.Telefono2, T.Movil, T.Email, T.Web, T.CodeCtaContable, T.FechaAlta,
                        S.CodeFPago, ISNULL(F.Name, S.DescFPago) FPago, S.CodePortes, S.DtoPP, S.DtoLinea, S.lExtranjero, S.lReqEquivalencia, S.Obs
                 from TTERCERO T LEFT JOIN " + oTabla + @" S ON S.IdTercero = T.Id
