@@ -4,6 +4,7 @@ using System.Linq;
 using DataServer.Interfaces;
 using DataServer.Entities;
 using System.Data.SqlClient;
+using Common.Utils;
 using System.Collections.Generic;
 using DataServer.DTO;
 using DataServer.Entities.ObjectParams;
@@ -1109,7 +1110,10 @@ namespace DataServer.Repositories
             SqlParams.Add("Id", eDocId);
             DataTable dtLineas = SqlSelect(oNameTableLinea, "select " + oCamposLinea + ",CodePartida from " + oNameTableLinea + " T where T.DocId=@Id " + consulta_ctenant + " order by T.Id");
             DataRow nfila = dtCab.Rows[0];
+            // SetAdded marks the copies as new before they change, so they are written as inserts.
             nfila.SetAdded();
+            foreach (DataRow linea in dtLineas.Rows)
+                linea.SetAdded();
             long eDocIdNew = Select_Count();
             nfila["Fecha_Doc_Rectificativa"] = nfila["Fecha_Doc"];
             nfila["DocId"] = eDocIdNew;
@@ -1167,7 +1171,6 @@ namespace DataServer.Repositories
             long nId = Select_CountLinea();
             foreach (DataRow linea in dtLineas.Rows)
             {
-                linea.SetAdded();
                 linea["Id"] = nId++;
                 linea["DocId"] = eDocIdNew;
                 linea["CreateUser"] = Common.Cache.UserLoginCache.UserName;
