@@ -494,8 +494,8 @@ namespace SqlServerStandIn
         /// <summary>
         /// The column list of CREATE TABLE: IDENTITY columns become INTEGER PRIMARY KEY AUTOINCREMENT,
         /// (max) sizes go, datetime2 is datetime, text and GUID columns compare without case as on SQL
-        /// Server, computed columns are generated ones,
-        /// and a DEFAULT that is an expression gets the parentheses SQLite asks for.
+        /// Server, computed columns are generated ones, and a DEFAULT that is an expression gets the
+        /// parentheses SQLite asks for. The declared types stay, so the reader gives .NET types by them.
         /// </summary>
         private static void CreateTable(Group columns)
         {
@@ -543,7 +543,7 @@ namespace SqlServerStandIn
                         continue;
                     }
                     int end = k + 1;
-                    while (end < part.Count && !new[] { "NOT", "NULL", "PRIMARY", "UNIQUE", "CHECK", "REFERENCES", "CONSTRAINT" }.Any(w => IsWord(part[end], w)))
+                    while (end < part.Count && !new[] { "NOT", "NULL", "PRIMARY", "UNIQUE" }.Any(w => IsWord(part[end], w)))
                         end++;
                     string value = string.Concat(part.Skip(k + 1).Take(end - k - 1).Select(Text));
                     bool plain = end == k + 2 && (part[k + 1] is Group || IsKind(part[k + 1], Kind.Text) || IsKind(part[k + 1], Kind.Number));
