@@ -1,4 +1,5 @@
 using System.Data;
+using System.Linq;
 using DataServer.Entities;
 using DataServer.Interfaces;
 
@@ -31,10 +32,7 @@ namespace DataServer.Repositories
         /// </summary>
         private DataTable Activos(params string[] condiciones)
         {
-            var todas = new string[condiciones.Length + 1];
-            todas[0] = "IsActive = 1";
-            condiciones.CopyTo(todas, 1);
-            return SqlSelect(oNameTable, "select * from Menu" + Where("", todas) + " order by " + OrdenLista());
+            return SqlSelect(oNameTable, "select * from Menu" + Where("", condiciones.Prepend("IsActive = 1").ToArray()) + " order by " + OrdenLista());
         }
 
         public DataTable CargarCombo()

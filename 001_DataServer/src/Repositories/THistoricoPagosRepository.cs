@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using DataServer.Entities;
 using DataServer.Interfaces;
 
@@ -121,10 +122,8 @@ namespace DataServer.Repositories
         private DataTable Select_Deuda(string eTipoDocCode, string oCampos, string oFinal, params string[] condiciones)
         {
             string oCab = SqlBaseTablas.TablaDocumento(eTipoDocCode, "Cab");
-            var todas = new string[condiciones.Length + 1];
-            todas[0] = "T.nImporteTOTAL - T.nImportePagado <> 0";
-            condiciones.CopyTo(todas, 1);
-            return SqlSelect(oCab, "select " + oCampos + " from " + oCab + " T" + Where("T.", todas) + oFinal);
+            return SqlSelect(oCab, "select " + oCampos + " from " + oCab + " T" +
+                                   Where("T.", condiciones.Prepend("T.nImporteTOTAL - T.nImportePagado <> 0").ToArray()) + oFinal);
         }
 
         /// <summary>
