@@ -88,6 +88,12 @@ namespace SqlServerStandIn
                 }
                 else if (parameter.Value is string text && text.Length == 10 && DateTime.TryParseExact(text, "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out _))
                     parameter.Value = text + " 00:00:00";
+                else if (parameter.Value is decimal number)
+                {
+                    // Bound as text, a decimal would compare as text with the numbers SQLite keeps.
+                    parameter.DbType = DbType.Double;
+                    parameter.Value = (double)number;
+                }
                 else if (parameter.Value is Guid guid)
                 {
                     parameter.DbType = DbType.String;
