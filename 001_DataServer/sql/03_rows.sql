@@ -133,6 +133,6 @@ INSERT INTO Menu (MenuId, MenuPanelName, MenuParentId, MenuName, MenuDescription
     (31, 'pMantenimiento', 3, 'mnuEmpresas', N'Empresas', 'ico_None', 0, 2, 1, 'admin', '', 0, 0, 0, 'frmBussinessLista', 0),
     (32, 'pMantenimiento', 3, 'mnuRoles', N'Roles', 'ico_None', 0, 2, 2, 'admin', '', 0, 0, 0, 'frmRolesLista', 0),
     (33, 'pMantenimiento', 3, 'mnuSeries', N'Series', 'ico_None', 0, 2, 3, 'admin', '', 0, 0, 0, 'frmSerieLista', 0),
-    (34, 'pMantenimiento', 3, 'mnuConfiguracion', N'Configuración', 'ico_None', 0, 2, 4, 'admin', '', 0, 0, 0, 'frmConfigAppEditar', 0),
+    (34, 'pMantenimiento', 3, 'mnuConfiguracion', N'Configuración', 'ico_None', 0, 2, 4, 'admin', '', 0, 0, 0, 'frmConfigAppEditar', 1),
     (35, 'pMantenimiento', 3, 'mnuEstadosEnvio', N'Estados de envío', 'ico_None', 0, 2, 5, 'admin', '', 0, 0, 0, 'frmTipoEstadoEnvioLista', 0)
 GO

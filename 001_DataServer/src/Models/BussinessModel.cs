@@ -21,6 +21,14 @@ namespace DataServer.Models
         }
 
         /// <summary>
+        /// The companies, for the company selector.
+        /// </summary>
+        public DataTable Select_Lista_Registros()
+        {
+            return oRepository.Select_Lista_Registros();
+        }
+
+        /// <summary>
         /// Copies the company's name, its Mae_Config_App row and the Verifactu settings of its
         /// environment into UserLoginCache, so new settings apply without a restart. A company
         /// without a settings row leaves the cache as it is.
