@@ -9,7 +9,7 @@ namespace DLL_Plantillas.CustomControls
     /// Text box with a left icon, a title label above, a placeholder label over the input and an
     /// underline. TextId, Tag, StringArray and ObjectArray hold data about a picked record.
     /// </summary>
-    public class FlatFindText : UserControl
+    public partial class FlatFindText : UserControl
     {
         #region Variables
         private string _idText = "";
