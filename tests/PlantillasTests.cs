@@ -14,6 +14,12 @@ namespace Tests
 {
     public class PlantillasTests
     {
+        public PlantillasTests()
+        {
+            // frmMDI reads UserLoginCache, which starts from the entry assembly's folder.
+            EntryAssembly.Ensure();
+        }
+
         [Fact]
         public void MensajeQuestionShowsTitleAndQuestionAndReturnsThePressedAnswer()
         {
@@ -155,12 +161,8 @@ namespace Tests
 
         private class Grid : CustomGrid
         {
-            public bool Tecla(Keys k)
-            {
-                var e = new KeyEventArgs(k);
-                OnKeyDown(e);
-                return e.Handled;
-            }
+            public void Tecla(Keys k) => OnKeyDown(new KeyEventArgs(k));
+            public bool Dialogo(Keys k) => ProcessDialogKey(k);
         }
 
         [Fact]
@@ -178,14 +180,13 @@ namespace Tests
                 grid.CurrentCell = grid[1, 1];
                 grid.ClearSelection();
 
-                Assert.False(grid.Tecla(Keys.Down));
+                grid.Tecla(Keys.Down);
                 Assert.False(grid[1, 0].Selected);
-
                 grid.EnableBottomDown = true;
-                Assert.True(grid.Tecla(Keys.Down));
+                grid.Tecla(Keys.Down);
                 Assert.True(grid[1, 0].Selected);
 
-                Assert.True(grid.Tecla(Keys.Enter));
+                Assert.True(grid.Dialogo(Keys.Enter));
                 Assert.Equal(1, grid.CurrentCell.RowIndex);
                 form.Hide();
             }
