@@ -1,0 +1,25 @@
+using Common.Cache;
+using DataServer.Models;
+using DLL_Plantillas.Objects;
+using System.Data;
+
+namespace Escritorio.Forms.Facturacion
+{
+    /// <summary>
+    /// The register of issued delivery notes of the current fiscal year, one row per note and
+    /// VAT band.
+    /// </summary>
+    public class frmListAlbaranesEmitidos : frmMaestroLista
+    {
+        public frmListAlbaranesEmitidos()
+        {
+            setTitulo("Albaranes emitidos");
+        }
+
+        protected override DataTable CargarDatos()
+        {
+            string cEjercicio = UserLoginCache.DefaultEjercicio;
+            return new TFacturasModel("ALBA-V").Select_Lista_RegistrosView_Emitidas(int.Parse(cEjercicio), 1, 12, cEjercicio + "-01-01", cEjercicio + "-12-31", "", "", "");
+        }
+    }
+}

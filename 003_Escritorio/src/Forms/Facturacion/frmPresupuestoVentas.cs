@@ -1,0 +1,26 @@
+using Common.Cache;
+using DataServer.Models;
+using DLL_Plantillas.Objects;
+using System.Data;
+
+namespace Escritorio.Forms.Facturacion
+{
+    /// <summary>
+    /// The sales quotes of the current fiscal year (all its periods) in the user's delegation.
+    /// </summary>
+    public class frmPresupuestoVentas : frmMaestroLista
+    {
+        public frmPresupuestoVentas()
+        {
+            setTitulo("Presupuestos de ventas");
+        }
+
+        protected override DataTable CargarDatos()
+        {
+            string cEjercicio = UserLoginCache.DefaultEjercicio;
+            return new TFacturasModel("PRES-V").Select_Lista_RegistrosView(int.Parse(cEjercicio), 1, 12, cEjercicio + "-01-01", cEjercicio + "-12-31", "", "");
+        }
+
+        protected override string[] Columnas => new[] { "Num_Doc", "Fecha Emisión", "Destinatario", "DNI o CIF", "Base_Imp", "Iva", "Total", "Pedido" };
+    }
+}

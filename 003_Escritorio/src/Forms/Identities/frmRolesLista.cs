@@ -1,0 +1,22 @@
+using DataServer.Models;
+using DLL_Plantillas.Objects;
+using System.Data;
+
+namespace Escritorio.Forms.Identities
+{
+    /// <summary>
+    /// The roles users can hold.
+    /// </summary>
+    public class frmRolesLista : frmMaestroLista
+    {
+        public frmRolesLista()
+        {
+            setTitulo("Roles");
+        }
+
+        protected override DataTable CargarDatos()
+        {
+            return new RolesModel().Select_Lista_Registros();
+        }
+    }
+}

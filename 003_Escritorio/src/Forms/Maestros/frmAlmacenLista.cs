@@ -1,0 +1,22 @@
+using DataServer.Models;
+using DLL_Plantillas.Objects;
+using System.Data;
+
+namespace Escritorio.Forms.Maestros
+{
+    /// <summary>
+    /// The warehouses.
+    /// </summary>
+    public class frmAlmacenLista : frmMaestroLista
+    {
+        public frmAlmacenLista()
+        {
+            setTitulo("Almacenes");
+        }
+
+        protected override DataTable CargarDatos()
+        {
+            return new TAlmacenModel().Select_Lista_Registros();
+        }
+    }
+}

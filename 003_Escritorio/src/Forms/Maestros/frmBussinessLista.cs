@@ -1,0 +1,22 @@
+using DataServer.Models;
+using DLL_Plantillas.Objects;
+using System.Data;
+
+namespace Escritorio.Forms.Maestros
+{
+    /// <summary>
+    /// The companies.
+    /// </summary>
+    public class frmBussinessLista : frmMaestroLista
+    {
+        public frmBussinessLista()
+        {
+            setTitulo("Empresas");
+        }
+
+        protected override DataTable CargarDatos()
+        {
+            return new BussinessModel().Select_Lista_Registros();
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using DataServer.Models;
+using DLL_Plantillas.Objects;
+using System.Data;
+
+namespace Escritorio.Forms.Maestros
+{
+    /// <summary>
+    /// The job categories.
+    /// </summary>
+    public class frmCatProfesionalLista : frmMaestroLista
+    {
+        public frmCatProfesionalLista()
+        {
+            setTitulo("Categorías profesionales");
+        }
+
+        protected override DataTable CargarDatos()
+        {
+            return new TCatProfesionalModel().Select_Lista_Registros();
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using DataServer.Models;
+using DLL_Plantillas.Objects;
+using System.Data;
+
+namespace Escritorio.Forms.Maestros
+{
+    /// <summary>
+    /// The shipment states.
+    /// </summary>
+    public class frmTipoEstadoEnvioLista : frmMaestroLista
+    {
+        public frmTipoEstadoEnvioLista()
+        {
+            setTitulo("Estados de envío");
+        }
+
+        protected override DataTable CargarDatos()
+        {
+            return new TTipoEstadoEnvioModel().Select_Lista_Registros();
+        }
+    }
+}

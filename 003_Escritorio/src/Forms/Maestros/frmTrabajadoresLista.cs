@@ -1,0 +1,22 @@
+using DataServer.Models;
+using DLL_Plantillas.Objects;
+using System.Data;
+
+namespace Escritorio.Forms.Maestros
+{
+    /// <summary>
+    /// The workers (third parties of type TRA).
+    /// </summary>
+    public class frmTrabajadoresLista : frmMaestroLista
+    {
+        public frmTrabajadoresLista()
+        {
+            setTitulo("Trabajadores");
+        }
+
+        protected override DataTable CargarDatos()
+        {
+            return new TTerceroModel("TRA").Select_Lista_RegistrosView();
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using DataServer.Models;
+using DLL_Plantillas.Objects;
+using System.Data;
+
+namespace Escritorio.Forms.Maestros
+{
+    /// <summary>
+    /// The carriers (third parties of type AGT, as frmTransportesEditar makes them).
+    /// </summary>
+    public class frmTransportesLista : frmMaestroLista
+    {
+        public frmTransportesLista()
+        {
+            setTitulo("Transportes");
+        }
+
+        protected override DataTable CargarDatos()
+        {
+            return new TTerceroModel("AGT").Select_Lista_RegistrosView();
+        }
+    }
+}
