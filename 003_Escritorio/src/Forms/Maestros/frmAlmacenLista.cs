@@ -18,5 +18,7 @@ namespace Escritorio.Forms.Maestros
         {
             return new TAlmacenModel().Select_Lista_Registros();
         }
+
+        protected override string[] Columnas => new[] { "Code", "Name" };
     }
 }

@@ -6,7 +6,7 @@ using System.Data;
 namespace Escritorio.Forms.Maestros
 {
     /// <summary>
-    /// The payrolls of the current month of the current fiscal year.
+    /// The payrolls of the current fiscal year, every month.
     /// </summary>
     public class frmNominasLista : frmMaestroLista
     {
@@ -18,8 +18,9 @@ namespace Escritorio.Forms.Maestros
         protected override DataTable CargarDatos()
         {
             string cEjercicio = UserLoginCache.DefaultEjercicio;
-            string cMes = System.DateTime.Today.Month.ToString();
-            return new TTrabajadoresNominasModel(cEjercicio, cMes).Select_Lista_RegistrosView(cEjercicio, cMes);
+            return new TTrabajadoresNominasModel(cEjercicio, "").Select_Lista_RegistrosView(cEjercicio, "");
         }
+
+        protected override string[] Columnas => new[] { "Trabajador", "Ano", "Mes", "SalarioBruto", "CuotaSeguridadSocial", "RetencionIRPF", "SalarioNeto" };
     }
 }

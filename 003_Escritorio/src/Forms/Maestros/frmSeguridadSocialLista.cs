@@ -20,5 +20,7 @@ namespace Escritorio.Forms.Maestros
             string cEjercicio = UserLoginCache.DefaultEjercicio;
             return new TSeguridadSocialModel(cEjercicio).Select_Lista_RegistrosView(cEjercicio);
         }
+
+        protected override string[] Columnas => new[] { "Ano", "Mes", "Name", "Importe" };
     }
 }
