@@ -1,0 +1,26 @@
+using Common.Cache;
+using DataServer.Models;
+using DLL_Plantillas.Objects;
+using System.Data;
+
+namespace Escritorio.Forms.Maestros
+{
+    /// <summary>
+    /// The payrolls of the current fiscal year, every month.
+    /// </summary>
+    public class frmNominasLista : frmMaestroLista
+    {
+        public frmNominasLista()
+        {
+            setTitulo("Nóminas");
+        }
+
+        protected override DataTable CargarDatos()
+        {
+            string cEjercicio = UserLoginCache.DefaultEjercicio;
+            return new TTrabajadoresNominasModel(cEjercicio, "").Select_Lista_RegistrosView(cEjercicio, "");
+        }
+
+        protected override string[] Columnas => new[] { "Trabajador", "Ano", "Mes", "SalarioBruto", "CuotaSeguridadSocial", "RetencionIRPF", "SalarioNeto" };
+    }
+}
