@@ -7,6 +7,8 @@ export MONO_IOMAP=all
 dotnet build Escritorio.slnx -nologo -v q || { echo "0 passed, 1 failed"; exit 1; }
 runner=$(ls "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 results=$(mktemp)
+# The program runs in Spanish: dates as dd/MM/yyyy, amounts as 1.234,56.
+export LANG=es_ES.UTF-8
 (cd tests/bin/Debug && timeout 1800 xvfb-run -a -s "-screen 0 1600x1000x24" mono "$runner" Tests.dll -xml "$results" -noshadow)
 rc=$?
 total=$(grep -o '<assembly [^>]*' "$results" | grep -o ' total="[0-9]*"' | grep -o '[0-9]*' || echo 0)

@@ -361,7 +361,7 @@ namespace Escritorio.Forms.Facturacion
 					base.DialogResult = DialogResult.OK;
 					Dispose();
 					break;
-			case TipoBoton.Cerrar:
+			case TipoBoton.Salir:
 				Dispose();
 				break;
 			}

@@ -66,17 +66,17 @@ namespace Escritorio.Forms.Login
 
         private void btnBajoMinimos_Click(object sender, EventArgs e)
         {
-            EventosBotones(TipoBoton.LineaArticulos);
+            EventosBotones(TipoBoton.BajoMinimos);
         }
 
         private void btnInventario_Click(object sender, EventArgs e)
         {
-            EventosBotones(TipoBoton.Familias);
+            EventosBotones(TipoBoton.Inventario);
         }
 
         private void btnMasVendidos_Click(object sender, EventArgs e)
         {
-            EventosBotones(TipoBoton.Articulos_masVendido);
+            EventosBotones(TipoBoton.ArticulosMasVendidos);
         }
 
         private void btnminimizar_Click(object sender, EventArgs e)
@@ -99,7 +99,7 @@ namespace Escritorio.Forms.Login
         {
             switch (eBoton)
             {
-                case TipoBoton.Articulos_masVendido:
+                case TipoBoton.ArticulosMasVendidos:
                     // The report window is shown modally and disposed by the using block, so this
                     // window closes only after the user dismisses the report.
                     using (frmArticulosMasVendidosLista frm = new frmArticulosMasVendidosLista())
@@ -112,11 +112,11 @@ namespace Escritorio.Forms.Login
 
                 // The inventory and below-minimum buttons reach these cases and only close the
                 // window; no report is opened for them.
-                case TipoBoton.Familias:
+                case TipoBoton.Inventario:
                     this.Close();
                     break;
 
-                case TipoBoton.LineaArticulos:
+                case TipoBoton.BajoMinimos:
                     this.Close();
                     break;
 

@@ -64,6 +64,7 @@ namespace Escritorio.Forms.Login
             this.txtUsuario.Location = new Point(140, 72);
             this.txtUsuario.Name = "txtUsuario";
             this.txtUsuario.Size = new Size(220, 23);
+            this.txtUsuario.TabIndex = 0;
             // 
             // lblPassword
             // 
@@ -78,6 +79,7 @@ namespace Escritorio.Forms.Login
             this.txtPassword.Name = "txtPassword";
             this.txtPassword.PasswordChar = '*';
             this.txtPassword.Size = new Size(220, 23);
+            this.txtPassword.TabIndex = 1;
             // 
             // lblMensaje
             // 
@@ -92,6 +94,7 @@ namespace Escritorio.Forms.Login
             this.btnEntrar.Location = new Point(240, 180);
             this.btnEntrar.Name = "btnEntrar";
             this.btnEntrar.Size = new Size(120, 34);
+            this.btnEntrar.TabIndex = 2;
             this.btnEntrar.Text = "Entrar";
             this.btnEntrar.Click += new EventHandler(this.btnEntrar_Click);
             // 
@@ -135,9 +138,9 @@ namespace Escritorio.Forms.Login
             UserLoginCache.UserApellidos = $"{usuario["SurName1"]} {usuario["SurName2"]}".Trim();
             UserLoginCache.UserMail = usuario["Email"].ToString();
             // The session starts under the user's first role; frmSelectPerfil changes it.
-            DataRow perfil = new RolesModel().Select_Registro_View(UserLoginCache.IdUser).AsEnumerable().FirstOrDefault();
+            DataRow perfil = new RolesModel().Select_Registro_View(UserLoginCache.IdUser).AsEnumerable().FirstOrDefault(r => Convert.ToBoolean(r["Asignado"]));
             UserLoginCache.UserCodPerfil = perfil?["Id"].ToString();
-            UserLoginCache.UserPerfil = perfil?["Name"].ToString();
+            UserLoginCache.UserPerfil = perfil?["Rol"].ToString();
 
             this.Hide();
             var frm = new frmSelectEmpresa();

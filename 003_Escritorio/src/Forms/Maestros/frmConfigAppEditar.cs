@@ -59,7 +59,7 @@ namespace Escritorio.Forms.Maestros
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            OpcionesBotones(TipoBoton.BtnGrabar);
+            OpcionesBotones(TipoBoton.Grabar);
         }
 
         private void btnCancelar_Click(object sender, EventArgs e)
@@ -235,7 +235,7 @@ namespace Escritorio.Forms.Maestros
         {
             switch (eBoton)
             {
-                case TipoBoton.BtnGrabar:
+                case TipoBoton.Grabar:
 
                     // EndEdit pushes pending control edits into the DataRow; without it the last
                     // field typed into would not be saved.
@@ -295,7 +295,7 @@ namespace Escritorio.Forms.Maestros
 
 
 
-                case TipoBoton.BtnCancel:
+                case TipoBoton.Cancelar:
                     this.Close();
                     break;
                 default:

@@ -152,13 +152,13 @@ namespace Escritorio.Forms.Maestros
         {
             switch (eBoton)
             {
-                case TipoBoton.btSalir:
+                case TipoBoton.Salir:
                     {
                             Close();
                             break;
                     }
 
-                case TipoBoton.btExtracto:
+                case TipoBoton.Extracto:
                     {
                         // Position stays at -1 while the binding source is empty, so no statement
                         // is printed when the range has no movements.
@@ -204,11 +204,11 @@ namespace Escritorio.Forms.Maestros
 
         private void btnExtracto_Click(object sender, EventArgs e)
         {
-            EventosBotones(TipoBoton.btExtracto);
+            EventosBotones(TipoBoton.Extracto);
         }
         private void btnExit_Click(object sender, EventArgs e)
         {
-            EventosBotones(TipoBoton.btSalir);
+            EventosBotones(TipoBoton.Salir);
         }
         public frmExtractoTercero()
         {

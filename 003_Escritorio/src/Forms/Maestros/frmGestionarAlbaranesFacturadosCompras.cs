@@ -8,7 +8,7 @@ using DataServer.Models;
 using Escritorio.Clases;
 using Escritorio.Forms.Maestros;
 using FontAwesome.Sharp;
-using static DataServer.Enums;
+using DataServer.Enums;
 
 namespace Escritorio.Forms.Maestros
 {
@@ -185,19 +185,19 @@ namespace Escritorio.Forms.Maestros
         {
             switch (eBoton)
             {
-                case TipoBoton._Nuevo:
+                case TipoBoton.Nuevo:
                     break;
 
-                case TipoBoton._Editar:
+                case TipoBoton.Modificar:
                     break;
 
-                case TipoBoton._Eliminar:
+                case TipoBoton.Eliminar:
                     break;
 
-                case TipoBoton._Imprimir:
+                case TipoBoton.Imprimir:
                     break;
 
-                case TipoBoton._Salir:
+                case TipoBoton.Salir:
                     this.Close();
                     break;
             }
@@ -205,27 +205,27 @@ namespace Escritorio.Forms.Maestros
 
         private void btnNew_Click(object sender, EventArgs e)
         {
-            EventosBotones(TipoBoton._Nuevo);
+            EventosBotones(TipoBoton.Nuevo);
         }
 
         private void btnEdit_Click(object sender, EventArgs e)
         {
-            EventosBotones(TipoBoton._Editar);
+            EventosBotones(TipoBoton.Modificar);
         }
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            EventosBotones(TipoBoton._Eliminar);
+            EventosBotones(TipoBoton.Eliminar);
         }
 
         private void btnPrint_Click(object sender, EventArgs e)
         {
-            EventosBotones(TipoBoton._Imprimir);
+            EventosBotones(TipoBoton.Imprimir);
         }
 
         private void btnExit_Click(object sender, EventArgs e)
         {
-            EventosBotones(TipoBoton._Salir);
+            EventosBotones(TipoBoton.Salir);
         }
 
         /// <summary>
@@ -258,7 +258,7 @@ namespace Escritorio.Forms.Maestros
 
         private void dtgDatos_DoubleClick(object sender, EventArgs e)
         {
-            EventosBotones(TipoBoton._Editar);
+            EventosBotones(TipoBoton.Modificar);
         }
 
         /// <summary>

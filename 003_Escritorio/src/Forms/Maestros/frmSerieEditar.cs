@@ -56,7 +56,7 @@ namespace Escritorio.Forms.Maestros
         #region Clases
         private void btnSave_Click(object sender, EventArgs e)
         {
-            OpcionesBotones(TipoBoton.Graba);
+            OpcionesBotones(TipoBoton.Grabar);
         }
         private void btnCancelar_Click(object sender, EventArgs e)
         {
@@ -137,7 +137,7 @@ namespace Escritorio.Forms.Maestros
         {
             switch (eBoton)
             {
-                case TipoBoton.Graba:
+                case TipoBoton.Grabar:
                     // Commits pending edits from the bound text boxes into the row before it is
                     // stamped and written.
                     bsDatos.EndEdit();
@@ -167,7 +167,7 @@ namespace Escritorio.Forms.Maestros
                         Close();
                     }
                     break;
-                case TipoBoton.Cancela:
+                case TipoBoton.Cancelar:
                     Close();
                     break;
             }
