@@ -30,36 +30,9 @@ namespace Tests
 
         private long Numero(string sql) => Convert.ToInt64(Consulta(sql).Rows[0][0]);
 
-        private static void Grabar(SqlBase model, DataTable tabla)
-        {
-            var ds = new DataSet();
-            ds.Tables.Add(tabla);
-            model.SqlWrite(ds, true);
-        }
+        private void Grabar(SqlBase model, DataTable tabla) => Documentos.Grabar(model, tabla);
 
-        /// <summary>A document of the customer, one line per quantity, written as the forms do.</summary>
-        private long Documento(string tipo, params decimal[] cantidades)
-        {
-            var model = new TFacturasModel(tipo);
-            DataTable cab = model.Select_NewRow_Registro(DateTime.Now.Year.ToString(), "00", "A");
-            long docId = Convert.ToInt64(cab.Rows[0]["DocId"]);
-            cab.Rows[0]["IdTercero"] = cliente;
-            cab.Rows[0]["DNI_CIF"] = "12345678Z";
-            cab.Rows[0]["Name"] = "CLIENTE " + docId;
-            cab.Rows[0]["nGenePorcIva"] = 21;
-            cab.Rows[0]["nGeneSubtotal"] = 10 * cantidades.Sum();
-            Grabar(model, cab);
-            foreach (decimal cantidad in cantidades)
-            {
-                DataTable lin = model.Select_NewRow_RegistroLinea(docId, 0);
-                lin.Rows[0]["CodeArticulo"] = "ART1";
-                lin.Rows[0]["nCantidad"] = cantidad;
-                lin.Rows[0]["nPrecio"] = 10;
-                lin.Rows[0]["nPorcIva"] = 21;
-                Grabar(model, lin);
-            }
-            return docId;
-        }
+        private long Documento(string tipo, params decimal[] cantidades) => Documentos.Crear(tipo, cliente, cantidades);
 
         private static DataTable Lista(params long[] docIds)
         {

@@ -91,6 +91,7 @@ namespace DLL_Plantillas.Objects
 
         private void frmMaestroLista_Load(object sender, EventArgs e)
         {
+            EnlaceRejillas.Seguir(this);
             // This is the height taken by the logo block plus the menu's top padding, exposed
             // through getAlturaInicialMenu.
             _alturaInicialMenu = FlowDralera.Height + panelMenu.Padding.Top;

@@ -15,6 +15,12 @@ namespace DLL_Plantillas.Objects
             InitializeComponent();
         }
 
+        protected override void OnLoad(System.EventArgs e)
+        {
+            EnlaceRejillas.Seguir(this);
+            base.OnLoad(e);
+        }
+
         public void setTitulo(string cTitulo)
         {
             lblTitulo.Text = cTitulo;

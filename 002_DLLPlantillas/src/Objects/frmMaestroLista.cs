@@ -118,6 +118,7 @@ namespace DLL_Plantillas.Objects
 
         private void frmMaestroLista_Load(object sender, EventArgs e)
         {
+            EnlaceRejillas.Seguir(this);
             Recargar();
         }
 
