@@ -35,7 +35,7 @@ namespace Tests
                 form.Dispose();
         }
 
-        private static T Control<T>(Control padre, string nombre) where T : Control => (T)padre.Controls.Find(nombre, true).Single();
+        internal static T Control<T>(Control padre, string nombre) where T : Control => (T)padre.Controls.Find(nombre, true).Single();
 
         private static void Esperar(Func<bool> hecho)
         {
@@ -57,7 +57,7 @@ namespace Tests
         }
 
         /// <summary>Logs in, picks the only company and waits for the dashboard to be shown.</summary>
-        private static frmPrincipal AbrirPanel()
+        internal static frmPrincipal AbrirPanel()
         {
             Entrar("admin");
             var empresa = Application.OpenForms.OfType<frmSelectEmpresa>().Single();

@@ -355,7 +355,6 @@ namespace Escritorio.Forms.Maestros
             {
 
                 string codigoTipo = cboSerieFacV.SelectedValue?.ToString();
-                txtNombreApp.Texts = dtDatos.Rows[0]["CODECTACONTABLE"].ToString();
 
             }
         }

@@ -1,5 +1,6 @@
 using DataServer.Models;
 using DLL_Plantillas.Objects;
+using System;
 using System.Data;
 
 namespace Escritorio.Forms.Maestros
@@ -12,6 +13,26 @@ namespace Escritorio.Forms.Maestros
         public frmTransportesLista()
         {
             setTitulo("Transportes");
+            AgregarBoton("Nuevo", (s, e) => Editar(frm => frm.Anadir("Añadir")));
+            AgregarBoton("Modificar", (s, e) => Modificar());
+            dtgDatos.DoubleClick += (s, e) => Modificar();
+        }
+
+        private void Modificar()
+        {
+            if (FilaActual != null)
+                Editar(frm => frm.Visualizar(Guid.Parse(FilaActual["Id"].ToString()), "Modificar"));
+        }
+
+        /// <summary>Shows the carrier editor as a dialog, loaded by cargar, then reads the list again.</summary>
+        private void Editar(Action<frmTransportesEditar> cargar)
+        {
+            using (var frm = new frmTransportesEditar("Transportes"))
+            {
+                cargar(frm);
+                frm.ShowDialog();
+            }
+            Recargar();
         }
 
         protected override DataTable CargarDatos()
