@@ -1,6 +1,8 @@
 using Common.Cache;
 using DataServer.Models;
 using DLL_Plantillas.Objects;
+using Escritorio.Forms.Maestros;
+using System;
 using System.Data;
 
 namespace Escritorio.Forms.Facturacion
@@ -14,6 +16,23 @@ namespace Escritorio.Forms.Facturacion
         public frmFacturasCompras()
         {
             setTitulo("Facturas de compras");
+            AgregarBoton("Albaranes", (s, e) => GestionarAlbaranes());
+        }
+
+        /// <summary>
+        /// Adds the supplier's pending delivery notes to the selected invoice or takes its notes
+        /// off it, then reads the list again.
+        /// </summary>
+        private void GestionarAlbaranes()
+        {
+            if (FilaActual == null)
+                return;
+            using (var frm = new frmGestionarAlbaranesFacturadosCompras())
+            {
+                frm._DocId = Convert.ToInt64(FilaActual["DocId"]);
+                frm.ShowDialog();
+            }
+            Recargar();
         }
 
         protected override DataTable CargarDatos()
