@@ -136,3 +136,15 @@ INSERT INTO Menu (MenuId, MenuPanelName, MenuParentId, MenuName, MenuDescription
     (34, 'pMantenimiento', 3, 'mnuConfiguracion', N'Configuración', 'ico_None', 0, 2, 4, 'admin', '', 0, 0, 0, 'frmConfigAppEditar', 1),
     (35, 'pMantenimiento', 3, 'mnuEstadosEnvio', N'Estados de envío', 'ico_None', 0, 2, 5, 'admin', '', 0, 0, 0, 'frmTipoEstadoEnvioLista', 0)
 GO
+
+-- The posting group of domestic sales and purchases of goods: the invoice type offered when invoicing.
+INSERT INTO TCON_GRUPO_REG_NEG_GENERICO (Code, ApplicationCode, BussinessCode, Name, CreateUser) VALUES
+    ('NAC', 'ES-TAP-LIT', '01', N'Nacional', 'admin')
+GO
+INSERT INTO TCON_GRUPO_REG_NEG_GENERICO_PRODUCTO (Code, ApplicationCode, BussinessCode, Name, CreateUser) VALUES
+    ('MERC', 'ES-TAP-LIT', '01', N'Mercaderías', 'admin')
+GO
+INSERT INTO TCON_CONFIGURACION_GRUPO_REG_NEG_GENERICO (Code, ApplicationCode, BussinessCode, CodeGrupoRegistroGenerico,
+    CodeGrupoRegistroGenericoProducto, CodeCtaVentas, CodeCtaCompras, CreateUser) VALUES
+    ('NAC-MERC', 'ES-TAP-LIT', '01', 'NAC', 'MERC', '7000000000', '6000000000', 'admin')
+GO
