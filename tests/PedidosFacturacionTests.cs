@@ -125,13 +125,6 @@ namespace Tests
         public void FacturarDosAlbaranesDelClienteDaUnaFacturaConLaFechaYElTipoElegidos()
         {
             long a = Documentos.Crear("ALBA-V", cliente, 2), b = Documentos.Crear("ALBA-V", cliente, 3);
-            var grupos = new TCON_CONFIGURACION_GRUPO_REG_NEG_GENERICOModel();
-            DataTable grupo = grupos.Select_NewRow_Registro();
-            grupo.Rows[0]["Code"] = "NAC-MERC";
-            grupo.Rows[0]["CodeGrupoRegistroGenerico"] = "NAC";
-            grupo.Rows[0]["CodeGrupoRegistroGenericoProducto"] = "MERC";
-            grupo.Rows[0]["CodeCtaVentas"] = "700";
-            Documentos.Grabar(grupos, grupo);
             var facturacion = Abrir<frmFacturacion>(TipoBarra.Facturar);
             var albaranes = Control<DataGridView>(facturacion, "dtgAlbaranes");
             Assert.Equal(2, albaranes.SelectedRows.Count);
