@@ -1,3 +1,4 @@
+using DLL_Plantillas.Clases;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -360,7 +361,7 @@ namespace Escritorio.Forms.Facturacion
 					base.DialogResult = DialogResult.OK;
 					Dispose();
 					break;
-			case TipoBoton.Cerrar:
+			case TipoBoton.Salir:
 				Dispose();
 				break;
 			}
