@@ -382,14 +382,8 @@ namespace SqlServerStandIn
                 case "decimal":
                 case "numeric":
                     return Call("tsql_decimal", expr, Number(size.Count > 1 ? size[1] : "0"));
-                case "money":
-                    return Call("tsql_decimal", expr, Number("4"));
                 case "date":
                     return Call("tsql_date", expr);
-                case "datetime":
-                case "datetime2":
-                case "smalldatetime":
-                    return Call("tsql_datetime", expr);
                 case "char":
                 case "nchar":
                     return Call("tsql_text", expr, Number(size.Count > 0 ? size[0] : "30"), Number("1"));
@@ -400,10 +394,8 @@ namespace SqlServerStandIn
                 case "bigint":
                 case "smallint":
                 case "tinyint":
-                case "float":
-                case "real":
                     var cast = new Group(expr);
-                    cast.Add(new Token(Kind.Space, " AS " + (name == "float" || name == "real" ? "REAL" : "INTEGER")));
+                    cast.Add(new Token(Kind.Space, " AS INTEGER"));
                     return new List<object> { new Token(Kind.Word, "CAST"), cast };
                 default:
                     throw new NotSupportedException("CAST/CONVERT to " + name + " is not handled by the SQL Server stand-in");
@@ -502,8 +494,8 @@ namespace SqlServerStandIn
         /// <summary>
         /// The column list of CREATE TABLE: IDENTITY columns become INTEGER PRIMARY KEY AUTOINCREMENT,
         /// (max) sizes go, datetime2 is datetime, text and GUID columns compare without case as on SQL
-        /// Server, computed columns are generated ones,
-        /// and a DEFAULT that is an expression gets the parentheses SQLite asks for.
+        /// Server, computed columns are generated ones, and a DEFAULT that is an expression gets the
+        /// parentheses SQLite asks for. The declared types stay, so the reader gives .NET types by them.
         /// </summary>
         private static void CreateTable(Group columns)
         {
@@ -551,7 +543,7 @@ namespace SqlServerStandIn
                         continue;
                     }
                     int end = k + 1;
-                    while (end < part.Count && !new[] { "NOT", "NULL", "PRIMARY", "UNIQUE", "CHECK", "REFERENCES", "CONSTRAINT" }.Any(w => IsWord(part[end], w)))
+                    while (end < part.Count && !new[] { "NOT", "NULL", "PRIMARY", "UNIQUE" }.Any(w => IsWord(part[end], w)))
                         end++;
                     string value = string.Concat(part.Skip(k + 1).Take(end - k - 1).Select(Text));
                     bool plain = end == k + 2 && (part[k + 1] is Group || IsKind(part[k + 1], Kind.Text) || IsKind(part[k + 1], Kind.Number));
