@@ -20,5 +20,7 @@ namespace Escritorio.Forms.Facturacion
             string cEjercicio = UserLoginCache.DefaultEjercicio;
             return new THistoricoPagosModel().Select_Lista_View_DeudaAgrupada("FACT-V", int.Parse(cEjercicio), cEjercicio + "-01-01", cEjercicio + "-12-31", "");
         }
+
+        protected override string[] Columnas => new[] { "Nombre", "Documentos", "Total", "Pagado", "Pendiente" };
     }
 }

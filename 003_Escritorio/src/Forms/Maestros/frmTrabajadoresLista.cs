@@ -18,5 +18,7 @@ namespace Escritorio.Forms.Maestros
         {
             return new TTerceroModel("TRA").Select_Lista_RegistrosView();
         }
+
+        protected override string[] Columnas => new[] { "DNI/CIF", "Nombre", "Poblacion", "Telefono", "Movil", "Email", "Cta. Contable" };
     }
 }
