@@ -114,6 +114,10 @@ namespace DLL_Plantillas.Objects
         public void Recargar()
         {
             this.bsDatos.DataSource = CargarDatos();
+            // The grid is bound again so that it builds the columns of the new data: Mono's grid
+            // does not rebuild them when only the BindingSource's data source changes.
+            this.dtgDatos.DataSource = null;
+            this.dtgDatos.DataSource = this.bsDatos;
         }
 
         private void frmMaestroLista_Load(object sender, EventArgs e)
@@ -128,6 +132,11 @@ namespace DLL_Plantillas.Objects
             foreach (DataGridViewColumn columna in this.dtgDatos.Columns)
                 columna.Visible = Columnas.Contains(columna.DataPropertyName);
             var mostradas = Columnas.Where(this.dtgDatos.Columns.Contains).ToList();
+            // Columns named in the data's own order need no moving (Mono's grid misplaces columns
+            // whose DisplayIndex is set, so they are moved only when the order asks for it).
+            var posiciones = mostradas.Select(c => this.dtgDatos.Columns[c].Index).ToList();
+            if (posiciones.SequenceEqual(posiciones.OrderBy(p => p)))
+                return;
             for (int i = 0; i < mostradas.Count; i++)
                 this.dtgDatos.Columns[mostradas[i]].DisplayIndex = i;
         }
