@@ -22,6 +22,6 @@ namespace Escritorio.Forms.Facturacion
             return new TFacturasModel("FACT-C").Select_Lista_RegistrosView_Compras(int.Parse(cEjercicio), 1, 12, cEjercicio + "-01-01", cEjercicio + "-12-31", "", "");
         }
 
-        protected override string[] Columnas => new[] { "Num_Doc", "Fecha Alb", "Destinatario", "DNI o CIF", "Base_Imp", "Iva", "Imp. Irpf", "Total", "Deuda", "P", "R" };
+        protected override string[] Columnas => new[] { "Fecha Alb", "Num_Doc", "Destinatario", "DNI o CIF", "Base_Imp", "Iva", "Imp. Irpf", "Total", "Deuda", "P", "R" };
     }
 }

@@ -21,6 +21,6 @@ namespace Escritorio.Forms.Facturacion
             return new TFacturasModel("PRES-V").Select_Lista_RegistrosView(int.Parse(cEjercicio), 1, 12, cEjercicio + "-01-01", cEjercicio + "-12-31", "", "");
         }
 
-        protected override string[] Columnas => new[] { "Num_Doc", "Fecha Emisión", "Destinatario", "DNI o CIF", "Base_Imp", "Iva", "Total", "Pedido" };
+        protected override string[] Columnas => new[] { "Fecha Emisión", "Num_Doc", "Destinatario", "DNI o CIF", "Base_Imp", "Iva", "Total", "Pedido" };
     }
 }

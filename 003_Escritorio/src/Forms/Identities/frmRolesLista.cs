@@ -18,5 +18,7 @@ namespace Escritorio.Forms.Identities
         {
             return new RolesModel().Select_Lista_Registros();
         }
+
+        protected override string[] Columnas => new[] { "Name" };
     }
 }
