@@ -114,10 +114,6 @@ namespace DLL_Plantillas.Objects
         public void Recargar()
         {
             this.bsDatos.DataSource = CargarDatos();
-            // The grid is bound again so that it builds the columns of the new data: Mono's grid
-            // does not rebuild them when only the BindingSource's data source changes.
-            this.dtgDatos.DataSource = null;
-            this.dtgDatos.DataSource = this.bsDatos;
         }
 
         private void frmMaestroLista_Load(object sender, EventArgs e)
