@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DataServer;
 using DataServer.Models;
+using Escritorio.Comunes;
 using Escritorio.Forms.Facturacion;
 using Escritorio.Forms.Login;
 using Escritorio.Forms.MDI;
@@ -13,8 +14,9 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The dialogs the lists open for the selected row: the delivery notes of a purchase invoice,
-    /// as a user drives them from the dashboard, each test on a fresh database.
+    /// The dialogs the lists open for the selected row: the statement of a customer or supplier
+    /// and the delivery notes of a purchase invoice, as a user drives them from the dashboard, each
+    /// test on a fresh database.
     /// </summary>
     public class ExtractosComprasTests : IDisposable
     {
@@ -58,6 +60,105 @@ namespace Tests
             var panel = Application.OpenForms.OfType<frmPrincipal>().Single();
             Esperar(() => !empresa.Visible);
             return panel;
+        }
+
+        /// <summary>A third party of the type, as its list shows it.</summary>
+        private static Guid Tercero(string tipo, string nombre)
+        {
+            var model = new TTerceroModel(tipo);
+            DataTable nuevo = model.Select_NewRow_Registro();
+            nuevo.Rows[0]["CodeTipoTercero"] = tipo;
+            nuevo.Rows[0]["Name"] = nombre;
+            nuevo.Rows[0]["CreateUser"] = "admin";
+            Documentos.Grabar(model, nuevo);
+            return (Guid)nuevo.Rows[0]["Id"];
+        }
+
+        /// <summary>A payment of the invoice, as the treasury records it.</summary>
+        private void Pagar(string tipoDoc, long factura, decimal importe)
+        {
+            bd.SqlParams.Add("Code", Guid.NewGuid());
+            bd.SqlParams.Add("DocId", factura);
+            bd.SqlParams.Add("Tipo", tipoDoc);
+            bd.SqlParams.Add("Importe", importe);
+            bd.SqlSelect("THistorico_Doc_Pagos", "INSERT INTO THistorico_Doc_Pagos (Code, DocId, TipoDOCCode, TipoCode, Fecha, nImporte, CreateUser) " +
+                                                 "VALUES (@Code, @DocId, @Tipo, 'EF', GETDATE(), @Importe, 'admin')");
+        }
+
+        /// <summary>
+        /// Opens the list from the dashboard, selects the third party's row and presses Extracto;
+        /// gives the balance label, the rows and whether the id column is shown.
+        /// </summary>
+        private static Tuple<string, int, bool> Extracto<TLista>(frmPrincipal panel, string nombre, Action<frmExtractoTercero> acciones = null) where TLista : Form, new()
+        {
+            panel.AbrirFormulario<TLista>();
+            var lista = panel.pCentral.Controls.OfType<TLista>().Single();
+            var filas = Control<DataGridView>(lista, "dtgDatos");
+            filas.CurrentCell = filas.Rows.Cast<DataGridViewRow>().Single(f => f.Cells["Nombre"].Value.ToString().Trim() == nombre).Cells["Nombre"];
+            Tuple<string, int, bool> visto = null;
+            UiHelper.WhenShown<frmExtractoTercero>(extracto =>
+            {
+                try
+                {
+                    var movimientos = Control<DataGridView>(extracto, "dtgDatos");
+                    visto = Tuple.Create(Control<Label>(extracto, "lblSaldo").Text, movimientos.Rows.Count, movimientos.Columns["DocId"].Visible);
+                    acciones?.Invoke(extracto);
+                }
+                finally { extracto.Close(); }
+            });
+            Control<Button>(lista, "btnExtracto").PerformClick();
+            return visto;
+        }
+
+        /// <summary>The balance label is the amount followed by " €".</summary>
+        private static void SaldoEs(decimal saldo, string etiqueta)
+        {
+            Assert.EndsWith(" €", etiqueta);
+            Assert.Equal(saldo, decimal.Parse(etiqueta.Substring(0, etiqueta.Length - 2)));
+        }
+
+        [Fact]
+        public void ElExtractoDeUnClienteMuestraSuSaldoYSeImprime()
+        {
+            var panel = AbrirPanel();
+            Guid cliente = Tercero("CLI", "CLIENTE EXTRACTO");
+            long f1 = Documentos.Crear("FACT-V", cliente, 2, 3);
+            Documentos.Crear("FACT-V", cliente, 4);
+            Documentos.Crear("FACT-V", Tercero("CLI", "OTRO CLIENTE"), 8);
+            Pagar("FACT-V", f1, 20);
+            DataTable impreso = null;
+
+            var visto = Extracto<frmClientesLista>(panel, "CLIENTE EXTRACTO", extracto =>
+            {
+                UiHelper.WhenShown<frmInformes>(informe =>
+                {
+                    impreso = informe.dt;
+                    informe.Close();
+                });
+                Control<Button>(extracto, "btnExtracto").PerformClick();
+            });
+
+            // 60,50 + 48,40 invoiced, 20 paid; the statement's own layout hides the document id.
+            SaldoEs(88.90m, visto.Item1);
+            Assert.Equal(3, visto.Item2);
+            Assert.False(visto.Item3);
+            Assert.Equal(3, impreso.Rows.Count);
+        }
+
+        [Fact]
+        public void ElExtractoDeUnProveedorMuestraSuSaldo()
+        {
+            var panel = AbrirPanel();
+            Guid otro = Tercero("PRO", "PROVEEDOR EXTRACTO");
+            long factura = Facturar(Documentos.Crear("ALBA-C", otro, 1));
+            Pagar("FACT-C", factura, 2);
+            Facturar(Documentos.Crear("ALBA-C", proveedor, 5));
+
+            var visto = Extracto<frmProveedoresLista>(panel, "PROVEEDOR EXTRACTO");
+
+            // 12,10 invoiced, 2 paid.
+            SaldoEs(10.10m, visto.Item1);
+            Assert.Equal(2, visto.Item2);
         }
 
         /// <summary>Answers the next message box with the button given, after keeping its text.</summary>

@@ -12,6 +12,23 @@ namespace Escritorio.Forms.Maestros
         public frmProveedoresLista()
         {
             setTitulo("Proveedores");
+            AgregarBoton("Extracto", (s, e) => Extracto());
+        }
+
+        /// <summary>The statement of the selected supplier, as a dialog over the list.</summary>
+        private void Extracto()
+        {
+            if (FilaActual == null)
+                return;
+            using (var frm = new frmExtractoTercero())
+            {
+                frm._CodeTercero = FilaActual["Id"].ToString();
+                frm._NameTercero = FilaActual["Nombre"].ToString();
+                // Shown once the dialog has loaded, so the grid keeps the layout the statement gives
+                // its columns.
+                frm.Load += (s, e) => frm.Visualizar("Proveedor");
+                frm.ShowDialog();
+            }
         }
 
         protected override DataTable CargarDatos()
