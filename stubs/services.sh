@@ -6,6 +6,7 @@
 #    it receives is kept as a file in /var/lib/escritorio-standins/mail/new/
 #  - printing: CUPS with the PDF printer "PDF" (Debian's printer-driver-cups-pdf), the default
 #    printer; what it prints lands as PDF files in /var/lib/escritorio-standins/print/
+#  - opening a file (Process.Start on an exported PDF): xdg-open, Debian's xdg-utils
 # Both servers use one self-signed certificate (127.0.0.1, localhost), made once and trusted by the
 # system and by Mono (cert-sync).
 set -u
@@ -17,7 +18,7 @@ SMTP_PORT=587
 
 abierto() { (exec 3<>"/dev/tcp/127.0.0.1/$1") 2>/dev/null; }
 
-pkgs="mono-devel ca-certificates-mono openssl python3-aiosmtpd cups cups-client printer-driver-cups-pdf fonts-dejavu-core"
+pkgs="mono-devel ca-certificates-mono openssl python3-aiosmtpd cups cups-client printer-driver-cups-pdf fonts-dejavu-core xdg-utils"
 if ! dpkg -s $pkgs >/dev/null 2>&1; then
   apt-get update -qq && apt-get install -y -qq --no-install-recommends $pkgs >/dev/null 2>&1 \
     || { echo "services.sh: apt-get install failed" >&2; exit 1; }

@@ -27,7 +27,7 @@ INSERT INTO Mae_Config_App (IdConfigApp, ApplicationCode, BussinessCode, AppName
     ConfEmail, ConfEmailPassword, ConfEmailServer, ConfEmailPort, ConfEmailSSL) VALUES
     ('01', 'ES-TAP-LIT', '01', N'MI EMPRESA', '', '', '', '', N'MI EMPRESA', '#28529a', '2026', '0,00', 0,
      'TEST', '', '', 'admin',
-     'admin@localhost', '', 'localhost', 25, 0)
+     'admin@localhost', '', '127.0.0.1', 587, 1)
 GO
 
 INSERT INTO Mae_Verifactu (IdVerifactu, ApplicationCode, BussinessCode, Entorno, Servidor, Puerto, CreateUser) VALUES

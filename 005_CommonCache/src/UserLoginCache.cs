@@ -57,7 +57,7 @@ namespace Common.Cache
         public static string pathImages = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location) + "\\Images\\";
         public static string icoEmp { get; set; } = pathImages + "Emp\\" + codEmpresa + ".JPG";
         public static string ColorEtiquetasDocFactu { get; set; } = "#28529a";
-        public static string LOGOFACTEMP { get; set; } = pathImages + "Emp\\LOGOFACT" + codEmpresa + ".JPG";
+        public static string LOGOFACTEMP { get; set; } = Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), "Images", "Emp", "LOGOFACT" + codEmpresa + ".JPG");
         public static string remitenteNombre { get; set; } = "Mario Lopez Diaz";
         public static string confEmisorEmail { get; set; } = "remitente@mail.example";
         public static string confEmail { get; set; } = "administracion@vendor.example";

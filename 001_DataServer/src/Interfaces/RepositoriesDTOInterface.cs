@@ -466,6 +466,7 @@ namespace DataServer.Interfaces
         DataTable Select_Factura_Recibida_Report(long oIDDoc);
         DataTable Select_Presupuesto_Venta_Report(long oIDDoc);
         DataTable Select_Pedido_Venta_Report(long oIDDoc);
+        DataTable Select_Albaran_Venta_Report(long oIDDoc);
 
         DataTable Select_Factura_EmitidaPie_Report(long oIDDoc);
 

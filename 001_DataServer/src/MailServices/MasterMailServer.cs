@@ -28,7 +28,7 @@ namespace DataServer.MailServices
         protected void initializeSmtpClient()
         {
             smtpClient = new SmtpClient();
-            smtpClient.UseDefaultCredentials = true;
+            smtpClient.UseDefaultCredentials = false;
             smtpClient.Credentials = new NetworkCredential(oEmail, oPassword);
             smtpClient.Host = oHost;
             smtpClient.Port = oPort;

@@ -206,6 +206,16 @@ namespace DataServer.Models
         }
 
         /// <summary>
+        /// Informe ALBARANES Ventas
+        /// </summary>
+        /// <param name="oIDDoc"></param>
+        /// <returns></returns>
+        public DataTable Select_Albaran_Ventas_Report(long oIDDoc)
+        {
+            return oRepository.Select_Albaran_Venta_Report(oIDDoc);
+        }
+
+        /// <summary>
         /// Informe PRESUPUESTOS Ventas
         /// </summary>
         /// <param name="oIDDoc"></param>

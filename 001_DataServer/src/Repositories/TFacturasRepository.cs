@@ -1300,6 +1300,11 @@ namespace DataServer.Repositories
             return Select_Documento_Report("TDocumentos_PEV_Cab", "TDocumentos_PEV_Lineas", "Cab.SerieCode+'/'+Cab.NumeroDoc", "Cab.Fecha_Doc", oIDDoc);
         }
 
+        public DataTable Select_Albaran_Venta_Report(long oIDDoc)
+        {
+            return Select_Documento_Report("TDocumentos_ALV_Cab", "TDocumentos_ALV_Lineas", "Cab.SerieCode+'/'+Cab.NumeroDoc", "Cab.Fecha_Doc", oIDDoc);
+        }
+
         public DataTable Select_Presupuesto_Venta_Report(long oIDDoc)
         {
             return Select_Documento_Report("TDocumentos_PRV_Cab", "TDocumentos_PRV_Lineas", "Cab.SerieCode+'/'+Cab.NumeroDoc", "Cab.Fecha_Doc", oIDDoc);

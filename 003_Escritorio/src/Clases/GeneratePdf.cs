@@ -1633,7 +1633,7 @@ namespace Escritorio.Clases
             // filename "Factura_12" gives "<exe folder>\Factura_12.pdf". An existing file of that
             // name is overwritten by File.Create, and the folder must be writable or the call
             // throws.
-            ruta = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + @"\" + filename + @".pdf";
+            ruta = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), filename + @".pdf");
             using (System.IO.FileStream fs = System.IO.File.Create(ruta))
             {
                 // This runs while the FileStream is still open on the same path, so whatever
@@ -1644,7 +1644,7 @@ namespace Escritorio.Clases
                 // Opening happens inside the using block, before the stream is flushed and closed.
                 // The viewer started here may therefore find the file still locked or incomplete.
                 if (AbrirFile)
-                    System.Diagnostics.Process.Start(ruta);
+                    clsFunciones.AbrirArchivo(ruta);
             }
 
             // The mail step reads row 0 of _dt for the document number, date and client address.

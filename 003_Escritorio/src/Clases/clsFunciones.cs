@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 
 namespace Escritorio.Clases
@@ -14,6 +15,18 @@ namespace Escritorio.Clases
             string ruta = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "Downloads");
             Directory.CreateDirectory(ruta);
             return ruta + Path.DirectorySeparatorChar;
+        }
+
+        /// <summary>
+        /// Opens the file with the program the desktop gives its type: the shell does it on
+        /// Windows; Mono's shell start runs only programs, so elsewhere xdg-open does it.
+        /// </summary>
+        public static void AbrirArchivo(string path)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start("xdg-open", "\"" + path + "\"");
+            else
+                Process.Start(path);
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
 using Common.Cache;
 using DataServer.Enums;
+using DataServer.Models;
 using DLL_Plantillas.Objects;
 using Escritorio.Clases;
 using Microsoft.Reporting.WinForms;
@@ -12,11 +13,13 @@ namespace Escritorio.Comunes
 {
     /// <summary>
     /// The report window: shows the rows in dt with the report layout that _TipoDocCode names
-    /// (through GenerateReport) and exports it to PDF (through GeneratePdf).
+    /// (through GenerateReport) and exports it to PDF (through GeneratePdf). A sales document also
+    /// shows its footer, dtPie.
     /// </summary>
     public class frmInformes : frmMaestroEditar
     {
         public DataTable dt { get; set; }
+        public DataTable dtPie { get; set; }
         public string _TipoDocCode { get; set; }
         public string _TipoInforme { get; set; }
         public bool _Facturacion { get; set; }
@@ -31,6 +34,8 @@ namespace Escritorio.Comunes
             btnPdf.Click += new EventHandler(btnPdf_Click);
             panelLista.Controls.Add(reportViewer1);
             panelLista.Controls.Add(btnPdf);
+            // The title strip stays above the report.
+            panelLista.Padding = new Padding(0, 34, 0, 0);
             ClientSize = new Size(1000, 700);
             StartPosition = FormStartPosition.CenterScreen;
             Load += new EventHandler(frmInformes_Load);
@@ -43,13 +48,45 @@ namespace Escritorio.Comunes
             {
                 case "EXTR-C": return ReportType.ExtractoCliente;
                 case "EXTR-P": return ReportType.ExtractoProveedor;
+                case "PRES-V": return ReportType.TDOCPRESUPUESTOVENTAS;
+                case "PEDI-V": return ReportType.TDOCPEDIDOVENTAS;
+                case "ALBA-V": return ReportType.TDOCALBARANVENTAS;
+                case "FACT-V": return ReportType.TDOCFACTURASEMITIDAS;
                 default: return ReportType.TArticulos;
             }
         }
 
         private void frmInformes_Load(object sender, EventArgs e)
         {
-            new GenerateReport(dt).GenerarReport(reportViewer1, _TipoInforme, new Uri(UserLoginCache.LOGOFACTEMP).AbsoluteUri, (int)TipoReporte());
+            new GenerateReport(dt, dtPie).GenerarReport(reportViewer1, _TipoInforme, new Uri(UserLoginCache.LOGOFACTEMP).AbsoluteUri, (int)TipoReporte());
+        }
+
+        /// <summary>
+        /// Shows the sales document of a list row (its DocId) with its lines and footer: a quote
+        /// (PRES-V), order (PEDI-V), delivery note (ALBA-V) or invoice (FACT-V).
+        /// </summary>
+        public static void ImprimirDocumento(string cTipoDoc, DataRowView fila)
+        {
+            if (fila == null)
+                return;
+            long docId = Convert.ToInt64(fila["DocId"]);
+            var oModel = new TFacturasModel(cTipoDoc);
+            using (var frm = new frmInformes())
+            {
+                switch (cTipoDoc)
+                {
+                    case "PRES-V": frm.dt = oModel.Select_Presupuesto_Ventas_Report(docId); break;
+                    case "PEDI-V": frm.dt = oModel.Select_Pedido_Ventas_Report(docId); break;
+                    case "ALBA-V": frm.dt = oModel.Select_Albaran_Ventas_Report(docId); break;
+                    default: frm.dt = oModel.Select_Factura_Emitida_Report(docId); break;
+                }
+                frm.dtPie = oModel.Select_Factura_EmitidaPie_Report(docId);
+                frm._TipoDocCode = cTipoDoc;
+                frm._TipoInforme = cTipoDoc + "_" + docId;
+                frm._Facturacion = true;
+                frm.setTitulo("Imprimir " + fila["Num_Doc"]);
+                frm.ShowDialog();
+            }
         }
 
         private void btnPdf_Click(object sender, EventArgs e)

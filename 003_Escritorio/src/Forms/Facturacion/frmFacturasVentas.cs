@@ -1,6 +1,7 @@
 using Common.Cache;
 using DataServer.Models;
 using DLL_Plantillas.Objects;
+using Escritorio.Comunes;
 using System.Data;
 
 namespace Escritorio.Forms.Facturacion
@@ -14,6 +15,7 @@ namespace Escritorio.Forms.Facturacion
         public frmFacturasVentas()
         {
             setTitulo("Facturas de ventas");
+            AgregarBoton("Imprimir", (s, e) => frmInformes.ImprimirDocumento("FACT-V", FilaActual));
         }
 
         protected override DataTable CargarDatos()

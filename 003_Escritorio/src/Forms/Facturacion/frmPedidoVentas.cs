@@ -6,6 +6,7 @@ using Common.Cache;
 using DataServer.Entities;
 using DataServer.Models;
 using DLL_Plantillas.Objects;
+using Escritorio.Comunes;
 
 namespace Escritorio.Forms.Facturacion
 {
@@ -24,6 +25,7 @@ namespace Escritorio.Forms.Facturacion
         public frmPedidoVentas()
         {
             setTitulo("Pedidos de ventas");
+            AgregarBoton("Imprimir", (s, e) => frmInformes.ImprimirDocumento("PEDI-V", FilaActual));
             this.bsLineas = new BindingSource();
             this.dtgLineas = new DataGridView
             {

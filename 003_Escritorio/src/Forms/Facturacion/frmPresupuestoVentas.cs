@@ -1,6 +1,7 @@
 using Common.Cache;
 using DataServer.Models;
 using DLL_Plantillas.Objects;
+using Escritorio.Comunes;
 using System.Data;
 
 namespace Escritorio.Forms.Facturacion
@@ -13,6 +14,7 @@ namespace Escritorio.Forms.Facturacion
         public frmPresupuestoVentas()
         {
             setTitulo("Presupuestos de ventas");
+            AgregarBoton("Imprimir", (s, e) => frmInformes.ImprimirDocumento("PRES-V", FilaActual));
         }
 
         protected override DataTable CargarDatos()

@@ -1,5 +1,6 @@
 using DataServer.Models;
 using DLL_Plantillas.Objects;
+using Escritorio.Forms.Login;
 using System.Data;
 
 namespace Escritorio.Forms.Maestros
@@ -12,6 +13,7 @@ namespace Escritorio.Forms.Maestros
         public frmArticulosLista()
         {
             setTitulo("Artículos");
+            AgregarBoton("Imprimir", (s, e) => { using (var frm = new frmImpArticulos()) frm.ShowDialog(); });
         }
 
         protected override DataTable CargarDatos()

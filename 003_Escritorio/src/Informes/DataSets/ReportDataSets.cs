@@ -17,7 +17,7 @@ namespace Escritorio.Informes.DataSets
     public class ds_Roles : DataSet { public ds_Roles() { DataSetName = "ds_Roles"; Tables.Add("Roles"); } }
     public class ds_SaldoTercero : DataSet { public ds_SaldoTercero() { DataSetName = "ds_SaldoTercero"; Tables.Add("SaldoTercero"); } }
     public class ds_TAlmacen : DataSet { public ds_TAlmacen() { DataSetName = "ds_TAlmacen"; Tables.Add("TAlmacen"); } }
-    public class ds_TArticulos : DataSet { public ds_TArticulos() { DataSetName = "ds_TArticulos"; Tables.Add("TArticulos"); } }
+    public class ds_TArticulos : DataSet { public ds_TArticulos() { DataSetName = "ds_TArticulos"; Tables.Add("Articulos"); } }
     public class ds_TCatProfesional : DataSet { public ds_TCatProfesional() { DataSetName = "ds_TCatProfesional"; Tables.Add("TCatProfesional"); } }
     public class ds_TClientes : DataSet { public ds_TClientes() { DataSetName = "ds_TClientes"; Tables.Add("TClientes"); } }
     public class ds_TDelegacion : DataSet { public ds_TDelegacion() { DataSetName = "ds_TDelegacion"; Tables.Add("TDelegacion"); } }

@@ -1,0 +1,193 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DataServer;
+using DataServer.Enums;
+using DataServer.Models;
+using Escritorio.Comunes;
+using Escritorio.Forms.Facturacion;
+using Escritorio.Forms.Login;
+using Escritorio.Forms.MDI;
+using Escritorio.Forms.Maestros;
+using Microsoft.Reporting.WinForms;
+using UglyToad.PdfPig;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Reports as a user prints them: the report window (frmInformes) over the callers' rows, a
+    /// document exported to PDF, and automatic invoices mailed through the local SMTP server,
+    /// each test on a fresh database.
+    /// </summary>
+    public class InformesTests : IDisposable
+    {
+        private const string Buzon = "/var/lib/escritorio-standins/mail/new";
+        private readonly SqlBase bd = new SqlBase();
+
+        public InformesTests()
+        {
+            EntryAssembly.Ensure();
+            TestDatabase.Fresh();
+        }
+
+        public void Dispose()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                form.Dispose();
+        }
+
+        private static T Control<T>(Control padre, string nombre) where T : Control => (T)padre.Controls.Find(nombre, true).Single();
+
+        /// <summary>The layout and the rows of each data source the report window shows.</summary>
+        private static Tuple<string, ILookup<string, DataRow>> Visto(frmInformes informe)
+        {
+            LocalReport report = Control<ReportViewer>(informe, "reportViewer1").LocalReport;
+            return Tuple.Create(report.ReportEmbeddedResource,
+                                report.DataSources.SelectMany(d => ((DataTable)d.Value).Rows.Cast<DataRow>(), (d, r) => Tuple.Create(d.Name, r))
+                                      .ToLookup(t => t.Item1, t => t.Item2));
+        }
+
+        private static void Articulo(string code, string nombre)
+        {
+            var model = new TArticulosModel();
+            DataTable nuevo = model.Select_NewRow_Registro();
+            nuevo.Rows[0]["Code"] = code;
+            nuevo.Rows[0]["Name"] = nombre;
+            foreach (string col in new[] { "CodeFamilia", "CodeAlmacenDefecto", "CodeProyecto" })
+                nuevo.Rows[0][col] = "";
+            nuevo.Rows[0]["CodeIva"] = "01";
+            nuevo.Rows[0]["CreateUser"] = "admin";
+            Documentos.Grabar(model, nuevo);
+        }
+
+        [Fact]
+        public void ElListadoDeArticulosYElExtractoDeUnClienteMuestranSusFilas()
+        {
+            var panel = StartTests.AbrirPanel();
+            Articulo("A-TORN", "TORNILLO");
+            Articulo("A-TUER", "TUERCA");
+            Tuple<string, ILookup<string, DataRow>> articulos = null;
+            panel.AbrirFormulario<frmArticulosLista>();
+            var lista = panel.pCentral.Controls.OfType<frmArticulosLista>().Single();
+            UiHelper.WhenShown<frmImpArticulos>(menu =>
+            {
+                UiHelper.WhenShown<frmInformes>(informe =>
+                {
+                    articulos = Visto(informe);
+                    informe.Close();
+                });
+                Control<Button>(menu, "btnListado").PerformClick();
+            });
+            Control<Button>(lista, "btnImprimir").PerformClick();
+
+            Guid cliente = Guid.NewGuid();
+            Documentos.Crear("FACT-V", cliente, 2);
+            Documentos.Crear("FACT-V", cliente, 1, 4);
+            Tuple<string, ILookup<string, DataRow>> extracto = null;
+            UiHelper.WhenShown<frmExtractoTercero>(dialogo =>
+            {
+                UiHelper.WhenShown<frmInformes>(informe =>
+                {
+                    extracto = Visto(informe);
+                    informe.Close();
+                });
+                Control<Button>(dialogo, "btnExtracto").PerformClick();
+                dialogo.Close();
+            });
+            using (var frm = new frmExtractoTercero())
+            {
+                frm._CodeTercero = cliente.ToString();
+                frm.Load += (s, e) => frm.Visualizar("Cliente");
+                frm.ShowDialog();
+            }
+
+            Assert.Equal("Escritorio.Informes.Report_TArticulos.rdlc", articulos.Item1);
+            Assert.Equal(new[] { "A-TORN", "A-TUER" }, articulos.Item2["ds_TArticulos"].Select(r => r["Codigo"].ToString()));
+            Assert.Equal("Escritorio.Informes.Report_TSaldoCliente.rdlc", extracto.Item1);
+            Assert.Equal(2, extracto.Item2["ds_SaldoTercero"].Count());
+        }
+
+        /// <summary>The number a document is printed with (serie/number) and its total, as the footer gives it.</summary>
+        private Tuple<string, string> NumeroYTotal(long docId)
+        {
+            bd.SqlParams.Add("Id", docId);
+            DataRow r = bd.SqlSelect("f", "select SerieCode+'/'+NumeroDoc, nImporteTOTAL from TDocumentos_FAV_Cab where DocId=@Id").Rows[0];
+            return Tuple.Create(r[0].ToString(), Convert.ToDecimal(r[1]).ToString("0.00"));
+        }
+
+        [Fact]
+        public void UnaFacturaSeImprimeDesdeSuListaYSeExportaAPdf()
+        {
+            var panel = StartTests.AbrirPanel();
+            long factura = Documentos.Crear("FACT-V", Guid.NewGuid(), 2, 1);
+            Documentos.Crear("FACT-V", Guid.NewGuid(), 7);
+            var esperado = NumeroYTotal(factura);
+            string pdf = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FACT-V_" + factura + ".pdf");
+            File.Delete(pdf);
+            Tuple<string, ILookup<string, DataRow>> visto = null;
+            panel.AbrirFormulario<frmFacturasVentas>();
+            var lista = panel.pCentral.Controls.OfType<frmFacturasVentas>().Single();
+            var filas = Control<DataGridView>(lista, "dtgDatos");
+            filas.CurrentCell = filas.Rows.Cast<DataGridViewRow>().Single(f => Convert.ToInt64(f.Cells["DocId"].Value) == factura).Cells["Num_Doc"];
+            UiHelper.WhenShown<frmInformes>(informe =>
+            {
+                visto = Visto(informe);
+                Control<Button>(informe, "btnPdf").PerformClick();
+                informe.Close();
+            });
+            Control<Button>(lista, "btnImprimir").PerformClick();
+
+            Assert.Equal("Escritorio.Informes.Report_DocFacturasEmitidas.rdlc", visto.Item1);
+            Assert.Equal(2, visto.Item2["ds_FacturasEmitidas"].Count());
+            Assert.Equal(esperado.Item2, visto.Item2["ds_PieFacturasEmitidas"].Single()["Imp_Total_Documento_Pie"]);
+            string texto;
+            using (var doc = PdfDocument.Open(pdf))
+                texto = string.Join("\n", doc.GetPages().Select(p => p.Text));
+            File.Delete(pdf);
+            Assert.Contains(esperado.Item1, texto);
+            Assert.Contains(esperado.Item2, texto);
+        }
+
+        /// <summary>A sales invoice left by automatic invoicing for the customer's address (none when empty).</summary>
+        private long FacturaAutomatica(string email, params decimal[] cantidades)
+        {
+            long factura = Documentos.Crear("FACT-V", Guid.NewGuid(), cantidades);
+            bd.SqlParams.Add("Id", factura);
+            bd.SqlParams.Add("Email", email);
+            bd.SqlSelect("f", "UPDATE TDocumentos_FAV_Cab SET Email=@Email WHERE DocId=@Id");
+            bd.SqlParams.Add("Id", factura);
+            bd.SqlSelect("f", "INSERT INTO TDocumentos_FAV_FacturacionAutomatica (DocId, CreateUser) VALUES (@Id, 'admin')");
+            return factura;
+        }
+
+        [Fact]
+        public void LasFacturasAutomaticasSeEnvianPorCorreoConSuPdfYQuedanMarcadas()
+        {
+            var panel = StartTests.AbrirPanel();
+            string destinatario = "cliente" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@example.com";
+            long enviada = FacturaAutomatica(destinatario, 3);
+            long sinCorreo = FacturaAutomatica("", 1);
+            int enLista = -1;
+            UiHelper.WhenShown<frmFacturaonAutomaticaGenerada>(lista =>
+            {
+                Control<Button>(lista, "btnEnviar").PerformClick();
+                enLista = Control<DataGridView>(lista, "dtgDatos").Rows.Count;
+                lista.Close();
+            });
+            typeof(frmPrincipal).GetMethod("EventosBotones", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel, new object[] { TipoBarra.FacturacionGenerada });
+
+            string correo = Directory.GetFiles(Buzon).Select(File.ReadAllText).Single(t => t.Contains("To: " + destinatario));
+            Assert.Contains("filename=Factura_" + enviada + ".pdf", correo);
+            Assert.Contains("content-type: application/pdf", correo);
+            // The invoice without an address is not sent and stays listed.
+            Assert.Equal(1, enLista);
+            Assert.Equal(new[] { sinCorreo }, new TFacturasModel("FACT-V").Select_Lista_FacturacionAutomatica_Generada().Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r["DocId"])));
+            bd.SqlParams.Add("Id", enviada);
+            Assert.Equal(1, Convert.ToInt32(bd.SqlSelect("f", "select EnviadaMail_pdf_Factura from TDocumentos_FAV_FacturacionAutomatica where DocId=@Id").Rows[0][0]));
+        }
+    }
+}
