@@ -2389,9 +2389,9 @@ CREATE TABLE TDocumentos_FAV_FacturacionAutomatica (
 )
 GO
 
--- Verifactu registrations of sales invoices (ResultCode '0' = registered).
+-- Verifactu registrations of sales invoices (ResultCode '0' = registered); the program numbers Id.
 CREATE TABLE TDocumentos_FAV_Verifactu (
-    Id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Id bigint NOT NULL PRIMARY KEY,
     DocId bigint NOT NULL DEFAULT 0,
     LlamadaUrl nvarchar(250) NOT NULL,
     FrontBody nvarchar(1024) NOT NULL,

@@ -30,8 +30,25 @@ INSERT INTO Mae_Config_App (IdConfigApp, ApplicationCode, BussinessCode, AppName
      'admin@localhost', '', 'localhost', 25, 0)
 GO
 
+-- The TEST environment of Verifactu: the stand-in of this machine (stubs/VerifactuServer). The URL
+-- templates of UserLoginCache take the server in place of "xxservidor" and the port in place of
+-- "xxpuerto", so "https://xxservidor.irenesolutions.com:xxpuerto/..." reaches https://127.0.0.1:8443/.
 INSERT INTO Mae_Verifactu (IdVerifactu, ApplicationCode, BussinessCode, Entorno, Servidor, Puerto, CreateUser) VALUES
-    (1, 'ES-TAP-LIT', '01', 'TEST', 'localhost', '8443', 'admin')
+    (1, 'ES-TAP-LIT', '01', 'TEST', '127.0.0.1:8443/', '8443', 'admin')
+GO
+
+-- The ticket printer: the CUPS queue PDF of this machine (stubs/services.sh), 80 mm paper (315 x
+-- 1500 hundredths of an inch); ESC/POS codes as comma-separated bytes: drawer pulses on pins 2 and 5
+-- (ESC p), feed 9 lines (ESC d 9), full cut (GS V 0).
+INSERT INTO Mae_Impresoras_Tickets (IdPrinter, ApplicationCode, BussinessCode, PrinterName, PaperName, PaperWidth, PaperHeight,
+    DefaultPrinter, CodeDrawer1, CodeDrawer2, CodePageCut, CodeAvance9Lines, CreateUser) VALUES
+    ('PDF', 'ES-TAP-LIT', '01', 'PDF', 'Ticket 80', 315, 1500, 1, '27,112,0,25,250', '27,112,1,25,250', '29,86,0', '27,100,9', 'admin')
+GO
+
+-- Tickets: the till prints on PDF in the 80 mm format (PrintTicket.TicketTipo.Formato80 = 1), no logo.
+INSERT INTO Mae_Config_Tickets (IdConfig, ApplicationCode, BussinessCode, PrinterCaja, PrinterCajaFormato, PrinterCocina,
+    PrinterCocinaFormato, ImgLogo, MostrarLogo, CreateUser) VALUES
+    ('01', 'ES-TAP-LIT', '01', 'PDF', 1, 'PDF', 1, '', 0, 'admin')
 GO
 
 INSERT INTO TEjercicios (Code, ApplicationCode, BussinessCode, Name, CreateUser) VALUES

@@ -1254,9 +1254,10 @@ namespace DataServer.Repositories
         #region Informes
 
         /// <summary>
-        /// One row per line of document oIDDoc with its header and customer data, in the column
-        /// names the printed documents read (NumeroDoc_Cab, Fecha_Cab, *_Cliente, *_Linea).
-        /// Amounts come as text with a comma decimal separator, as in the footer report.
+        /// One row per line of document oIDDoc with its header, company (its delegation) and
+        /// customer data, in the column names the printed documents read (NumeroDoc_Cab,
+        /// Fecha_Cab, *_Empresa, *_Cliente, *_Linea). Amounts come as text with a comma decimal
+        /// separator, as in the footer report.
         /// </summary>
         private DataTable Select_Documento_Report(string tabla, string tablaLinea, string numero, string fecha, long oIDDoc)
         {
@@ -1264,6 +1265,9 @@ namespace DataServer.Repositories
             string lsQuery = @"
                     SELECT " + numero + @" NumeroDoc_Cab,
                            FORMAT(" + fecha + @",'dd/MM/yyyy') Fecha_Cab,
+                           Del.NameComercial Nombre_Empresa, Del.DNI_CIF Documento_Empresa, Del.Direccion Direccion_Empresa,
+                           Del.CodPostal CodPostal_Empresa, Del.Province Provincia_Empresa, Del.Poblation Poblacion_Empresa,
+                           Del.Telefono1 Telefono_Empresa, Del.Email Email_Empresa,
                            Cab.Name Nombre_Cliente, Cab.DNI_CIF Documento_Cliente, Cab.Direccion Direccion_Cliente,
                            Cab.CodPostal CodPostal_Cliente, Cab.Province Provincia_Cliente, Cab.Poblation Poblacion_Cliente,
                            Cab.Telefono Telefono_Cliente, Cab.Email Email_Cliente,
@@ -1277,14 +1281,20 @@ namespace DataServer.Repositories
                     FROM " + tabla + @" Cab 
                         INNER JOIN " + tablaLinea + @" Lin 
                             ON Cab.DocId = Lin.DocId
+                        LEFT JOIN TDelegacion Del
+                            ON Del.Code = Cab.DelegacionCode AND Del.ApplicationCode = Cab.ApplicationCode AND Del.BussinessCode = Cab.BussinessCode
                     WHERE Cab.DocId=@Id " + consulta_ctenant.Replace("T.", "Cab.") + @"
                     ORDER BY Lin.Id";
             return SqlSelect(tabla, lsQuery);
         }
 
+        /// <summary>
+        /// An issued document of this repository's type (an invoice, or a delivery note that is
+        /// printed the same way), as its footer in Select_Factura_EmitidaPie_Report.
+        /// </summary>
         public DataTable Select_Factura_Emitida_Report(long oIDDoc)
         {
-            return Select_Documento_Report("TDocumentos_FAV_Cab", "TDocumentos_FAV_Lineas", "Cab.SerieCode+'/'+Cab.NumeroDoc", "Cab.Fecha_Doc", oIDDoc);
+            return Select_Documento_Report(oNameTable, oNameTableLinea, "Cab.SerieCode+'/'+Cab.NumeroDoc", "Cab.Fecha_Doc", oIDDoc);
         }
 
         /// <summary>

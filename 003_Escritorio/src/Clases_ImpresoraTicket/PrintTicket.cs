@@ -141,6 +141,7 @@ namespace Escritorio.Clases_ImpresoraTicket
 
         public void ImprimoTicket58(DataTable edt_Ticket, DataTable edt_TicketPie, string eImgLogo, DocumentoTipo eDocuTipo)
         {
+            oDocumentTipo = (int)eDocuTipo;
             dt_TicketDetalle = edt_Ticket;
             dt_TicketPie = edt_TicketPie;
 
@@ -195,6 +196,7 @@ namespace Escritorio.Clases_ImpresoraTicket
             // The 0.9 scale applies to every coordinate drawn after it, so the 330-unit layout
             // width lands as about 297 units on paper. Changing this factor resizes the whole
             // ticket, not just the text.
+            EnCentesimasDePulgada(e);
             e.Graphics.ScaleTransform(0.9f, 0.9f);
 
             // Mostrar logotipo de documento
@@ -425,7 +427,7 @@ namespace Escritorio.Clases_ImpresoraTicket
                 PrintLinea(e, (decimal.Parse(dt_TicketPie.Rows[0]["Porc_IvaRedu_Pie"].ToString())).ToString() + " %", 105, ticketPagePositionTop, TicketAlignment.Izquierda, 0);
                 PrintLinea(e, ((decimal.Parse(dt_TicketPie.Rows[0]["Imp_IvaRedu_Pie"].ToString()))).ToString() + " €", 155, ticketPagePositionTop, TicketAlignment.Derecha, 81);
 
-                vParcialTotal = decimal.Parse(dt_TicketPie.Rows[0]["Imp_IvaRedu_Pie"].ToString()) + decimal.Parse(dt_TicketPie.Rows[0]["Imp_Redu_Pie"].ToString());
+                vParcialTotal = decimal.Parse(dt_TicketPie.Rows[0]["Imp_IvaRedu_Pie"].ToString()) + decimal.Parse(dt_TicketPie.Rows[0]["Imp_BIRedu_Pie"].ToString());
                 PrintLinea(e, (vParcialTotal).ToString() + " €", 245, ticketPagePositionTop, TicketAlignment.Derecha, 75);
             }
 
@@ -436,7 +438,7 @@ namespace Escritorio.Clases_ImpresoraTicket
                 PrintLinea(e, (decimal.Parse(dt_TicketPie.Rows[0]["Porc_IvaSupR_Pie"].ToString())).ToString() + " %", 105, ticketPagePositionTop, TicketAlignment.Izquierda, 0);
                 PrintLinea(e, ((decimal.Parse(dt_TicketPie.Rows[0]["Imp_IvaSupR_Pie"].ToString()))).ToString() + " €", 155, ticketPagePositionTop, TicketAlignment.Derecha, 81);
 
-                vParcialTotal = decimal.Parse(dt_TicketPie.Rows[0]["Imp_IvaSupR_Pie"].ToString()) + decimal.Parse(dt_TicketPie.Rows[0]["Imp_SupR_Pie"].ToString());
+                vParcialTotal = decimal.Parse(dt_TicketPie.Rows[0]["Imp_IvaSupR_Pie"].ToString()) + decimal.Parse(dt_TicketPie.Rows[0]["Imp_BISupR_Pie"].ToString());
                 PrintLinea(e, (vParcialTotal).ToString() + " €", 245, ticketPagePositionTop, TicketAlignment.Derecha, 75);
             }
 
@@ -447,7 +449,7 @@ namespace Escritorio.Clases_ImpresoraTicket
                 PrintLinea(e, (decimal.Parse(dt_TicketPie.Rows[0]["Porc_IvaExcl_Pie"].ToString())).ToString() + " %", 105, ticketPagePositionTop, TicketAlignment.Izquierda, 0);
                 PrintLinea(e, ((decimal.Parse(dt_TicketPie.Rows[0]["Imp_IvaExcl_Pie"].ToString()))).ToString() + " €", 155, ticketPagePositionTop, TicketAlignment.Derecha, 81);
 
-                vParcialTotal = decimal.Parse(dt_TicketPie.Rows[0]["Imp_IvaExcl_Pie"].ToString()) + decimal.Parse(dt_TicketPie.Rows[0]["Imp_Excl_Pie"].ToString());
+                vParcialTotal = decimal.Parse(dt_TicketPie.Rows[0]["Imp_IvaExcl_Pie"].ToString()) + decimal.Parse(dt_TicketPie.Rows[0]["Imp_BIExcl_Pie"].ToString());
                 PrintLinea(e, (vParcialTotal).ToString() + " €", 245, ticketPagePositionTop, TicketAlignment.Derecha, 75);
             }
 
@@ -503,6 +505,7 @@ namespace Escritorio.Clases_ImpresoraTicket
 
             // The 58 mm layout uses the same 330-unit coordinates as the 80 mm one and shrinks
             // them to fit: 330 × 0.6 = 198 units on paper.
+            EnCentesimasDePulgada(e);
             e.Graphics.ScaleTransform(0.6f, 0.6f);
 
             // Mostrar logotipo de documento
@@ -513,25 +516,25 @@ namespace Escritorio.Clases_ImpresoraTicket
             }
 
             // Empresa
+            // The company, number and date come from the first detail row, as in the 80 mm layout.
+            DataRow oCab = dt_TicketDetalle.Rows[0];
             EstablecerFuente("Arial", 18.0F, FontStyle.Bold | FontStyle.Italic);
-            PrintLinea(e, "TIENDA EJEMPLO", Left, ticketPagePositionTop += 10, TicketAlignment.Centrado, Width);
+            PrintLinea(e, oCab["Nombre_Empresa"].ToString(), Left, ticketPagePositionTop += 10, TicketAlignment.Centrado, Width);
             EstablecerFuente("Arial", fontSizeImprimir, FontStyle.Regular);
-            PrintLinea(e, "Calle Ejemplo, 1", Left, ticketPagePositionTop += 40, TicketAlignment.Centrado, Width);
-            PrintLinea(e, "28.001 - Madrid", Left, ticketPagePositionTop += 20, TicketAlignment.Centrado, Width);
-            PrintLinea(e, "Tel.: 900 000 000", Left, ticketPagePositionTop += 20, TicketAlignment.Centrado, Width);
-            PrintLinea(e, "NIF: 00.000.000-T", Left, ticketPagePositionTop += 20, TicketAlignment.Centrado, Width);
+            PrintLinea(e, oCab["Direccion_Empresa"].ToString(), Left, ticketPagePositionTop += 40, TicketAlignment.Centrado, Width);
+            PrintLinea(e, oCab["CodPostal_Empresa"] + " - " + oCab["Poblacion_Empresa"], Left, ticketPagePositionTop += 20, TicketAlignment.Centrado, Width);
+            PrintLinea(e, "Tel.: " + oCab["Telefono_Empresa"], Left, ticketPagePositionTop += 20, TicketAlignment.Centrado, Width);
+            PrintLinea(e, "NIF: " + oCab["Documento_Empresa"], Left, ticketPagePositionTop += 20, TicketAlignment.Centrado, Width);
 
 
             PrintRaya(e, printColor, 2, ticketPagePositionTop += 25, Width + 10);
             EstablecerFuente("Arial", 16.0F, FontStyle.Bold);
-            PrintLinea(e, "FACTURA SIMPLIFICADA ", Left, ticketPagePositionTop += 10, TicketAlignment.Centrado, Width);
+            PrintLinea(e, new[] { "PRESUPUESTO", "PEDIDO", "ALBARÁN", "FACTURA SIMPLIFICADA" }[oDocumentTipo] + " ", Left, ticketPagePositionTop += 10, TicketAlignment.Centrado, Width);
             PrintRaya(e, printColor, 2, ticketPagePositionTop += 25, Width + 10);
 
             EstablecerFuente("Arial", fontSizeImprimir, FontStyle.Regular);
-            PrintLinea(e, "Mesa: 37 ", Left, ticketPagePositionTop += 20, TicketAlignment.Izquierda, 0);
-            PrintLinea(e, "Nº Comanda: T3111070 ", Left, ticketPagePositionTop += 20, TicketAlignment.Izquierda, 0);
-            PrintLinea(e, "Nº Factura: T3110245", Left, ticketPagePositionTop += 20, TicketAlignment.Izquierda, 0);
-            PrintLinea(e, "FECHA: 11/05/2022", Left, ticketPagePositionTop, TicketAlignment.Derecha, Width - 10);
+            PrintLinea(e, "Nº: " + oCab["NumeroDoc_Cab"], Left, ticketPagePositionTop += 20, TicketAlignment.Izquierda, 0);
+            PrintLinea(e, "FECHA: " + oCab["Fecha_Cab"], Left, ticketPagePositionTop, TicketAlignment.Derecha, Width - 10);
             PrintRaya(e, printColor, 2, ticketPagePositionTop += 20, Width + 10);
 
             EstablecerFuente("Arial", fontSizeImprimir, FontStyle.Bold);
@@ -545,12 +548,11 @@ namespace Escritorio.Clases_ImpresoraTicket
 
             foreach (DataRow row in dt_TicketDetalle.Rows)
             {
-                // These columns must hold boxed float values, because the cast throws for double,
-                // decimal or string. This table uses a different column set from the 80 mm layout.
-                PaqC = PaqC + (float)row["Cant"];
-                PrintLinea(e, DoFormat((float)row["Cant"]), 0, ticketPagePositionTop, TicketAlignment.Derecha, 45);
-                PrintLinea(e, (string)row["Description"], 50, ticketPagePositionTop, TicketAlignment.Izquierda, 0);
-                PrintLinea(e, DoFormat((float)row["Importe"]) + " €", 245, ticketPagePositionTop, TicketAlignment.Derecha, 75);
+                // The same line columns as the 80 mm layout: text amounts in the current culture.
+                PaqC = PaqC + float.Parse(row["Cantidad_Linea"].ToString());
+                PrintLinea(e, (string)row["Cantidad_Linea"], 0, ticketPagePositionTop, TicketAlignment.Derecha, 45);
+                PrintLinea(e, (string)row["Descripcion_Linea"], 50, ticketPagePositionTop, TicketAlignment.Izquierda, 0);
+                PrintLinea(e, (string)row["Imp_Neto_Linea"] + " €", 245, ticketPagePositionTop, TicketAlignment.Derecha, 75);
                 ticketPagePositionTop = ticketPagePositionTop + 20;
             }
 
@@ -565,31 +567,55 @@ namespace Escritorio.Clases_ImpresoraTicket
             EstablecerFuente("Arial", fontSizeImprimir, FontStyle.Regular);
 
             ticketPagePositionTop = ticketPagePositionTop + 5;
-            // The amounts shown here follow base + tax = total: 85.13 + 17.87 = 103.00.
-            PrintLinea(e, DoFormat(85.13) + " €", 0, ticketPagePositionTop, TicketAlignment.Derecha, 95);
-            PrintLinea(e, "21%", 105, ticketPagePositionTop, TicketAlignment.Izquierda, 0);
-            PrintLinea(e, DoFormat(17.87) + " €", 155, ticketPagePositionTop, TicketAlignment.Derecha, 81);
-            PrintLinea(e, DoFormat(103) + " €", 245, ticketPagePositionTop, TicketAlignment.Derecha, 75);
+            // One row per VAT band with tax, base + tax = total, from the footer table; the totals
+            // add every band.
+            double vTotalBase = 0;
+            double vTotalIVA = 0;
+            foreach (string banda in new[] { "Gene", "Redu", "SupR", "Excl" })
+            {
+                double vBase = double.Parse(dt_TicketPie.Rows[0]["Imp_BI" + banda + "_Pie"].ToString());
+                double vIva = double.Parse(dt_TicketPie.Rows[0]["Imp_Iva" + banda + "_Pie"].ToString());
+                vTotalBase += vBase;
+                vTotalIVA += vIva;
+                if (vIva == 0)
+                    continue;
+                PrintLinea(e, DoFormat(vBase) + " €", 0, ticketPagePositionTop, TicketAlignment.Derecha, 95);
+                PrintLinea(e, dt_TicketPie.Rows[0]["Porc_Iva" + banda + "_Pie"] + "%", 105, ticketPagePositionTop, TicketAlignment.Izquierda, 0);
+                PrintLinea(e, DoFormat(vIva) + " €", 155, ticketPagePositionTop, TicketAlignment.Derecha, 81);
+                PrintLinea(e, DoFormat(vBase + vIva) + " €", 245, ticketPagePositionTop, TicketAlignment.Derecha, 75);
+                ticketPagePositionTop += 20;
+            }
           
-            PrintRaya(e, printColor, 2, ticketPagePositionTop += 25, Width + 10);
+            PrintRaya(e, printColor, 2, ticketPagePositionTop += 5, Width + 10);
 
             ticketPagePositionTop = ticketPagePositionTop + 5;
             EstablecerFuente("Arial", fontSizeImprimir, FontStyle.Bold);
-            PrintLinea(e, DoFormat(85.13) + " €", 0, ticketPagePositionTop, TicketAlignment.Derecha, 95);
-            PrintLinea(e, DoFormat(17.87) + " €", 155, ticketPagePositionTop, TicketAlignment.Derecha, 81);
-            PrintLinea(e, DoFormat(103) + " €", 245, ticketPagePositionTop, TicketAlignment.Derecha, 75);
+            PrintLinea(e, DoFormat(vTotalBase) + " €", 0, ticketPagePositionTop, TicketAlignment.Derecha, 95);
+            PrintLinea(e, DoFormat(vTotalIVA) + " €", 155, ticketPagePositionTop, TicketAlignment.Derecha, 81);
+            PrintLinea(e, DoFormat(vTotalBase + vTotalIVA) + " €", 245, ticketPagePositionTop, TicketAlignment.Derecha, 75);
             EstablecerFuente("Arial", fontSizeImprimir, FontStyle.Regular);
 
             ticketPagePositionTop = ticketPagePositionTop + 30;
             var vParcialText = "Total Productos Comprados: " + PaqC.ToString() + ".";
             PrintLinea(e, vParcialText, 0, ticketPagePositionTop, TicketAlignment.Izquierda, 0);
-            PrintLinea(e, "11/05/2022 12:32 ", Left, ticketPagePositionTop += 30, TicketAlignment.Izquierda, 0);
-            PrintLinea(e, "LE ATENDIO ANA", 0, ticketPagePositionTop, TicketAlignment.Derecha, Width - 10);
+            PrintLinea(e, DateTime.Now.ToString("dd/MM/yyyy HH:mm"), Left, ticketPagePositionTop += 30, TicketAlignment.Izquierda, 0);
+            PrintLinea(e, "LE ATENDIO " + Common.Cache.UserLoginCache.UserName.ToUpperInvariant(), 0, ticketPagePositionTop, TicketAlignment.Derecha, Width - 10);
 
             EstablecerFuente("Arial", 16.0F, FontStyle.Bold);
             PrintLinea(e, "Gracias por su visita.", 0, ticketPagePositionTop += 30, TicketAlignment.Centrado, Width);
 
             e.HasMorePages = false;
+        }
+
+        /// <summary>
+        /// The layouts are drawn in hundredths of an inch, the units of a printer's page on
+        /// Windows. Mono's printer page is drawn in points (1/72 inch) whatever its PageUnit, so
+        /// there the drawing is scaled by 72/100.
+        /// </summary>
+        private static void EnCentesimasDePulgada(PrintPageEventArgs e)
+        {
+            if (Type.GetType("Mono.Runtime") != null)
+                e.Graphics.ScaleTransform(0.72f, 0.72f);
         }
 
         public void EstablecerFuente(string fontName, float fontSize, FontStyle fontstyle)

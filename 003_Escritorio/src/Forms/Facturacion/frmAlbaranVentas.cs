@@ -14,6 +14,7 @@ namespace Escritorio.Forms.Facturacion
         public frmAlbaranVentas()
         {
             setTitulo("Albaranes de ventas");
+            AgregarBoton("Ticket", (s, e) => { if (FilaActual != null) Clases_ImpresoraTicket.TicketAlbaran.Imprimir(System.Convert.ToInt64(FilaActual["DocId"])); });
         }
 
         protected override DataTable CargarDatos()
