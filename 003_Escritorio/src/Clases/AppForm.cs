@@ -1,4 +1,5 @@
 using Common.Cache;
+using DataServer.Models;
 using Escritorio.Forms.MDI;
 using Escritorio.Forms.Maestros;
 using System;
@@ -32,7 +33,7 @@ namespace Escritorio.Clases
 
         /// <summary>
         /// A specific menu entry opens its screen with the code below, as a dialog titled with the
-        /// menu's name; any other opens the form named menuAction inside the dashboard. A name
+        /// menu's description; any other opens the form named menuAction inside the dashboard. A name
         /// that matches no form opens nothing.
         /// </summary>
         public void OpenForm(string buttonName, string menuAction, bool menuSpecific)
@@ -42,7 +43,7 @@ namespace Escritorio.Clases
                 switch (menuAction)
                 {
                     case "frmConfigAppEditar":
-                        using (var frm = new frmConfigAppEditar(buttonName))
+                        using (var frm = new frmConfigAppEditar(new MenusModel().Select_MenuName_Registro(buttonName).Rows[0]["MenuDescription"].ToString()))
                         {
                             frm.Visualizar(UserLoginCache.codEmpresa, "Modificar");
                             frm.ShowDialog();

@@ -404,6 +404,10 @@ namespace Escritorio.Forms.MDI
 
         private void pCentral_MouseEnter(object sender, EventArgs e)
         {
+            // Mono raises this also when the pointer moves into a submenu panel inside pCentral,
+            // which must then stay open.
+            if (pCentral.GetChildAtPoint(pCentral.PointToClient(MousePosition)) is FlowLayoutPanel)
+                return;
             ocultarPaneles();
         }
 
