@@ -9,7 +9,7 @@ runner=$(ls "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.
 results=$(mktemp)
 # The program runs in Spanish: dates as dd/MM/yyyy, amounts as 1.234,56.
 export LANG=es_ES.UTF-8
-(cd tests/bin/Debug && timeout 1800 xvfb-run -a -s "-screen 0 1600x1000x24" mono "$runner" Tests.dll -xml "$results" -noshadow)
+(cd tests/bin/Debug && timeout 1800 xvfb-run -a -s "-screen 0 1920x1200x24" mono "$runner" Tests.dll -xml "$results" -noshadow)
 rc=$?
 total=$(grep -o '<assembly [^>]*' "$results" | grep -o ' total="[0-9]*"' | grep -o '[0-9]*' || echo 0)
 failed=$(grep -o '<assembly [^>]*' "$results" | grep -o ' failed="[0-9]*"' | grep -o '[0-9]*' || echo 1)

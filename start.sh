@@ -8,4 +8,4 @@ dotnet build Escritorio.slnx -nologo -v q >/dev/null
 [ -x stubs/services.sh ] && stubs/services.sh
 cd 003_Escritorio/bin/Debug
 export LANG=es_ES.UTF-8
-if [ -n "${DISPLAY:-}" ]; then exec mono Escritorio.exe; else exec xvfb-run -a -s "-screen 0 1600x1000x24" mono Escritorio.exe; fi
+if [ -n "${DISPLAY:-}" ]; then exec mono Escritorio.exe; else exec xvfb-run -a -s "-screen 0 1920x1200x24" mono Escritorio.exe; fi
