@@ -54,3 +54,8 @@ GO
 
 ALTER TABLE TTercero_Proveedores ADD PorcIRPF decimal(5,2) NOT NULL DEFAULT 0
 GO
+
+-- The purchase family of an article, which the article editor requires beside its sales family
+-- (CodeFamilia) and binds to its purchase-family combo.
+ALTER TABLE TArticulos ADD CodeFamiliaCompras nvarchar(20) NULL
+GO

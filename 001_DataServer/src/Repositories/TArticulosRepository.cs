@@ -60,7 +60,7 @@ namespace DataServer.Repositories
                     A.PrecioCoste [Precio Coste], A.PrecioVenta [Precio Venta], A.CodeIva Iva,
                     ISNULL((SELECT SUM(S.StockActual) FROM TArticulos_Almacen S WHERE S.CodeArticulo = A.Code),0) Stock";
             return SqlSelect(oNameTable, "select " + oCampos + @"
-                from TArticulos A LEFT JOIN TFamilias F ON F.Code = A.CodeFamilia" + Where("A.") + " order by A.Code");
+                from TArticulos A LEFT JOIN TFamilias_Ventas F ON F.Code = A.CodeFamilia" + Where("A.") + " order by A.Code");
         }
 
         /// <summary>

@@ -8,52 +8,52 @@ namespace Escritorio.Forms.Maestros
     public partial class frmArticulosEditar : frmMaestroEditar
     {
         /// <summary>
-        /// Each section handler passes its button number to EstadoBoton and then selects the tab
-        /// page, which is always that number minus one. Button 1 goes with page 0 and button 7 with
-        /// page 6, so the tab pages must stay in this order for the right page to show.
+        /// Each section handler passes its button number to EstadoBoton and then selects its own tab
+        /// page by name, so the right page shows also after Anadir removes the pages an unsaved
+        /// item cannot have.
         /// </summary>
         private void btnDatos_Click(object sender, EventArgs e)
         {
             // The buttons are restyled before the tab changes, so any handler the tab change
             // triggers already sees the new button styles.
             EstadoBoton(1);
-            this.Tab.SelectedIndex = 0;
+            this.Tab.SelectedTab = this.Datos;
         }
 
         private void btnLogistica_Click(object sender, EventArgs e)
         {
             EstadoBoton(2);
-            this.Tab.SelectedIndex = 1;
+            this.Tab.SelectedTab = this.Logistica;
         }
 
         private void btnVentas_Click(object sender, EventArgs e)
         {
             this.EstadoBoton(3);
-            this.Tab.SelectedIndex = 2;
+            this.Tab.SelectedTab = this.Albaranes;
         }
 
         private void btnCompras_Click(object sender, EventArgs e)
         {
             this.EstadoBoton(4);
-            this.Tab.SelectedIndex = 3;
+            this.Tab.SelectedTab = this.Entradas;
         }
 
         private void btnCompuestos_Click(object sender, EventArgs e)
         {
             this.EstadoBoton(5);
-            this.Tab.SelectedIndex = 4;
+            this.Tab.SelectedTab = this.tabCompuestos;
         }
 
         private void btnObs_Click(object sender, EventArgs e)
         {
             this.EstadoBoton(6);
-            this.Tab.SelectedIndex = 5;
+            this.Tab.SelectedTab = this.Observaciones;
         }
 
         private void btnStock_Click(object sender, EventArgs e)
         {
             this.EstadoBoton(7);
-            this.Tab.SelectedIndex = 6;
+            this.Tab.SelectedTab = this.Stocks;
         }
         /// <summary>
         /// Restyles all seven section buttons. The shared colour is RGB 0,122,204. A highlighted
@@ -325,10 +325,9 @@ namespace Escritorio.Forms.Maestros
             // The typed subfamily text is cleared first. Otherwise text from the previous family
             // would stay visible while the list is refilled.
             this.cboSubFamiliaVentas.Text = "";
-            // SelectedValue is turned into a string with ToString(). A selection with no value
-            // here throws NullReferenceException, so this handler needs the family combo to have a
-            // value whenever its index changes.
-            cargar_comboSubFamVentas(this.cboSubFamiliaVentas, this.cboFamVentas.SelectedValue.ToString());
+            // With no family selected (a new item before its family is chosen) SelectedValue is
+            // null, which Convert.ToString turns into "", a family with no subfamilies.
+            cargar_comboSubFamVentas(this.cboSubFamiliaVentas, Convert.ToString(this.cboFamVentas.SelectedValue));
         }
 
         /// <summary>

@@ -170,22 +170,22 @@ namespace Escritorio.Forms.Maestros
 
         private void btnNewCompuesto_Click(object sender, EventArgs e)
         {
-            this.OpcionesBotones(TipoBoton.Add);
+            this.OpcionesBotones(TipoBoton.NuevoLinea);
         }
 
         private void btnEditCompuesto_Click(object sender, EventArgs e)
         {
-            this.OpcionesBotones(TipoBoton.Edit);
+            this.OpcionesBotones(TipoBoton.ModificarLinea);
         }
 
         private void btnDeleteCompuesto_Click(object sender, EventArgs e)
         {
-            this.OpcionesBotones(TipoBoton.Delete);
+            this.OpcionesBotones(TipoBoton.EliminarLinea);
         }
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            this.OpcionesBotones(TipoBoton.Save);
+            this.OpcionesBotones(TipoBoton.Grabar);
         }
 
         private void btnCancelar_Click(object sender, EventArgs e)
@@ -633,7 +633,7 @@ namespace Escritorio.Forms.Maestros
         {
             switch (eBoton)
             {
-                case TipoBoton.Add:
+                case TipoBoton.NuevoLinea:
 
                     using (frmArticulosCompuestosEditarLinea f = new frmArticulosCompuestosEditarLinea("Nuevo Articulo Compuesto"))
                     {
@@ -649,7 +649,7 @@ namespace Escritorio.Forms.Maestros
                     CargarDatosCompuestos();
 
                     break;
-                case TipoBoton.Edit:
+                case TipoBoton.ModificarLinea:
 
                     // Both a current master record and a selected component row are required.
                     // Without them, SelectedRows[0] below would be out of range.
@@ -669,7 +669,7 @@ namespace Escritorio.Forms.Maestros
                     }
 
                     break;
-                case TipoBoton.Delete:
+                case TipoBoton.EliminarLinea:
 
                     if (bsDatos.Position > -1 && dtgCompuestos.SelectedRows.Count > 0)
                     {
@@ -684,7 +684,7 @@ namespace Escritorio.Forms.Maestros
                     }
 
                     break;
-                case TipoBoton.Save:
+                case TipoBoton.Grabar:
                     // EndEdit pushes pending control edits into the bound rows, so validation and
                     // the audit stamps work on the values the user typed.
                     this.bsDatos.EndEdit();
@@ -703,10 +703,13 @@ namespace Escritorio.Forms.Maestros
                             this.dtDatos.Rows[0]["IsActive"] = true;
 
                             // Only the first warehouse row gets audit stamps, whatever row the
-                            // user edited in the grid.
-                            this.dtDatosAlmacenes.Rows[0]["ModifyUser"] = Common.Cache.UserLoginCache.UserName;
-                            this.dtDatosAlmacenes.Rows[0]["ModifyDate"] = DateTime.Now;
-                            this.dtDatosAlmacenes.Rows[0]["IsActive"] = true;
+                            // user edited in the grid; an item with no warehouse rows has none.
+                            if (this.dtDatosAlmacenes.Rows.Count > 0)
+                            {
+                                this.dtDatosAlmacenes.Rows[0]["ModifyUser"] = Common.Cache.UserLoginCache.UserName;
+                                this.dtDatosAlmacenes.Rows[0]["ModifyDate"] = DateTime.Now;
+                                this.dtDatosAlmacenes.Rows[0]["IsActive"] = true;
+                            }
 
                             //Relacion
                             if (Masterds.Tables.Count == 1)
@@ -734,7 +737,7 @@ namespace Escritorio.Forms.Maestros
                         this.Close();
                     }
                     break;
-                case TipoBoton.Cancel:
+                case TipoBoton.Cancelar:
                     this.Close();
                     break;
                 default:
@@ -830,7 +833,7 @@ namespace Escritorio.Forms.Maestros
 
         private void dtgCompuestos_DoubleClick(object sender, EventArgs e)
         {
-            this.OpcionesBotones(TipoBoton.Edit);
+            this.OpcionesBotones(TipoBoton.ModificarLinea);
         }
 
         /// <summary>
