@@ -14,9 +14,10 @@ namespace DLL_Plantillas.Clases
             // Null or empty becomes "0" so Regex.Match has input and the result is 0.
             string strEx = (stringText != "" && stringText != null) ? stringText : "0"; 
             // Only the first run of digits is taken: "ab12cd34" gives 12, "-7" gives 7. Text with
-            // no digits yields an empty match and Convert.ToInt32 returns 0; more digits than fit
-            // in an int throw OverflowException.
-            var intVal = System.Convert.ToInt32(Regex.Match(strEx, @"\d+").Value);
+            // no digits has no match and gives 0; more digits than fit in an int throw
+            // OverflowException.
+            var match = Regex.Match(strEx, @"\d+");
+            var intVal = match.Success ? System.Convert.ToInt32(match.Value) : 0;
 
             return intVal;
         }

@@ -118,6 +118,7 @@ namespace DLL_Plantillas.Objects
 
         private void frmMaestroLista_Load(object sender, EventArgs e)
         {
+            EnlaceRejillas.Seguir(this);
             Recargar();
         }
 
@@ -128,6 +129,11 @@ namespace DLL_Plantillas.Objects
             foreach (DataGridViewColumn columna in this.dtgDatos.Columns)
                 columna.Visible = Columnas.Contains(columna.DataPropertyName);
             var mostradas = Columnas.Where(this.dtgDatos.Columns.Contains).ToList();
+            // Columns named in the data's own order need no moving (Mono's grid misplaces columns
+            // whose DisplayIndex is set, so they are moved only when the order asks for it).
+            var posiciones = mostradas.Select(c => this.dtgDatos.Columns[c].Index).ToList();
+            if (posiciones.SequenceEqual(posiciones.OrderBy(p => p)))
+                return;
             for (int i = 0; i < mostradas.Count; i++)
                 this.dtgDatos.Columns[mostradas[i]].DisplayIndex = i;
         }
