@@ -36,14 +36,14 @@ namespace Tests
         }
 
         /// <summary>Types into a field; the binding takes the text when the field loses the focus.</summary>
-        private static void Escribir(Form editor, string nombre, string texto)
+        internal static void Escribir(Form editor, string nombre, string texto)
         {
             var campo = StartTests.Control<RJTextBox>(editor, nombre);
             campo.Focus();
             campo.Texts = texto;
         }
 
-        private static void Elegir(Form editor, string nombre, string valor)
+        internal static void Elegir(Form editor, string nombre, string valor)
         {
             var combo = StartTests.Control<ComboBox>(editor, nombre);
             combo.Focus();
@@ -51,7 +51,7 @@ namespace Tests
         }
 
         /// <summary>Clicks the save button, which takes the focus from the last field, as a mouse click does.</summary>
-        private static void Grabar(Form editor)
+        internal static void Grabar(Form editor)
         {
             var boton = StartTests.Control<IconButton>(editor, "btnSave");
             boton.Focus();
