@@ -42,9 +42,10 @@ namespace Tests
         [Fact]
         public void UnArticuloNuevoSeGrabaConSusCamposYSeModificaDespues()
         {
-            using (var f = new frmArticulosEditar("Nuevo Artículo"))
+            // The article list opens the editor, as the dashboard's Articulos entry shows it.
+            using (var lista = new frmArticulosLista())
             {
-                f.Anadir("Añadir");
+                lista.Show();
                 UiHelper.WhenShown<frmArticulosEditar>(e =>
                 {
                     Escribir(e, "txtCodigo", "ART1");
@@ -58,26 +59,22 @@ namespace Tests
                     Elegir(e, "cboAlmacen", "00");
                     Grabar(e);
                 });
-                f.ShowDialog();
-            }
-            DataRow articulo = Articulo();
-            Assert.Equal(new object[] { "ART1", "TORNILLO 4MM", 3m, "FV1", "FC1", "02", "LOG-VEN", "00", "01" },
-                new[] { "Code", "Name", "PrecioVenta", "CodeFamilia", "CodeFamiliaCompras", "CodeIva", "CodeProyecto", "CodeAlmacenDefecto", "BussinessCode" }
-                    .Select(c => c == "PrecioVenta" ? (object)Convert.ToDecimal(articulo[c]) : articulo[c]));
+                StartTests.Control<Button>(lista, "btnNuevo").PerformClick();
+                DataRow articulo = Articulo();
+                Assert.Equal(new object[] { "ART1", "TORNILLO 4MM", 3m, "FV1", "FC1", "02", "LOG-VEN", "00", "01" },
+                    new[] { "Code", "Name", "PrecioVenta", "CodeFamilia", "CodeFamiliaCompras", "CodeIva", "CodeProyecto", "CodeAlmacenDefecto", "BussinessCode" }
+                        .Select(c => c == "PrecioVenta" ? (object)Convert.ToDecimal(articulo[c]) : articulo[c]));
 
-            using (var f = new frmArticulosEditar("Modificar Artículo"))
-            {
-                f.Visualizar("ART1", "Modificar");
                 UiHelper.WhenShown<frmArticulosEditar>(e =>
                 {
                     Escribir(e, "rjTextBox10", "TORNILLO 5MM");
                     Elegir(e, "cboFamVentas", "FV2");
                     Grabar(e);
                 });
-                f.ShowDialog();
+                StartTests.Control<Button>(lista, "btnModificar").PerformClick();
             }
-            articulo = Articulo();
-            Assert.Equal(new object[] { "TORNILLO 5MM", "FV2", "FC1", "admin" }, new[] { "Name", "CodeFamilia", "CodeFamiliaCompras", "ModifyUser" }.Select(c => articulo[c]));
+            DataRow modificado = Articulo();
+            Assert.Equal(new object[] { "TORNILLO 5MM", "FV2", "FC1", "admin" }, new[] { "Name", "CodeFamilia", "CodeFamiliaCompras", "ModifyUser" }.Select(c => modificado[c]));
         }
     }
 }

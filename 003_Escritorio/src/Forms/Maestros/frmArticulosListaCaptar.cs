@@ -33,7 +33,7 @@ namespace Escritorio.Forms.Maestros
         {
             if (FilaActual == null)
                 return;
-            returnCodeArticulo = FilaActual["Code"].ToString();
+            returnCodeArticulo = FilaActual["Codigo"].ToString();
             DialogResult = DialogResult.OK;
         }
     }
