@@ -1,41 +1,12 @@
-using DataServer.Models;
-using DLL_Plantillas.Objects;
-using System.Data;
-
 namespace Escritorio.Forms.Maestros
 {
     /// <summary>
     /// The customers (third parties of type CLI).
     /// </summary>
-    public class frmClientesLista : frmMaestroLista
+    public class frmClientesLista : frmTercerosLista
     {
-        public frmClientesLista()
+        public frmClientesLista() : base("Clientes", "CLI", "Cliente")
         {
-            setTitulo("Clientes");
-            AgregarBoton("Extracto", (s, e) => Extracto());
         }
-
-        /// <summary>The statement of the selected customer, as a dialog over the list.</summary>
-        private void Extracto()
-        {
-            if (FilaActual == null)
-                return;
-            using (var frm = new frmExtractoTercero())
-            {
-                frm._CodeTercero = FilaActual["Id"].ToString();
-                frm._NameTercero = FilaActual["Nombre"].ToString();
-                // Shown once the dialog has loaded, so the grid keeps the layout the statement gives
-                // its columns.
-                frm.Load += (s, e) => frm.Visualizar("Cliente");
-                frm.ShowDialog();
-            }
-        }
-
-        protected override DataTable CargarDatos()
-        {
-            return new TTerceroModel("CLI").Select_Lista_RegistrosView();
-        }
-
-        protected override string[] Columnas => new[] { "DNI/CIF", "Nombre", "Poblacion", "Telefono", "Movil", "Email", "Cta. Contable" };
     }
 }
