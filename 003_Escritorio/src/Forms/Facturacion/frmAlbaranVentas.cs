@@ -16,6 +16,7 @@ namespace Escritorio.Forms.Facturacion
         {
             setTitulo("Albaranes de ventas");
             AgregarBoton("Imprimir", (s, e) => frmInformes.ImprimirDocumento("ALBA-V", FilaActual));
+            AgregarBoton("Ticket", (s, e) => { if (FilaActual != null) Clases_ImpresoraTicket.TicketAlbaran.Imprimir(System.Convert.ToInt64(FilaActual["DocId"])); });
         }
 
         protected override DataTable CargarDatos()
