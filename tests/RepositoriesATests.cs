@@ -223,7 +223,7 @@ namespace Tests
             Assert.Equal("R", UserLoginCache.DefaultSerieFacV);
             Assert.Equal("smtp.local", UserLoginCache.ConfEmailServer);
             Assert.True(bool.Parse(UserLoginCache.ConfEmailSSL));
-            Assert.Equal(25, int.Parse(UserLoginCache.ConfEmailPort));
+            Assert.Equal(587, int.Parse(UserLoginCache.ConfEmailPort));
             Assert.Equal("2026", UserLoginCache.DefaultEjercicio);
             Assert.Equal("TEST", UserLoginCache.ConfVerifactuEntorno);
             Assert.Equal("8443", UserLoginCache.ConfVerifactuPuerto);
