@@ -32,7 +32,8 @@ GO
 
 -- The TEST environment of Verifactu: the stand-in of this machine (stubs/VerifactuServer). The URL
 -- templates of UserLoginCache take the server in place of "xxservidor" and the port in place of
--- "xxpuerto", so "https://xxservidor.irenesolutions.com:xxpuerto/..." reaches https://127.0.0.1:8443/.
+-- "xxpuerto", so "https://xxservidor.<host>:xxpuerto/..." reaches https://127.0.0.1:8443/ (the rest
+-- of the template becomes the path).
 INSERT INTO Mae_Verifactu (IdVerifactu, ApplicationCode, BussinessCode, Entorno, Servidor, Puerto, CreateUser) VALUES
     (1, 'ES-TAP-LIT', '01', 'TEST', '127.0.0.1:8443/', '8443', 'admin')
 GO

@@ -5,8 +5,8 @@
 // Mono's HttpListener serves https with the certificate and key it reads from
 // ~/.config/.mono/httplistener/<port>.cer and <port>.pvk. A request is routed by the last two
 // segments of its path ("Invoices/Create"), whatever stands before them, so the URL the program
-// builds from "https://xxservidor.irenesolutions.com:xxpuerto/Kivu/..." with the server setting
-// "127.0.0.1:<port>/" reaches it as "/.irenesolutions.com:<port>/Kivu/.../Invoices/Create".
+// builds from "https://xxservidor.<host>:xxpuerto/Kivu/..." (UserLoginCache) with the server setting
+// "127.0.0.1:<port>/" reaches it as "/.<host>:<port>/Kivu/.../Invoices/Create".
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
