@@ -11,10 +11,12 @@ namespace DLL_Plantillas.Objects
     /// Template of the list screens the dashboard opens inside its central panel: a title, a row
     /// of buttons each list adds for itself, and a read-only grid of the rows CargarDatos gives.
     /// A list shows only the columns it names in Columnas (every column when it names none).
+    /// btnClose, at the title's right, closes the list.
     /// </summary>
     public class frmMaestroLista : Form
     {
         protected Label lblTitulo;
+        protected Button btnClose;
         protected FlowLayoutPanel panelBotones;
         protected DataGridView dtgDatos;
         protected BindingSource bsDatos;
@@ -27,6 +29,7 @@ namespace DLL_Plantillas.Objects
         private void InitializeComponent()
         {
             this.lblTitulo = new Label();
+            this.btnClose = new Button();
             this.panelBotones = new FlowLayoutPanel();
             this.dtgDatos = new DataGridView();
             this.bsDatos = new BindingSource();
@@ -42,6 +45,19 @@ namespace DLL_Plantillas.Objects
             this.lblTitulo.Height = 40;
             this.lblTitulo.Name = "lblTitulo";
             this.lblTitulo.TextAlign = ContentAlignment.MiddleLeft;
+            this.lblTitulo.Controls.Add(this.btnClose);
+            // 
+            // btnClose
+            // 
+            this.btnClose.Dock = DockStyle.Right;
+            this.btnClose.FlatAppearance.BorderSize = 0;
+            this.btnClose.FlatStyle = FlatStyle.Flat;
+            this.btnClose.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold);
+            this.btnClose.ForeColor = Color.White;
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Text = "X";
+            this.btnClose.Width = 40;
+            this.btnClose.Click += (s, e) => this.Close();
             // 
             // panelBotones
             // 

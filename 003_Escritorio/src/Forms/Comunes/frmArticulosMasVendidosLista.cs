@@ -18,7 +18,6 @@ namespace Escritorio.Forms.Comunes
         {
             ClientSize = new Size(900, 500);
             StartPosition = FormStartPosition.CenterScreen;
-            AgregarBoton("Cerrar", (s, e) => Close());
         }
 
         protected override DataTable CargarDatos()
