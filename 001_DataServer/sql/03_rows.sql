@@ -166,3 +166,11 @@ INSERT INTO TCON_CONFIGURACION_GRUPO_REG_NEG_GENERICO (Code, ApplicationCode, Bu
     CodeGrupoRegistroGenericoProducto, CodeCtaVentas, CodeCtaCompras, CreateUser) VALUES
     ('NAC-MERC', 'ES-TAP-LIT', '01', 'NAC', 'MERC', '7000000000', '6000000000', 'admin')
 GO
+
+-- One sales and one purchase family: the article editor requires both.
+INSERT INTO TFamilias_Ventas (Code, ApplicationCode, BussinessCode, Name, CreateUser) VALUES
+    ('GEN', 'ES-TAP-LIT', '01', N'General', 'admin')
+GO
+INSERT INTO TFamilias_Compras (Code, ApplicationCode, BussinessCode, Name, CreateUser) VALUES
+    ('GEN', 'ES-TAP-LIT', '01', N'General', 'admin')
+GO
