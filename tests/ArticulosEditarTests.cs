@@ -76,5 +76,42 @@ namespace Tests
             DataRow modificado = Articulo();
             Assert.Equal(new object[] { "TORNILLO 5MM", "FV2", "FC1", "admin" }, new[] { "Name", "CodeFamilia", "CodeFamiliaCompras", "ModifyUser" }.Select(c => modificado[c]));
         }
+
+        [Fact]
+        public void UnaLineaDeCompuestoTomaElPrecioYElCosteDeSuArticulo()
+        {
+            var articulos = new TArticulosModel();
+            foreach (var (code, precio) in new[] { ("KIT", 0m), ("PIEZA", 10m) })
+            {
+                DataTable nuevo = articulos.Select_NewRow_Registro();
+                nuevo.Rows[0]["Code"] = code;
+                nuevo.Rows[0]["Name"] = code;
+                nuevo.Rows[0]["CodeFamilia"] = "FV1";
+                nuevo.Rows[0]["CodeAlmacenDefecto"] = "00";
+                nuevo.Rows[0]["CodeIva"] = "01";
+                nuevo.Rows[0]["CodeProyecto"] = "LOG-VEN";
+                nuevo.Rows[0]["PrecioVenta"] = precio;
+                nuevo.Rows[0]["PrecioCoste"] = 6m;
+                var ds = new DataSet();
+                ds.Tables.Add(nuevo);
+                new SqlBase().SqlWrite(ds, true);
+            }
+            using (var linea = new Escritorio.Forms.Transacciones.Ventas.frmArticulosCompuestosEditarLinea("Compuesto"))
+            {
+                linea.Anadir("KIT", "Añadir");
+                UiHelper.WhenShown<Escritorio.Forms.Transacciones.Ventas.frmArticulosCompuestosEditarLinea>(e =>
+                {
+                    var codigo = StartTests.Control<TextBox>(e, "txtArticulo");
+                    codigo.Text = "PIEZA";
+                    codigo.Focus();
+                    StartTests.Control<TextBox>(e, "txtCantidad").Focus();
+                    StartTests.Control<TextBox>(e, "txtCantidad").Text = "2";
+                    StartTests.Control<Button>(e, "btnGrabar").PerformClick();
+                });
+                linea.ShowDialog();
+            }
+            DataRow total = articulos.Select_ID_RegistrosCompuestoSubTotales("KIT").Rows[0];
+            Assert.Equal(new[] { 20m, 40m }, new[] { Convert.ToDecimal(total["PVP"]), Convert.ToDecimal(total["MargenPVP"]) });
+        }
     }
 }

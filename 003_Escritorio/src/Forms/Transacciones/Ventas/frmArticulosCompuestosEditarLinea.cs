@@ -67,9 +67,10 @@ namespace Escritorio.Forms.Transacciones.Ventas
 
         private void Enlazar()
         {
-            txtArticulo.DataBindings.Add("Text", dtDatos, "TArticulosDetalleCode");
-            txtDescripcion.DataBindings.Add("Text", dtDatos, "Descripcion");
-            txtCantidad.DataBindings.Add("Text", dtDatos, "nCantidad");
+            DataRow fila = dtDatos.Rows[0];
+            txtArticulo.Text = fila["TArticulosDetalleCode"].ToString();
+            txtDescripcion.Text = fila["Descripcion"].ToString();
+            txtCantidad.Text = fila["nCantidad"].ToString();
         }
 
         private void btnBuscar_Click(object sender, EventArgs e)
@@ -85,28 +86,29 @@ namespace Escritorio.Forms.Transacciones.Ventas
             }
         }
 
-        /// <summary>The component's description and costs come from its article.</summary>
+        /// <summary>The component's description, price and costs come from its article.</summary>
         private void txtArticulo_Leave(object sender, EventArgs e)
         {
-            DataTable articulo = oArticulos.Select_Id_Registro(txtArticulo.Text);
+            DataTable articulo = oArticulos.Select_Id_Registro(txtArticulo.Text, "", true);
             if (articulo == null || articulo.Rows.Count == 0)
                 return;
             txtDescripcion.Text = articulo.Rows[0]["Name"].ToString();
-            foreach (string columna in new[] { "UltimoCoste", "PrecioCosteMedio" })
-                if (articulo.Columns.Contains(columna) && dtDatos.Columns.Contains(columna))
-                    dtDatos.Rows[0][columna] = articulo.Rows[0][columna];
+            dtDatos.Rows[0]["PVPRecomendado"] = articulo.Rows[0]["nPrecio"];
+            dtDatos.Rows[0]["UltimoCoste"] = articulo.Rows[0]["UltimoCoste"];
+            dtDatos.Rows[0]["PrecioCosteMedio"] = articulo.Rows[0]["PrecioCosteMedio"];
         }
 
         private void btnGrabar_Click(object sender, EventArgs e)
         {
-            Validate();
-            BindingContext[dtDatos].EndCurrentEdit();
-            if (string.IsNullOrWhiteSpace(txtArticulo.Text))
+            if (string.IsNullOrWhiteSpace(txtArticulo.Text) || !decimal.TryParse(txtCantidad.Text, out decimal nCantidad))
             {
-                DLL_Plantillas.Clases.GenMessageBox.MensajeError("Artículo no informado.", "Debe seleccionar un artículo.");
+                DLL_Plantillas.Clases.GenMessageBox.MensajeError("Línea incompleta.", "Debe indicar el artículo y la cantidad.");
                 return;
             }
             DataRow fila = dtDatos.Rows[0];
+            fila["TArticulosDetalleCode"] = txtArticulo.Text;
+            fila["Descripcion"] = txtDescripcion.Text;
+            fila["nCantidad"] = nCantidad;
             if (oMODO_FORMULARIO == "Añadir")
                 fila["CreateUser"] = UserLoginCache.UserName;
             else
