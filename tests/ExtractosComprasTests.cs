@@ -10,6 +10,7 @@ using Escritorio.Forms.Login;
 using Escritorio.Forms.MDI;
 using Escritorio.Forms.Maestros;
 using Xunit;
+using static Tests.StartTests;
 
 namespace Tests
 {
@@ -33,33 +34,6 @@ namespace Tests
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                 form.Dispose();
-        }
-
-        private static T Control<T>(Control padre, string nombre) where T : Control => (T)padre.Controls.Find(nombre, true).Single();
-
-        private static void Esperar(Func<bool> hecho)
-        {
-            for (int i = 0; i < 200 && !hecho(); i++)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-        }
-
-        /// <summary>Logs in as admin, picks the only company and waits for the dashboard.</summary>
-        private static frmPrincipal AbrirPanel()
-        {
-            var login = new frmLogin();
-            login.Show();
-            Control<TextBox>(login, "txtUsuario").Text = "admin";
-            Control<TextBox>(login, "txtPassword").Text = "admin";
-            Control<Button>(login, "btnEntrar").PerformClick();
-            var empresa = Application.OpenForms.OfType<frmSelectEmpresa>().Single();
-            Esperar(() => Control<ListBox>(empresa, "lstOpciones").Items.Count > 0);
-            Control<Button>(empresa, "btnAceptar").PerformClick();
-            var panel = Application.OpenForms.OfType<frmPrincipal>().Single();
-            Esperar(() => !empresa.Visible);
-            return panel;
         }
 
         /// <summary>A third party of the type, as its list shows it.</summary>

@@ -15,6 +15,7 @@ using Escritorio.Forms.Maestros;
 using Microsoft.Reporting.WinForms;
 using UglyToad.PdfPig;
 using Xunit;
+using static Tests.StartTests;
 
 namespace Tests
 {
@@ -39,8 +40,6 @@ namespace Tests
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                 form.Dispose();
         }
-
-        private static T Control<T>(Control padre, string nombre) where T : Control => (T)padre.Controls.Find(nombre, true).Single();
 
         /// <summary>The layout and the rows of each data source the report window shows.</summary>
         private static Tuple<string, ILookup<string, DataRow>> Visto(frmInformes informe)

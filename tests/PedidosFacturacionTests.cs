@@ -12,6 +12,7 @@ using Escritorio.Forms.Facturacion;
 using Escritorio.Forms.Login;
 using Escritorio.Forms.MDI;
 using Xunit;
+using static Tests.StartTests;
 
 namespace Tests
 {
@@ -39,26 +40,12 @@ namespace Tests
                 form.Dispose();
         }
 
-        private static T Control<T>(Control padre, string nombre) where T : Control => (T)padre.Controls.Find(nombre, true).Single();
-
         private DataTable Consulta(string sql) => bd.SqlSelect("consulta", sql);
 
         /// <summary>Logs in as admin, picks the company and opens the dashboard entry's screen.</summary>
         private static T Abrir<T>(TipoBarra entrada) where T : Form
         {
-            var login = new frmLogin();
-            login.Show();
-            Control<TextBox>(login, "txtUsuario").Text = "admin";
-            Control<TextBox>(login, "txtPassword").Text = "admin";
-            Control<Button>(login, "btnEntrar").PerformClick();
-            var empresa = Application.OpenForms.OfType<frmSelectEmpresa>().Single();
-            for (int i = 0; i < 200 && Control<ListBox>(empresa, "lstOpciones").Items.Count == 0; i++)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-            Control<Button>(empresa, "btnAceptar").PerformClick();
-            var panel = Application.OpenForms.OfType<frmPrincipal>().Single();
+            var panel = AbrirPanel();
             typeof(frmPrincipal).GetMethod("EventosBotones", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel, new object[] { entrada });
             Application.DoEvents();
             return panel.pCentral.Controls.OfType<T>().Single();

@@ -15,6 +15,7 @@ using Escritorio.Forms.Facturacion;
 using Escritorio.Forms.Login;
 using Escritorio.Forms.MDI;
 using Xunit;
+using static Tests.StartTests;
 
 namespace Tests
 {
@@ -47,8 +48,6 @@ namespace Tests
             UserLoginCache.ConfVerifactu = false;
             SynchronizationContext.SetSynchronizationContext(contexto);
         }
-
-        private static T Control<T>(Control padre, string nombre) where T : Control => (T)padre.Controls.Find(nombre, true).Single();
 
         /// <summary>Runs the message loop until done, for at most 30 s.</summary>
         private static void Esperar(Func<bool> hecho)
@@ -187,15 +186,7 @@ namespace Tests
             bd.SqlParams.Add("DocId", albaran);
             bd.SqlSelect("TDocumentos_ALV_Lineas", "UPDATE TDocumentos_ALV_Lineas SET Descripcion = CASE WHEN nCantidad = 2 THEN 'TORNILLOS' ELSE 'TUERCAS' END WHERE DocId = @DocId");
 
-            var login = new frmLogin();
-            login.Show();
-            Control<TextBox>(login, "txtUsuario").Text = "admin";
-            Control<TextBox>(login, "txtPassword").Text = "admin";
-            Control<Button>(login, "btnEntrar").PerformClick();
-            var empresa = Application.OpenForms.OfType<frmSelectEmpresa>().Single();
-            Esperar(() => Control<ListBox>(empresa, "lstOpciones").Items.Count > 0);
-            Control<Button>(empresa, "btnAceptar").PerformClick();
-            var panel = Application.OpenForms.OfType<frmPrincipal>().Single();
+            var panel = AbrirPanel();
             panel.AbrirFormulario<frmAlbaranVentas>();
             var lista = panel.pCentral.Controls.OfType<frmAlbaranVentas>().Single();
             var filas = Control<DataGridView>(lista, "dtgDatos");
