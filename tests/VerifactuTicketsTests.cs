@@ -185,6 +185,11 @@ namespace Tests
             long albaran = Documentos.Crear("ALBA-V", Guid.NewGuid(), 2, 3);
             bd.SqlParams.Add("DocId", albaran);
             bd.SqlSelect("TDocumentos_ALV_Lineas", "UPDATE TDocumentos_ALV_Lineas SET Descripcion = CASE WHEN nCantidad = 2 THEN 'TORNILLOS' ELSE 'TUERCAS' END WHERE DocId = @DocId");
+            // The nuts at 10 % VAT: a second band.
+            bd.SqlParams.Add("DocId", albaran);
+            bd.SqlSelect("TDocumentos_ALV_Lineas", "UPDATE TDocumentos_ALV_Lineas SET nPorcIva = 10 WHERE DocId = @DocId AND nCantidad = 3");
+            bd.SqlParams.Add("DocId", albaran);
+            bd.SqlSelect("TDocumentos_ALV_Cab", "UPDATE TDocumentos_ALV_Cab SET nGeneSubtotal = 20, nReduPorcIva = 10, nReduSubtotal = 30 WHERE DocId = @DocId");
 
             var panel = AbrirPanel();
             panel.AbrirFormulario<frmAlbaranVentas>();
@@ -201,11 +206,15 @@ namespace Tests
             Assert.Contains("MI EMPRESA", impreso);
             Assert.Matches(@"2,00\s+TORNILLOS\s+20,00 €", impreso);
             Assert.Matches(@"3,00\s+TUERCAS\s+30,00 €", impreso);
-            // The totals: base, VAT and base + VAT.
-            Assert.Matches(@"50,00 €\s+10,50 €\s+60,50 €", impreso);
-            // Then the paper is cut: the printer's codes (feed 9 lines, cut) sent as a raw job.
-            Assert.Contains(Directory.GetFiles("/var/spool/cups", "d*").Except(trabajos),
-                            f => File.ReadAllBytes(f).SequenceEqual(new byte[] { 27, 100, 9, 29, 86, 0 }));
+            // Each VAT band on its own line, then the totals: base, VAT and base + VAT.
+            Assert.Matches(@"(?m)^\s*20,00 €\s+21,00 ?%\s+4,20 €\s+24,20 € *$", impreso);
+            Assert.Matches(@"(?m)^\s*30,00 €\s+10,00 ?%\s+3,00 €\s+33,00 € *$", impreso);
+            Assert.Matches(@"50,00 €\s+7,20 €\s+57,20 €", impreso);
+            // Then the paper is cut and the drawer opened: the printer's codes (feed 9 lines, cut;
+            // drawer pulse) sent as raw jobs.
+            string[] nuevos = Directory.GetFiles("/var/spool/cups", "d*").Except(trabajos).ToArray();
+            Assert.Contains(nuevos, f => File.ReadAllBytes(f).SequenceEqual(new byte[] { 27, 100, 9, 29, 86, 0 }));
+            Assert.Contains(nuevos, f => File.ReadAllBytes(f).SequenceEqual(new byte[] { 27, 112, 0, 25, 250 }));
         }
     }
 }

@@ -418,6 +418,7 @@ namespace Escritorio.Clases_ImpresoraTicket
                 // = 103.00.
                 vParcialTotal = decimal.Parse(dt_TicketPie.Rows[0]["Imp_IvaGene_Pie"].ToString()) + decimal.Parse(dt_TicketPie.Rows[0]["Imp_BIGene_Pie"].ToString());
                 PrintLinea(e, (vParcialTotal).ToString() + " €", 245, ticketPagePositionTop, TicketAlignment.Derecha, 75);
+                ticketPagePositionTop += 15;
             }
 
             if (decimal.Parse(dt_TicketPie.Rows[0]["Imp_IvaRedu_Pie"].ToString()) != 0)
@@ -429,6 +430,7 @@ namespace Escritorio.Clases_ImpresoraTicket
 
                 vParcialTotal = decimal.Parse(dt_TicketPie.Rows[0]["Imp_IvaRedu_Pie"].ToString()) + decimal.Parse(dt_TicketPie.Rows[0]["Imp_BIRedu_Pie"].ToString());
                 PrintLinea(e, (vParcialTotal).ToString() + " €", 245, ticketPagePositionTop, TicketAlignment.Derecha, 75);
+                ticketPagePositionTop += 15;
             }
 
             if (decimal.Parse(dt_TicketPie.Rows[0]["Imp_IvaSupR_Pie"].ToString()) != 0)
@@ -440,6 +442,7 @@ namespace Escritorio.Clases_ImpresoraTicket
 
                 vParcialTotal = decimal.Parse(dt_TicketPie.Rows[0]["Imp_IvaSupR_Pie"].ToString()) + decimal.Parse(dt_TicketPie.Rows[0]["Imp_BISupR_Pie"].ToString());
                 PrintLinea(e, (vParcialTotal).ToString() + " €", 245, ticketPagePositionTop, TicketAlignment.Derecha, 75);
+                ticketPagePositionTop += 15;
             }
 
             if (decimal.Parse(dt_TicketPie.Rows[0]["Imp_IvaExcl_Pie"].ToString()) != 0)
@@ -451,10 +454,12 @@ namespace Escritorio.Clases_ImpresoraTicket
 
                 vParcialTotal = decimal.Parse(dt_TicketPie.Rows[0]["Imp_IvaExcl_Pie"].ToString()) + decimal.Parse(dt_TicketPie.Rows[0]["Imp_BIExcl_Pie"].ToString());
                 PrintLinea(e, (vParcialTotal).ToString() + " €", 245, ticketPagePositionTop, TicketAlignment.Derecha, 75);
+                ticketPagePositionTop += 15;
             }
 
 
-            PrintRaya(e, printColor, 2, ticketPagePositionTop += 25, Width + 10);
+            PrintRaya(e, printColor, 2, ticketPagePositionTop += 5, Width + 10);
+            ticketPagePositionTop += 5;
             // The grand totals add all four bands whether or not each was printed above. Every one
             // of these footer columns must parse as a decimal, including zero bands, or this line
             // throws.
@@ -609,13 +614,17 @@ namespace Escritorio.Clases_ImpresoraTicket
 
         /// <summary>
         /// The layouts are drawn in hundredths of an inch, the units of a printer's page on
-        /// Windows. Mono's printer page is drawn in points (1/72 inch) whatever its PageUnit, so
-        /// there the drawing is scaled by 72/100.
+        /// Windows. Mono draws the printer page's text in points (1/72 inch) whatever its PageUnit,
+        /// but its lines and images in the PageUnit; there the page is set to points, so both
+        /// agree, and the drawing is scaled by 72/100.
         /// </summary>
         private static void EnCentesimasDePulgada(PrintPageEventArgs e)
         {
             if (Type.GetType("Mono.Runtime") != null)
+            {
+                e.Graphics.PageUnit = GraphicsUnit.Point;
                 e.Graphics.ScaleTransform(0.72f, 0.72f);
+            }
         }
 
         public void EstablecerFuente(string fontName, float fontSize, FontStyle fontstyle)

@@ -4,7 +4,7 @@ namespace Escritorio.Clases_ImpresoraTicket
 {
     /// <summary>
     /// Prints a sales delivery note as a ticket on the till printer of the ticket settings
-    /// (Mae_Config_Tickets: printer and 58/80 mm format), then cuts the paper.
+    /// (Mae_Config_Tickets: printer and 58/80 mm format), then cuts the paper and opens the cash drawer.
     /// </summary>
     public static class TicketAlbaran
     {
@@ -16,6 +16,7 @@ namespace Escritorio.Clases_ImpresoraTicket
             oTicket.ImprimirTicket(oModel.Select_Factura_Emitida_Report(eDocId), oModel.Select_Factura_EmitidaPie_Report(eDocId),
                 oConfig.OPrinterCajaFormato, PrintTicket.DocumentoTipo.Albaran, oConfig.OImgLogo, oConfig.OMostrarLogotipo);
             oTicket.CortaTicket();
+            oTicket.AbreCajon();
         }
     }
 }
