@@ -188,5 +188,30 @@ namespace Tests
             bd.SqlParams.Add("Id", enviada);
             Assert.Equal(1, Convert.ToInt32(bd.SqlSelect("f", "select EnviadaMail_pdf_Factura from TDocumentos_FAV_FacturacionAutomatica where DocId=@Id").Rows[0][0]));
         }
+
+        [Fact]
+        public void UnaFacturaAutomaticaCuyoCorreoFallaSigueSinEnviar()
+        {
+            // The mail server unreachable: nothing listens on port 1.
+            bd.SqlSelect("Mae_Config_App", "UPDATE Mae_Config_App SET ConfEmailPort = 1");
+            var panel = StartTests.AbrirPanel();
+            long factura = FacturaAutomatica("cliente@example.com", 2);
+            string aviso = null;
+            UiHelper.WhenShown<frmFacturaonAutomaticaGenerada>(lista =>
+            {
+                // Mono's message box keeps its text in this field.
+                UiHelper.WhenShown<Form>(m =>
+                {
+                    aviso = m.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(m).ToString();
+                    m.Close();
+                }, m => m.GetType().Name == "MessageBoxForm");
+                Control<Button>(lista, "btnEnviar").PerformClick();
+                lista.Close();
+            });
+            typeof(frmPrincipal).GetMethod("EventosBotones", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel, new object[] { TipoBarra.FacturacionGenerada });
+
+            Assert.Equal("Message could not be sent.", aviso);
+            Assert.Equal(new[] { factura }, new TFacturasModel("FACT-V").Select_Lista_FacturacionAutomatica_Generada().Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r["DocId"])));
+        }
     }
 }

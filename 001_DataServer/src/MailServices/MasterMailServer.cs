@@ -96,8 +96,9 @@ namespace DataServer.MailServices
             }
             finally
             {
-                // Runs on both success and failure; it disposes the message, which also disposes
-                // its attachments, and the shared client.
+                // Runs on both success and failure; it disposes the attachments (Mono's
+                // MailMessage.Dispose leaves their files open), the message and the shared client.
+                message.Attachments.Dispose();
                 message.Dispose();
                 smtpClient.Dispose();
             }

@@ -20,6 +20,8 @@ namespace Escritorio.Clases
         private string _imageUrl;
         private string _imageUrlQR;
         private bool _QR;
+        /// <summary>Whether the mail of the last ExportarPdf with EnviarMail went out.</summary>
+        public bool CorreoEnviado { get; private set; }
         private Microsoft.Reporting.WinForms.ReportViewer Report = new Microsoft.Reporting.WinForms.ReportViewer();
 
 
@@ -1699,7 +1701,7 @@ namespace Escritorio.Clases
 
                 // The subject is built from the same words. For "FACT-V" with sender name S it
                 // reads "FACTURA DE VENTAS DE S". The saved PDF path is passed as the attachment.
-                EnviarCorreo(elemento.ToUpper() + " " + elemento2.ToUpper() + " DE " + Common.Cache.UserLoginCache.remitenteNombre, CuerpoMail, _dt.Rows[0]["Email_Cliente"].ToString(), ruta);
+                CorreoEnviado = EnviarCorreo(elemento.ToUpper() + " " + elemento2.ToUpper() + " DE " + Common.Cache.UserLoginCache.remitenteNombre, CuerpoMail, _dt.Rows[0]["Email_Cliente"].ToString(), ruta);
             }
         }
 

@@ -31,7 +31,8 @@ namespace Escritorio.Forms.Facturacion
 
         /// <summary>
         /// Each listed invoice whose customer has an e-mail address goes out as "Factura_DocId.pdf"
-        /// and is marked as sent; one without an address stays in the list. Then reads the list again.
+        /// and is marked as sent once its mail went; one without an address, or whose mail failed,
+        /// stays in the list. Then reads the list again.
         /// </summary>
         private void btnEnviar_Click(object sender, EventArgs e)
         {
@@ -42,8 +43,10 @@ namespace Escritorio.Forms.Facturacion
                 DataTable dt = oModel.Select_Factura_Emitida_Report(docId);
                 if (dt == null || dt.Rows.Count == 0 || dt.Rows[0]["Email_Cliente"].ToString().Trim() == "")
                     continue;
-                new GeneratePdf(dt, oModel.Select_Factura_EmitidaPie_Report(docId)).GenerarPdf("Factura_" + docId, UserLoginCache.LOGOFACTEMP, (int)ReportType.TDOCFACTURASEMITIDAS, false, true);
-                oModel.Marcar_FacturacionAutomatica_EnviadoEmail(docId);
+                var oPdf = new GeneratePdf(dt, oModel.Select_Factura_EmitidaPie_Report(docId));
+                oPdf.GenerarPdf("Factura_" + docId, UserLoginCache.LOGOFACTEMP, (int)ReportType.TDOCFACTURASEMITIDAS, false, true);
+                if (oPdf.CorreoEnviado)
+                    oModel.Marcar_FacturacionAutomatica_EnviadoEmail(docId);
             }
             Recargar();
         }
