@@ -76,6 +76,8 @@ namespace DataServer.Models
 
             // The mail account; MasterMailServer parses the port as an int and SSL as a bool.
             UserLoginCache.confEmail = c["ConfEmail"].ToString();
+            // The address the mails sign with is the account's own.
+            UserLoginCache.confEmisorEmail = c["ConfEmail"].ToString();
             UserLoginCache.ConfEmailPassword = c["ConfEmailPassword"].ToString();
             UserLoginCache.ConfEmailServer = c["ConfEmailServer"].ToString();
             UserLoginCache.ConfEmailPort = c["ConfEmailPort"].ToString();
