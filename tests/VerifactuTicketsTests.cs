@@ -11,9 +11,11 @@ using Common.Cache;
 using DataServer;
 using DataServer.Models;
 using Escritorio.Clases_ImpresoraTicket;
+using Escritorio.Comunes;
 using Escritorio.Forms.Facturacion;
 using Escritorio.Forms.Login;
 using Escritorio.Forms.MDI;
+using Microsoft.Reporting.WinForms;
 using Xunit;
 using static Tests.StartTests;
 
@@ -140,6 +142,74 @@ namespace Tests
             // The service's own description of the refusal.
             Assert.Contains("duplicado", aviso);
             Assert.Single(Registros().Rows);
+        }
+
+        /// <summary>Prints the only sales invoice from its list (Imprimir) and acts on the report window.</summary>
+        private static void ImprimirFactura(frmPrincipal panel, Action<frmInformes> act)
+        {
+            panel.AbrirFormulario<frmFacturasVentas>();
+            var lista = panel.pCentral.Controls.OfType<frmFacturasVentas>().Single();
+            var filas = Control<DataGridView>(lista, "dtgDatos");
+            filas.CurrentCell = filas.Rows[0].Cells["Num_Doc"];
+            UiHelper.WhenShown<frmInformes>(informe =>
+            {
+                act(informe);
+                informe.Close();
+            });
+            Control<Button>(lista, "btnImprimir").PerformClick();
+        }
+
+        [Fact]
+        public void UnaFacturaRegistradaSeImprimeConSuQr()
+        {
+            ActivarVerifactu();
+            new TFacturasModel("ALBA-V").FacturarAlbaranCliente(Documentos.Crear("ALBA-V", Guid.NewGuid(), 1), null, DateTime.Now, "G");
+            Esperar(() => Registros().Rows.Count > 0);
+            string qr = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Images", "QR", "qr.JPEG");
+            string pdf = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FACT-V_" + UltimaFactura() + ".pdf");
+            File.Delete(qr);
+
+            ImprimirFactura(AbrirPanel(), informe => Control<Button>(informe, "btnPdf").PerformClick());
+
+            Assert.Contains("pQR: True", Texto(pdf));
+            File.Delete(pdf);
+            Assert.Equal((byte[])Registros().Rows[0]["QRImage"], File.ReadAllBytes(qr));
+        }
+
+        [Fact]
+        public void FacturacionHaceUnaFacturaSimplificadaSoloHastaElLimite()
+        {
+            ActivarVerifactu();
+            Guid cliente = Guid.NewGuid();
+            Documentos.Crear("ALBA-V", cliente, 40);
+            long pequeno = Documentos.Crear("ALBA-V", cliente, 1);
+            var panel = AbrirPanel();
+            panel.AbrirFormulario<frmFacturacion>();
+            var facturacion = panel.pCentral.Controls.OfType<frmFacturacion>().Single();
+            var albaranes = Control<DataGridView>(facturacion, "dtgAlbaranes");
+            Control<CheckBox>(facturacion, "chkFacturaSimplificada").Checked = true;
+            string aviso = null;
+            UiHelper.WhenShown<ControlesVB_DLL.MessageBox>(m =>
+            {
+                aviso = Control<Label>(m, "LabelMsg").Text;
+                m.UcBoton3.PerformClick();
+            });
+
+            // Both notes, 484,00 € + 12,10 €: above the limit of 400 €.
+            Control<Button>(facturacion, "btnFacturar").PerformClick();
+            Assert.Contains("simplificada", aviso);
+            Assert.Equal(0L, Convert.ToInt64(bd.SqlSelect("f", "select count(*) from TDocumentos_FAV_Cab").Rows[0][0]));
+
+            albaranes.ClearSelection();
+            albaranes.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(((DataRowView)r.DataBoundItem)["DocId"]) == pequeno).Selected = true;
+            Control<Button>(facturacion, "btnFacturar").PerformClick();
+            Esperar(() => Registros().Rows.Count > 0);
+            string layout = null;
+            ImprimirFactura(panel, informe => layout = Control<ReportViewer>(informe, "reportViewer1").LocalReport.ReportEmbeddedResource);
+
+            Assert.True(Convert.ToBoolean(bd.SqlSelect("f", "select lFacturaSimplificada from TDocumentos_FAV_Cab").Rows[0][0]));
+            Assert.Contains("\"InvoiceType\": \"F2\"", Registros().Rows.Cast<DataRow>().Single()["FrontBody"].ToString());
+            Assert.Equal("Escritorio.Informes.Report_DocFacturasEmitidasSimplificada.rdlc", layout);
         }
 
         [Fact]

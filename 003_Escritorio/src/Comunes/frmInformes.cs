@@ -7,6 +7,8 @@ using Microsoft.Reporting.WinForms;
 using System;
 using System.Data;
 using System.Drawing;
+using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace Escritorio.Comunes
@@ -23,6 +25,8 @@ namespace Escritorio.Comunes
         public string _TipoDocCode { get; set; }
         public string _TipoInforme { get; set; }
         public bool _Facturacion { get; set; }
+        public bool _Simplificada { get; set; }
+        public bool _QR { get; set; }
 
         private readonly ReportViewer reportViewer1;
         private readonly Button btnPdf;
@@ -51,19 +55,21 @@ namespace Escritorio.Comunes
                 case "PRES-V": return ReportType.TDOCPRESUPUESTOVENTAS;
                 case "PEDI-V": return ReportType.TDOCPEDIDOVENTAS;
                 case "ALBA-V": return ReportType.TDOCALBARANVENTAS;
-                case "FACT-V": return ReportType.TDOCFACTURASEMITIDAS;
+                case "FACT-V": return _Simplificada ? ReportType.TDOCFACTURASEMITIDAS_SIMPLIFICADA : ReportType.TDOCFACTURASEMITIDAS;
                 default: return ReportType.TArticulos;
             }
         }
 
         private void frmInformes_Load(object sender, EventArgs e)
         {
-            new GenerateReport(dt, dtPie).GenerarReport(reportViewer1, _TipoInforme, new Uri(UserLoginCache.LOGOFACTEMP).AbsoluteUri, (int)TipoReporte());
+            new GenerateReport(dt, dtPie).GenerarReport(reportViewer1, _TipoInforme, new Uri(UserLoginCache.LOGOFACTEMP).AbsoluteUri, (int)TipoReporte(), false, false, _QR);
         }
 
         /// <summary>
         /// Shows the sales document of a list row (its DocId) with its lines and footer: a quote
-        /// (PRES-V), order (PEDI-V), delivery note (ALBA-V) or invoice (FACT-V).
+        /// (PRES-V), order (PEDI-V), delivery note (ALBA-V) or invoice (FACT-V). A simplified invoice
+        /// has its own layout; one registered with Verifactu shows its QR, written where the layout
+        /// reads it.
         /// </summary>
         public static void ImprimirDocumento(string cTipoDoc, DataRowView fila)
         {
@@ -78,7 +84,17 @@ namespace Escritorio.Comunes
                     case "PRES-V": frm.dt = oModel.Select_Presupuesto_Ventas_Report(docId); break;
                     case "PEDI-V": frm.dt = oModel.Select_Pedido_Ventas_Report(docId); break;
                     case "ALBA-V": frm.dt = oModel.Select_Albaran_Ventas_Report(docId); break;
-                    default: frm.dt = oModel.Select_Factura_Emitida_Report(docId); break;
+                    default:
+                        frm.dt = oModel.Select_Factura_Emitida_Report(docId);
+                        frm._Simplificada = Convert.ToBoolean(fila["lFacturaSimplificada"]);
+                        frm._QR = oModel.Verifactu_FacturaesRegistradaValidar(docId);
+                        break;
+                }
+                if (frm._QR)
+                {
+                    string qr = Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), "Images", "QR", "qr.JPEG");
+                    Directory.CreateDirectory(Path.GetDirectoryName(qr));
+                    File.WriteAllBytes(qr, (byte[])oModel.Verifactu_ObtenerFacturaesRegistrada(docId).Rows[0]["QRImage"]);
                 }
                 frm.dtPie = oModel.Select_Factura_EmitidaPie_Report(docId);
                 frm._TipoDocCode = cTipoDoc;

@@ -13,7 +13,8 @@ namespace Escritorio.Forms.Facturacion
     /// Invoicing: per customer, the delivery notes of the user's delegation not yet invoiced.
     /// Below them, the selected customer's notes, all selected on loading; "Facturar" makes one
     /// invoice of the selected notes, dated and typed as chosen. The type is the business posting
-    /// group (a sales row of TCON_CONFIGURACION_GRUPO_REG_NEG_GENERICO) the invoice is stored with.
+    /// group (a sales row of TCON_CONFIGURACION_GRUPO_REG_NEG_GENERICO) the invoice is stored with;
+    /// "Factura simplificada" makes it a simplified invoice.
     /// </summary>
     public class frmFacturacion : frmMaestroLista
     {
@@ -23,6 +24,7 @@ namespace Escritorio.Forms.Facturacion
         protected BindingSource bsAlbaranes;
         protected DateTimePicker dtpFechaFactura;
         protected ComboBox cboTipoFactura;
+        protected CheckBox chkFacturaSimplificada;
 
         public frmFacturacion()
         {
@@ -57,6 +59,8 @@ namespace Escritorio.Forms.Facturacion
             this.panelBotones.Controls.Add(this.dtpFechaFactura);
             this.panelBotones.Controls.Add(new Label { AutoSize = true, Text = "Tipo", Margin = new Padding(3, 10, 3, 3) });
             this.panelBotones.Controls.Add(this.cboTipoFactura);
+            this.chkFacturaSimplificada = new CheckBox { AutoSize = true, Name = "chkFacturaSimplificada", Text = "Factura simplificada", Margin = new Padding(3, 8, 3, 3) };
+            this.panelBotones.Controls.Add(this.chkFacturaSimplificada);
             AgregarBoton("Facturar", btnFacturar_Click);
             this.bsDatos.CurrentChanged += (s, e) => CargarAlbaranes();
         }
@@ -78,7 +82,7 @@ namespace Escritorio.Forms.Facturacion
 
         /// <summary>
         /// One invoice of the selected notes: a single note goes by its DocId, several through a
-        /// table of their DocIds.
+        /// table of their DocIds. A simplified invoice is refused above LimiteFraSimplificada.
         /// </summary>
         private void btnFacturar_Click(object sender, EventArgs e)
         {
@@ -89,11 +93,18 @@ namespace Escritorio.Forms.Facturacion
                 GenMessageBox.MensajeError("Facturar Albaranes", "No es posible facturar. Debe al menos seleccionar un albarán.");
                 return;
             }
+            bool simplificada = this.chkFacturaSimplificada.Checked;
+            if (simplificada && this.dtgAlbaranes.SelectedRows.Cast<DataGridViewRow>()
+                    .Sum(r => decimal.Parse(((DataRowView)r.DataBoundItem)["Total"].ToString().Replace("€", ""))) > UserLoginCache.LimiteFraSimplificada)
+            {
+                GenMessageBox.MensajeError("Facturar Albaranes", "No es posible hacer una factura simplificada de más de " + UserLoginCache.LimiteFraSimplificada.ToString("N2") + " €.");
+                return;
+            }
             string tipo = this.cboTipoFactura.SelectedValue?.ToString() ?? "";
             var model = new TFacturasModel("ALBA-V");
             if (docIds.Length == 1)
             {
-                model.FacturarAlbaranCliente(docIds[0], null, this.dtpFechaFactura.Value, tipo);
+                model.FacturarAlbaranCliente(docIds[0], null, this.dtpFechaFactura.Value, tipo, simplificada);
             }
             else
             {
@@ -101,7 +112,7 @@ namespace Escritorio.Forms.Facturacion
                 dt.Columns.Add("DocId", typeof(long));
                 foreach (long docId in docIds)
                     dt.Rows.Add(docId);
-                model.FacturarAlbaranCliente(0, dt, this.dtpFechaFactura.Value, tipo);
+                model.FacturarAlbaranCliente(0, dt, this.dtpFechaFactura.Value, tipo, simplificada);
             }
             Recargar();
             // Read again here: Recargar need not move the current row (an emptied list has none).
