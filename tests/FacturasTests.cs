@@ -30,6 +30,8 @@ namespace Tests
 
         private long Numero(string sql) => Convert.ToInt64(Consulta(sql).Rows[0][0]);
 
+        private decimal Importe(string sql) => Convert.ToDecimal(Consulta(sql).Rows[0][0]);
+
         private void Grabar(SqlBase model, DataTable tabla) => Documentos.Grabar(model, tabla);
 
         private long Documento(string tipo, params decimal[] cantidades) => Documentos.Crear(tipo, cliente, cantidades);
@@ -58,6 +60,8 @@ namespace Tests
             long f1 = Convert.ToInt64(facturas.Rows[0]["DocId"]), f2 = Convert.ToInt64(facturas.Rows[1]["DocId"]);
             Assert.Equal(2, Numero($"select count(*) from TDocumentos_FAV_Lineas where DocId={f1} and DocId_Albaran={a}"));
             Assert.Equal(5, Numero($"select sum(nCantidad) from TDocumentos_FAV_Lineas where DocId={f2}"));
+            Assert.Equal(Importe($"select sum(nImporteTOTAL) from TDocumentos_ALV_Cab where DocId in ({b},{c})"),
+                         Importe($"select nImporteTOTAL from TDocumentos_FAV_Cab where DocId={f2}"));
             Assert.Equal(new[] { b, c }, albaranes.Select_Lista_RegistrosView_Albaranes_Facturados(f2).Rows.Cast<DataRow>()
                                                   .Select(r => Convert.ToInt64(r["DocId"])).OrderBy(d => d));
         }
@@ -100,10 +104,12 @@ namespace Tests
 
             Assert.True(albaranes.AlbaranagregaraFactura(f, b));
             Assert.Equal(6, Numero($"select sum(nCantidad) from TDocumentos_FAV_Lineas where DocId={f}"));
+            Assert.Equal(72.60m, Importe($"select nImporteTOTAL from TDocumentos_FAV_Cab where DocId={f}"));
             Assert.Equal(2, albaranes.Select_Lista_RegistrosView_Albaranes_Facturados(f).Rows.Count);
 
             albaranes.EliminarAlbaranFactura(f, b.ToString());
             Assert.Equal(1, Numero($"select sum(nCantidad) from TDocumentos_FAV_Lineas where DocId={f}"));
+            Assert.Equal(12.10m, Importe($"select nImporteTOTAL from TDocumentos_FAV_Cab where DocId={f}"));
             Assert.Equal(new[] { a }, albaranes.Select_Lista_RegistrosView_Albaranes_Facturados(f).Rows.Cast<DataRow>()
                                                .Select(r => Convert.ToInt64(r["DocId"])));
         }

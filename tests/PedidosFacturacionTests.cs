@@ -68,7 +68,7 @@ namespace Tests
             Control<Button>(pedidos, "btnServir").PerformClick();
         }
 
-        private static decimal Pendiente(frmPedidoVentas pedidos) => Convert.ToDecimal(Control<DataGridView>(pedidos, "dtgLineas").Rows[0].Cells["nPendiente"].Value);
+        private static decimal Pendiente(frmPedidoVentas pedidos, int fila = 0) => Convert.ToDecimal(Control<DataGridView>(pedidos, "dtgLineas").Rows[fila].Cells["nPendiente"].Value);
 
         [Fact]
         public void ServirParteDeUnaLineaHaceUnAlbaranConLaCantidadServida()
@@ -87,6 +87,25 @@ namespace Tests
             Assert.Equal(cliente.ToString(), albaran.Rows[0]["IdTercero"].ToString());
             Assert.Equal(pedido, Convert.ToInt64(Consulta($"select DocId_PEDI from REL_PEDIV_ALBAV_ENVIOS where DocId_ALBA = {albaran.Rows[0]["DocId"]}").Rows[0][0]));
             Assert.Equal(3m, Pendiente(pedidos));
+            // The note's header carries the 2 units served: 20 € + 21 % VAT.
+            Assert.Equal(24.20m, Convert.ToDecimal(Consulta($"select nImporteTOTAL from TDocumentos_ALV_Cab where DocId = {albaran.Rows[0]["DocId"]}").Rows[0][0]));
+        }
+
+        [Fact]
+        public void UnArticuloRepetidoEnElPedidoSeSirveLineaALinea()
+        {
+            Documentos.Crear("PEDI-V", cliente, 3, 2);
+            var pedidos = Abrir<frmPedidoVentas>(TipoBarra.PedidoVentas);
+
+            Servir(pedidos, "3", DateTime.Today);
+            Assert.Equal(0m, Pendiente(pedidos, 0));
+            Assert.Equal(2m, Pendiente(pedidos, 1));
+
+            var lineas = Control<DataGridView>(pedidos, "dtgLineas");
+            lineas.CurrentCell = lineas.Rows[1].Cells["CodeArticulo"];
+            Servir(pedidos, "2", DateTime.Today);
+            Assert.Equal(0m, Pendiente(pedidos, 0));
+            Assert.Equal(0m, Pendiente(pedidos, 1));
         }
 
         [Fact]

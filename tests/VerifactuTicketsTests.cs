@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -14,6 +15,7 @@ using Escritorio.Clases_ImpresoraTicket;
 using Escritorio.Forms.Facturacion;
 using Escritorio.Forms.Login;
 using Escritorio.Forms.MDI;
+using Newtonsoft.Json.Linq;
 using Xunit;
 using static Tests.StartTests;
 
@@ -96,6 +98,26 @@ namespace Tests
             Assert.Contains("\"InvoiceType\": \"F1\"", registro["FrontBody"].ToString());
             // The QR is stored as the PNG image the service sent.
             Assert.Equal(new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G' }, ((byte[])registro["QRImage"]).Take(4));
+        }
+
+        [Fact]
+        public void UnaFacturaConDosTiposDeIvaSeRegistraConLosDos()
+        {
+            ActivarVerifactu();
+            long albaran = Documentos.Crear("ALBA-V", Guid.NewGuid(), 2, 3);
+            bd.SqlParams.Add("DocId", albaran);
+            bd.SqlSelect("TDocumentos_ALV_Lineas", "UPDATE TDocumentos_ALV_Lineas SET nPorcIva = 10 WHERE DocId = @DocId AND nCantidad = 3");
+            bd.SqlParams.Add("DocId", albaran);
+            bd.SqlSelect("TDocumentos_ALV_Cab", "UPDATE TDocumentos_ALV_Cab SET nReduPorcIva = 10, nGeneSubtotal = 20, nReduSubtotal = 30 WHERE DocId = @DocId");
+
+            Assert.True(new TFacturasModel("ALBA-V").FacturarAlbaranCliente(albaran, null, DateTime.Now, "G"));
+            Esperar(() => Registros().Rows.Count > 0);
+
+            // What the service registered: a tax item per band and the invoice's total.
+            JObject registrada = JObject.Parse(Encoding.UTF8.GetString((byte[])Registros().Rows[0]["Request"]));
+            Assert.Equal(new[] { 21d, 10d }, registrada["TaxItems"].Select(t => (double)t["TaxRate"]));
+            Assert.Equal(Convert.ToDecimal(bd.SqlSelect("f", $"select nImporteTOTAL from TDocumentos_FAV_Cab where DocId = {UltimaFactura()}").Rows[0][0]),
+                         (decimal)registrada["TotalAmount"]);
         }
 
         [Fact]

@@ -1997,7 +1997,8 @@ GO
 -- (invoice lines copied from delivery-note lines, order lines from quote lines): AgrupAlbaran is the
 -- seventh column, which receives their 'Albarán nº: ...' / 'Presupuesto nº: ...' text; after
 -- DescripcionAmpliada comes the DocId of the source document (DocId_Albaran on invoice lines, which
--- the SQL reads; DocId_Presupuesto on order lines; DocId_Pedido on delivery-note lines), then
+-- the SQL reads; DocId_Presupuesto on order lines; DocId_Pedido on delivery-note lines, where a
+-- sales note line served from an order keeps the Id of the order line it serves), then
 -- PrecioCosteMedio, UltimoCoste, on quote and order lines Fecha_Doc_Entrega and Fecha_Doc_Entregado,
 -- and CodePartida. The amounts the SQL reads follow as computed columns, so every line, however it
 -- is written, has them from its own quantity, price, discount and rates: gross, discount, net, VAT,

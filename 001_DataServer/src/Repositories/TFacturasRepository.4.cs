@@ -39,7 +39,8 @@ namespace DataServer.Repositories
                 
                 // The copied invoice lines are removed before the relation rows. Both statements
                 // filter on the same invoice and note ids, so together they undo
-                // AlbaranagregaraFactura for each listed note.
+                // AlbaranagregaraFactura for each listed note; the invoice's subtotals then follow
+                // the lines left.
                 string consulta = string.Format(@"
                                 DELETE FROM TDocumentos_FAV_Lineas 
                                 WHERE DocId={0} AND
@@ -55,6 +56,7 @@ namespace DataServer.Repositories
                     ", eDocIdFactura, eDocIds);
 
                 SqlSelect("REL_ALBAV_FACTV", consulta);
+                ActualizarSubtotalesCabecera("TDocumentos_FAV_Cab", "TDocumentos_FAV_Lineas", eDocIdFactura);
                 return false;
             }
 
@@ -125,6 +127,7 @@ namespace DataServer.Repositories
                     ", eDocIdAlbaran,eDocIdFactura,UserLoginCache.UserName?.Replace("'", "''"));
 
             SqlSelect("REL_ALBAV_FACTV", consulta);
+            ActualizarSubtotalesCabecera(oNameTable, oNameTableLinea, eDocIdFactura);
 
 
             // The saved table names are restored so later calls on this repository use the
@@ -137,8 +140,8 @@ namespace DataServer.Repositories
         }
         /// <summary>
         /// This is the purchase counterpart of AlbaranagregaraFactura. It reads the note with
-        /// oCamposCompras, copies from the ALC tables into the FAC tables, and links the two in
-        /// REL_ALBAC_FACTC.
+        /// oCamposCompras, copies from the ALC tables into the FAC tables, links the two in
+        /// REL_ALBAC_FACTC and sets the invoice's subtotals from its lines.
         /// </summary>
         public bool AlbaranagregaraFacturaCompras(long eDocIdFactura, long eDocIdAlbaran)
         {
@@ -196,6 +199,7 @@ namespace DataServer.Repositories
                     ", eDocIdAlbaran, eDocIdFactura, UserLoginCache.UserName?.Replace("'", "''"));
 
             SqlSelect("REL_ALBAC_FACTC", consulta);
+            ActualizarSubtotalesCabecera(oNameTable, oNameTableLinea, eDocIdFactura);
 
 
             oNameTable = oName;
@@ -368,6 +372,28 @@ namespace DataServer.Repositories
             return sb.ToString();
         }
         /// <summary>
+        /// The tax items of an invoice header: one for each band with VAT (general, reduced,
+        /// super-reduced), with its rate, base and amount; one of zeros when no band has VAT.
+        /// </summary>
+        private static List<TaxItem> ImpuestosFactura(DataRow dr)
+        {
+            List<TaxItem> lTaxItem = new List<TaxItem>();
+            foreach (string banda in new[] { "Gene", "Redu", "SupR" })
+                if (double.Parse(dr["n" + banda + "ImporteIva"].ToString()) != 0)
+                    lTaxItem.Add(new TaxItem
+                    {
+                        TaxScheme = "01",
+                        TaxType = "S1",
+                        TaxRate = double.Parse(dr["n" + banda + "PorcIva"].ToString()),
+                        TaxBase = double.Parse(dr["n" + banda + "BIImporte"].ToString()),
+                        TaxAmount = double.Parse(dr["n" + banda + "ImporteIva"].ToString())
+                    });
+            if (lTaxItem.Count == 0)
+                lTaxItem.Add(new TaxItem { TaxScheme = "01", TaxType = "S1" });
+            return lTaxItem;
+        }
+
+        /// <summary>
         /// This registers one sales invoice with the electronic invoicing service. The invoice type
         /// comes from the header flags: simplified (F2), corrective (R1) or otherwise full (F1). On
         /// success the response and QR image are stored and the method returns true. On a service
@@ -394,9 +420,6 @@ namespace DataServer.Repositories
             VerifactuRepository oVerifactu = new VerifactuRepository();
             ValidarNif oValidaNif = new ValidarNif();
             CreateInvoiceResponse oCreaResp = new CreateInvoiceResponse();
-            double BI = 0;
-            double Cuota = 0;
-            double PorcIva = 0;
 
             string consulta = string.Format(@"
                 select * 
@@ -428,39 +451,8 @@ namespace DataServer.Repositories
                         oCreaFact.Text = "FACTURA DE VENTAS";
 
 
-                        // Only one tax band is sent: the first with a nonzero VAT amount, checked
-                        // in the order general, reduced, super-reduced. For example, a general
-                        // band of 0 and a reduced band of 10 sends the reduced rate, base and
-                        // amount. If all three are zero, rate, base and amount go as 0.
-                        if (double.Parse(dr["nGeneImporteIva"].ToString()) != 0)
-                        {
-                            PorcIva = double.Parse(dr["nGenePorcIva"].ToString());
-                            BI = double.Parse(dr["nGeneBIImporte"].ToString());
-                            Cuota = double.Parse(dr["nGeneImporteIva"].ToString());
-                        }
-                        else if (double.Parse(dr["nReduImporteIva"].ToString()) != 0)
-                        {
-                            PorcIva = double.Parse(dr["nReduPorcIva"].ToString());
-                            BI = double.Parse(dr["nReduBIImporte"].ToString());
-                            Cuota = double.Parse(dr["nReduImporteIva"].ToString());
-                        }
-                        else if (double.Parse(dr["nSupRImporteIva"].ToString()) != 0)
-                        {
-                            PorcIva = double.Parse(dr["nSupRPorcIva"].ToString());
-                            BI = double.Parse(dr["nSupRBIImporte"].ToString());
-                            Cuota = double.Parse(dr["nSupRImporteIva"].ToString());
-                        }
-
-                        List<TaxItem> lTaxItem = new List<TaxItem>();
-                        lTaxItem.Add(new TaxItem
-                        {
-                            TaxScheme = "01",
-                            TaxType = "S1",
-                            TaxRate = PorcIva,
-                            TaxBase = BI,
-                            TaxAmount = Cuota
-                        });
-                        oCreaFact.TaxItems = lTaxItem;
+                        // One tax item for each band with VAT (ImpuestosFactura).
+                        oCreaFact.TaxItems = ImpuestosFactura(dr);
 
                         oCreaResp = await oVerifactu.CrearInvoiceSimplificadaAsync(oCreaFact);
                         // Success needs both a zero ResultCode and no ErrorCode in the returned
@@ -517,35 +509,7 @@ namespace DataServer.Repositories
                             oCreaFact.Text = "FACTURA DE VENTAS";
 
 
-                            if (double.Parse(dr["nGeneImporteIva"].ToString()) != 0)
-                            {
-                                PorcIva = double.Parse(dr["nGenePorcIva"].ToString());
-                                BI = double.Parse(dr["nGeneBIImporte"].ToString());
-                                Cuota = double.Parse(dr["nGeneImporteIva"].ToString());
-                            }
-                            else if (double.Parse(dr["nReduImporteIva"].ToString()) != 0)
-                            {
-                                PorcIva = double.Parse(dr["nReduPorcIva"].ToString());
-                                BI = double.Parse(dr["nReduBIImporte"].ToString());
-                                Cuota = double.Parse(dr["nReduImporteIva"].ToString());
-                            }
-                            else if (double.Parse(dr["nSupRImporteIva"].ToString()) != 0)
-                            {
-                                PorcIva = double.Parse(dr["nSupRPorcIva"].ToString());
-                                BI = double.Parse(dr["nSupRBIImporte"].ToString());
-                                Cuota = double.Parse(dr["nSupRImporteIva"].ToString());
-                            }
-
-                            List<TaxItem> lTaxItem = new List<TaxItem>();
-                            lTaxItem.Add(new TaxItem
-                            {
-                                TaxScheme = "01",
-                                TaxType = "S1",
-                                TaxRate = PorcIva,
-                                TaxBase = BI,
-                                TaxAmount = Cuota
-                            });
-                            oCreaFact.TaxItems = lTaxItem;
+                            oCreaFact.TaxItems = ImpuestosFactura(dr);
 
                             List<RectificationItem> lTaxReti = new List<RectificationItem>();
                             lTaxReti.Add(new RectificationItem
@@ -606,36 +570,7 @@ namespace DataServer.Repositories
 
 
 
-                            if (double.Parse(dr["nGeneImporteIva"].ToString()) != 0)
-                            {
-                                PorcIva = double.Parse(dr["nGenePorcIva"].ToString());
-                                BI = double.Parse(dr["nGeneBIImporte"].ToString());
-                                Cuota = double.Parse(dr["nGeneImporteIva"].ToString());
-                            }
-                            else if (double.Parse(dr["nReduImporteIva"].ToString()) != 0)
-                            {
-                                PorcIva = double.Parse(dr["nReduPorcIva"].ToString());
-                                BI = double.Parse(dr["nReduBIImporte"].ToString());
-                                Cuota = double.Parse(dr["nReduImporteIva"].ToString());
-                            }
-                            else if (double.Parse(dr["nSupRImporteIva"].ToString()) != 0)
-                            {
-                                PorcIva = double.Parse(dr["nSupRPorcIva"].ToString());
-                                BI = double.Parse(dr["nSupRBIImporte"].ToString());
-                                Cuota = double.Parse(dr["nSupRImporteIva"].ToString());
-                            }
-
-
-                            List<TaxItem> lTaxItem = new List<TaxItem>();
-                            lTaxItem.Add(new TaxItem
-                            {
-                                TaxScheme = "01",
-                                TaxType = "S1",
-                                TaxRate = PorcIva,
-                                TaxBase = BI,
-                                TaxAmount = Cuota
-                            });
-                            oCreaFact.TaxItems = lTaxItem;
+                            oCreaFact.TaxItems = ImpuestosFactura(dr);
 
                             // The storage steps after success are the same as for the other two
                             // invoice types.

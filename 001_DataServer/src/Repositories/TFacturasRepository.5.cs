@@ -142,8 +142,9 @@ namespace DataServer.Repositories
             }
             else
             {
-                // In this multi-note path the header is copied from the first row of dt only. The
-                // other notes contribute only their lines and relation rows.
+                // In this multi-note path the header is copied from the first row of dt, every note
+                // adds its lines and relation row, and the header's subtotals are then set from all
+                // the lines.
                 if (dt.Rows.Count > 0)
                 {
                     oNameTable = "TDocumentos_FAV_Cab";
@@ -233,6 +234,7 @@ namespace DataServer.Repositories
                         // Insertar relación de albaran y factura
                         SqlSelect("REL_ALBAV_FACTV", strSQL);
                     }
+                    ActualizarSubtotalesCabecera(oNameTable, oNameTableLinea, eDocIdFacturaNew);
                     // The electronic invoice is issued once, after all notes have been added.
                     if (Common.Cache.UserLoginCache.ConfVerifactu == true)
                     {
@@ -346,7 +348,8 @@ namespace DataServer.Repositories
             }
             else
             {
-                // When invoicing several notes, the header is copied from the first note in dt.
+                // When invoicing several notes, the header is copied from the first note in dt and
+                // its subtotals are then set from the lines of all of them.
                 if (dt.Rows.Count > 0)
                 {
                     oNameTable = "TDocumentos_FAC_Cab";
@@ -427,6 +430,7 @@ namespace DataServer.Repositories
                         // Insertar relación de albaran y factura
                         SqlSelect("REL_ALBAC_FACTC", strSQL);
                     }
+                    ActualizarSubtotalesCabecera(oNameTable, oNameTableLinea, nidles);
                 }
                 else
                 {

@@ -762,14 +762,12 @@ namespace DataServer.Repositories
         }
 
         /// <summary>
-        /// Quantity of an order line still to serve: its quantity less what the order's delivery
-        /// notes hold of the same article.
+        /// Quantity of an order line still to serve: its quantity less what the delivery-note
+        /// lines that serve it (DocId_Pedido, the order line's Id) hold.
         /// </summary>
         private const string PendientePedido = @"T.nCantidad - Isnull((SELECT sum(AL.nCantidad) 
-                                        FROM REL_PEDIV_ALBAV_ENVIOS RE 
-                                            INNER JOIN TDocumentos_ALV_Lineas AL 
-                                                ON RE.DocId_ALBA = AL.DocId 
-                                        WHERE RE.DocId_PEDI = T.DocId AND AL.CodeArticulo = T.CodeArticulo),0)";
+                                        FROM TDocumentos_ALV_Lineas AL 
+                                        WHERE AL.DocId_Pedido = T.Id),0)";
 
         /// <summary>
         /// The lines of one document in Id order. With boPdte each line also carries nPendiente,
@@ -904,9 +902,26 @@ namespace DataServer.Repositories
         #region Albaranes, pedidos y facturas
 
         /// <summary>
+        /// Sets the band subtotals of header eDocId of tabla from the net amounts of its lines in
+        /// tablaLinea: a line goes to the first band (general, reduced, super-reduced, excluded)
+        /// whose VAT % equals its own. The header's computed columns then give VAT and totals.
+        /// </summary>
+        private void ActualizarSubtotalesCabecera(string tabla, string tablaLinea, long eDocId)
+        {
+            string suma = "Isnull((SELECT ROUND(sum(L.nImporteNeto),2) FROM " + tablaLinea + " L WHERE L.DocId=@DocId AND L.nPorcIva=" + tabla + ".n{0}PorcIva{1}),0)";
+            SqlParams.Add("DocId", eDocId);
+            SqlSelect(tabla, "UPDATE " + tabla + " SET nGeneSubtotal=" + string.Format(suma, "Gene", "") +
+                             ", nReduSubtotal=" + string.Format(suma, "Redu", " AND L.nPorcIva<>" + tabla + ".nGenePorcIva") +
+                             ", nSupRSubtotal=" + string.Format(suma, "SupR", " AND L.nPorcIva NOT IN (" + tabla + ".nGenePorcIva," + tabla + ".nReduPorcIva)") +
+                             ", nExclSubtotal=" + string.Format(suma, "Excl", " AND L.nPorcIva NOT IN (" + tabla + ".nGenePorcIva," + tabla + ".nReduPorcIva," + tabla + ".nSupRPorcIva)") +
+                             " WHERE DocId=@DocId");
+        }
+
+        /// <summary>
         /// The purchase counterpart of EliminarAlbaranesdeFactura: takes the listed supplier notes
         /// off purchase invoice eDocIdFactura, their copied lines first and then their relation
-        /// rows. True when the invoice and at least one note id were given.
+        /// rows, and sets the invoice's subtotals from the lines left. True when the invoice and at
+        /// least one note id were given.
         /// </summary>
         public bool EliminarAlbaranesdeFacturaCompras(long eDocIdFactura, string eDocIds)
         {
@@ -926,6 +941,7 @@ namespace DataServer.Repositories
                 SqlSelect("REL_ALBAC_FACTC", "DELETE FROM REL_ALBAC_FACTC WHERE DocId_FACT=@Factura AND DocId_ALBA=@Albaran");
                 oReturn = true;
             }
+            ActualizarSubtotalesCabecera("TDocumentos_FAC_Cab", "TDocumentos_FAC_Lineas", eDocIdFactura);
             return oReturn;
         }
 
@@ -982,7 +998,8 @@ namespace DataServer.Repositories
         /// Serves nCantidadEnvio of order line eDocIdLinea of order eDocId. With boGenerarAlbaran a
         /// new delivery note is made from the order header, dated fechaEnvio, numbered in the
         /// user's default note series and linked to the order with the shipment data; otherwise the
-        /// line goes to delivery note eDocIdAlbaran. Returns the delivery note's DocId.
+        /// line goes to delivery note eDocIdAlbaran. The note's subtotals then follow its lines.
+        /// Returns the delivery note's DocId.
         /// </summary>
         public long ServirPedidoClienteParcial(bool boGenerarAlbaran, long eDocIdAlbaran, long eDocId, long eDocIdLinea, decimal nCantidadEnvio, DateTime fechaEnvio, REL_PEDIV_ALBAV_ENVIOS datosEnvios)
         {
@@ -999,7 +1016,8 @@ namespace DataServer.Repositories
 
             if (boGenerarAlbaran)
             {
-                // The order header becomes the new note's header, written under the note table.
+                // The order header becomes the new note's header, written under the note table;
+                // its subtotals are set from the note's lines at the end.
                 String eEjercicio = fechaEnvio.Year.ToString();
                 dtCab.Columns.Add("lRecojerenAlmacenCliente", typeof(bool));
                 dtCab.Columns.Add("IdTerceroAgenciaEnvio", typeof(Guid));
@@ -1057,9 +1075,10 @@ namespace DataServer.Repositories
                                 GETDATE(), @Usuario)");
             }
 
-            // The order line is copied into the note with the quantity served.
+            // The order line is copied into the note with the quantity served; DocId_Pedido keeps
+            // the order line's Id, which the pending quantity counts by.
             SqlParams.Add("Id", eDocIdLinea);
-            DataTable dtLinea = SqlSelect("TDocumentos_PEV_Lineas", "select " + oCamposLinea + ",CodePartida from TDocumentos_PEV_Lineas T where T.Id=@Id " + consulta_ctenant);
+            DataTable dtLinea = SqlSelect("TDocumentos_PEV_Lineas", "select " + oCamposLinea + ",CodePartida,T.Id DocId_Pedido from TDocumentos_PEV_Lineas T where T.Id=@Id " + consulta_ctenant);
             DataRow nfila = dtLinea.Rows[0];
             nfila.SetAdded();
             nfila["Id"] = Select_CountLinea();
@@ -1073,6 +1092,7 @@ namespace DataServer.Repositories
             DataSet dsLinea = new DataSet();
             dsLinea.Tables.Add(dtLinea);
             new SqlBase().SqlWrite(dsLinea, true);
+            ActualizarSubtotalesCabecera(oNameTable, oNameTableLinea, eDocIdAlbaran);
 
             this.oNameTable = oNameTableBak;
             this.oNameTableLinea = LineaBak;
