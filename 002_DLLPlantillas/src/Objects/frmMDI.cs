@@ -147,6 +147,9 @@ namespace DLL_Plantillas.Objects
         /// </summary>
         private void pCentral_MouseEnter(object sender, EventArgs e)
         {
+            // Mono raises this also when the pointer moves into pLogin, which must then stay open.
+            if (pCentral.GetChildAtPoint(pCentral.PointToClient(MousePosition)) == pLogin)
+                return;
             pLogin.Visible = false;
         }
         private void btnMinimizar_Click(object sender, EventArgs e)
