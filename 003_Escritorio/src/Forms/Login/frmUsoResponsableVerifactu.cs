@@ -18,11 +18,13 @@ namespace Escritorio.Forms.Login
         {
             lnkDeclaracion = new LinkLabel
             {
-                Dock = DockStyle.Fill,
+                // Placed and sized to its text: under Mono a LinkLabel docked to fill and centred
+                // draws its text outside its bounds.
+                AutoSize = true,
+                Location = new Point(30, 80),
                 Font = new Font("Segoe UI", 11F),
                 Name = "lnkDeclaracion",
                 Text = "Declaración responsable del sistema de facturación:\n" + UserLoginCache.urlDeclacionVerifactu,
-                TextAlign = ContentAlignment.MiddleCenter,
             };
             lnkDeclaracion.LinkArea = new LinkArea(lnkDeclaracion.Text.IndexOf('\n') + 1, UserLoginCache.urlDeclacionVerifactu.Length);
             lnkDeclaracion.LinkClicked += (s, e) => Process.Start(UserLoginCache.urlDeclacionVerifactu);
