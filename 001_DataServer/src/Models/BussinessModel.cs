@@ -60,6 +60,9 @@ namespace DataServer.Models
             UserLoginCache.DefaultProyectoVentas = c["DefaultProyectoVentas"].ToString();
             UserLoginCache.DefaultProyectoCompras = c["DefaultProyectoCompras"].ToString();
             UserLoginCache.DefaultDelegacion = c["DefaultDelegacion"].ToString();
+            DataTable dtDelegacion = new TDelegacionRepository().Select_Id_Registro(UserLoginCache.DefaultDelegacion);
+            if (dtDelegacion != null && dtDelegacion.Rows.Count > 0)
+                UserLoginCache.DefaultDelegacionName = dtDelegacion.Rows[0]["Name"].ToString();
             UserLoginCache.DefaultEjercicio = c["DefaultEjercicio"].ToString();
             UserLoginCache.DefaultSerieFacV = c["DefaultSerieFacV"].ToString();
             UserLoginCache.DefaultSerieFacC = c["DefaultSerieFacC"].ToString();
