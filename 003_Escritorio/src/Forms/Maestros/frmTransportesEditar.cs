@@ -525,7 +525,6 @@ namespace Escritorio.Forms.Maestros
             // 
             // cboTipoProveedor
             // 
-            this.cboTipoProveedor.DataBindings.Add(new Binding("SelectedValue", this.bsDatos, "CodeTipoProveedor", true));
             this.cboTipoProveedor.Font = new Font("Microsoft Sans Serif", 12F);
             this.cboTipoProveedor.FormattingEnabled = true;
             this.cboTipoProveedor.Location = new Point(14, 24);
@@ -1219,6 +1218,8 @@ namespace Escritorio.Forms.Maestros
             // 
             this.groupBox18.BackColor = Color.WhiteSmoke;
             this.groupBox18.Controls.Add(this.cboTipoProveedor);
+            // Bound once placed in its group box: Mono never attaches an unparented binding.
+            this.cboTipoProveedor.DataBindings.Add(new Binding("SelectedValue", this.bsDatos, "CodeTipoProveedor", true));
             this.groupBox18.FlatStyle = FlatStyle.Popup;
             this.groupBox18.Font = new Font("Microsoft Sans Serif", 9F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
             this.groupBox18.ForeColor = Color.FromArgb(0, 122, 204);
@@ -1249,7 +1250,7 @@ namespace Escritorio.Forms.Maestros
             // 
             // cboPortes
             // 
-            this.cboPortes.DataBindings.Add(new Binding("SelectedValue", this.bsDatosPro, "CodePortes", true));
+            this.cboPortes.DataBindings.Add(new Binding("SelectedValue", this.bsDatosPro, "CodePortes", true) { DataSourceNullValue = "" });
             this.cboPortes.Font = new Font("Microsoft Sans Serif", 12F);
             this.cboPortes.FormattingEnabled = true;
             this.cboPortes.Location = new Point(13, 21);
