@@ -1,8 +1,9 @@
 // Stand-in for the outside "RJ Controls" library's RJTextBox (namespace CustomControls.RJControls),
 // which no package registry serves: a borderless TextBox inside a UserControl that draws its own
 // border or underline, swaps colours and fonts on focus and shows a placeholder while empty.
-// Texts is the text (the property the forms bind); _TextChanged, KeyUp and Leave come as from a
-// text box. BorderRadius is kept but corners are drawn square (every form sets it to 0).
+// Texts is the text (the property the forms bind; a value set in code reaches the bound row);
+// _TextChanged, KeyUp and Leave come as from a text box. BorderRadius is kept but corners are drawn
+// square (every form sets it to 0).
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -21,6 +22,7 @@ namespace CustomControls.RJControls
         private int borderSize = 2;
         private bool underlinedStyle;
         private bool isFocused;
+        private bool fromBinding;
 
         public event EventHandler _TextChanged;
 
@@ -44,13 +46,29 @@ namespace CustomControls.RJControls
             Size = new Size(250, 30);
             BackColor = SystemColors.Window;
             ForeColor = Color.DimGray;
+            // Mono writes a binding's value only when the control validates. A Texts binding
+            // raises Format just before it sets Texts; any other set (from code) is written here.
+            DataBindings.CollectionChanged += (s, e) =>
+            {
+                if (e.Element is Binding b && b.PropertyName == nameof(Texts) && e.Action == CollectionChangeAction.Add)
+                    b.Format += (s2, e2) => fromBinding = true;
+            };
         }
 
         [Bindable(true)]
         public string Texts
         {
             get => textBox1.Text;
-            set => textBox1.Text = value ?? string.Empty;
+            set
+            {
+                bool enCodigo = !fromBinding;
+                fromBinding = false;
+                textBox1.Text = value ?? string.Empty;
+                if (enCodigo)
+                    foreach (Binding b in DataBindings)
+                        if (b.PropertyName == nameof(Texts) && b.DataSourceUpdateMode != DataSourceUpdateMode.Never)
+                            b.WriteValue();
+            }
         }
 
         public Color BorderColor { get => borderColor; set { borderColor = value; Invalidate(); } }
