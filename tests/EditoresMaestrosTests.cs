@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -96,14 +97,25 @@ namespace Tests
             UiHelper.WhenShown<frmTransportesEditar>(f =>
             {
                 Escribir(f, "rjTextBox7", "Sagunto");
+                Elegir(f, "cboTipoProveedor", "P");
                 Grabar(f);
             });
             StartTests.Control<Button>(lista, "btnModificar").PerformClick();
 
             tercero = Filas("TTERCERO").Single();
             Assert.Equal("Sagunto", tercero["Poblation"]);
+            Assert.Equal("P", tercero["CodeTipoProveedor"]);
             Assert.Equal("admin", tercero["ModifyUser"]);
             Assert.Equal("admin", Filas("TTercero_Proveedores").Single()["ModifyUser"]);
+
+            object tipoMostrado = null;
+            UiHelper.WhenShown<frmTransportesEditar>(f =>
+            {
+                tipoMostrado = StartTests.Control<ComboBox>(f, "cboTipoProveedor").SelectedValue;
+                StartTests.Control<IconButton>(f, "btnCancelar").PerformClick();
+            });
+            StartTests.Control<Button>(lista, "btnModificar").PerformClick();
+            Assert.Equal("P", tipoMostrado);
         }
 
         [Fact]
@@ -149,6 +161,12 @@ namespace Tests
             {
                 Escribir(f, "txtRegPorPagina", "40");
                 Elegir(f, "cboSerieFacV", "R");
+                // The colour button opens the colour dialog on the box's colour; accepting it
+                // puts that colour's code in the box (Mono's dialog form is a DialogForm).
+                StartTests.Control<RJTextBox>(f, "txtColor").BackColor = Color.Red;
+                UiHelper.WhenShown<Form>(d => d.DialogResult = DialogResult.OK, d => d.GetType().Name == "DialogForm");
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(StartTests.Control<PictureBox>(f, "btnBuscarCli"), new object[] { EventArgs.Empty });
                 Grabar(f);
             });
             AbrirMenu(panel, "mnuConfiguracion");
@@ -156,6 +174,7 @@ namespace Tests
             DataRow config = Filas("Mae_Config_App").Single();
             Assert.Equal(40, Convert.ToInt32(config["RegistrosPorPagina"]));
             Assert.Equal("R", config["DefaultSerieFacV"]);
+            Assert.Equal("#FF0000", config["ColorEtiquetasDocFactu"]);
             Assert.Equal(40, UserLoginCache.RegistrosPorPagina);
             Assert.Equal("R", UserLoginCache.DefaultSerieFacV);
             Assert.Empty(Application.OpenForms.OfType<frmConfigAppEditar>());
