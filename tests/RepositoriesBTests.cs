@@ -1,5 +1,7 @@
 using System.Data;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Common.Cache;
 using DataServer;
 using DataServer.Models;
@@ -53,6 +55,31 @@ namespace Tests
             UserLoginCache.codEmpresa = "02";
             Assert.Equal(0, serie.Select_Id_Registro("X").Rows.Count);
             Assert.Equal(0, serie.CargarCombo().Rows.Count);
+        }
+
+        [Fact]
+        public void UnaEscrituraRechazadaNoGrabaNadaMuestraElMensajeDeLaBaseYDevuelveFalse()
+        {
+            // As frmSerieEditar saving a series whose code exists, here after a new one in the same set.
+            var serie = new TSerieModel();
+            DataTable nuevas = serie.Select_NewRow_Registro();
+            nuevas.Rows[0]["Code"] = "Y";
+            nuevas.Rows.Add(nuevas.Rows[0].ItemArray).SetField("Code", "F");
+            var ds = new DataSet();
+            ds.Tables.Add(nuevas);
+            string mensaje = null;
+            UiHelper.WhenShown<Form>(m =>
+            {
+                mensaje = (string)m.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(m);
+                m.Close();
+            });
+
+            Assert.False(serie.SqlWrite(ds, true));
+
+            Assert.Contains("UNIQUE", mensaje);
+            Assert.Equal(0, serie.Select_Id_Registro("Y").Rows.Count);
+            Assert.Equal("Facturas", serie.Select_Id_Registro("F").Rows[0]["Name"]);
+            Assert.Equal(DataRowState.Added, nuevas.Rows[1].RowState);
         }
 
         [Fact]

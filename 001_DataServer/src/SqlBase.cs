@@ -5,6 +5,7 @@ using System.Configuration;
 using System.Data;
 using System.Data.Common;
 using System.Linq;
+using System.Windows.Forms;
 
 namespace DataServer
 {
@@ -69,54 +70,64 @@ namespace DataServer
         /// Writes every table of ds to the database table of the same name by row state: added
         /// rows are inserted, modified rows updated and deleted rows deleted by the table's
         /// primary key (its first column when it has none). Only columns the database table has
-        /// are written. With acceptChanges the rows are then marked as unchanged.
+        /// are written. With acceptChanges the rows are then marked as unchanged. When the database
+        /// refuses a statement nothing is written: its message is shown and false returned.
         /// </summary>
         public bool SqlWrite(DataSet ds, bool acceptChanges)
         {
             using (var connection = OpenConnection())
             using (var transaction = connection.BeginTransaction())
             {
-                foreach (DataTable dt in ds.Tables)
+                try
                 {
-                    var stored = StoredColumns(connection, transaction, dt.TableName);
-                    var columns = dt.Columns.Cast<DataColumn>().Where(c => stored.Contains(c.ColumnName)).ToList();
-                    var keys = dt.PrimaryKey.Length > 0 ? dt.PrimaryKey.ToList() : columns.Take(1).ToList();
-                    foreach (DataRow row in dt.Rows)
+                    foreach (DataTable dt in ds.Tables)
                     {
-                        using (var command = connection.CreateCommand())
+                        var stored = StoredColumns(connection, transaction, dt.TableName);
+                        var columns = dt.Columns.Cast<DataColumn>().Where(c => stored.Contains(c.ColumnName)).ToList();
+                        var keys = dt.PrimaryKey.Length > 0 ? dt.PrimaryKey.ToList() : columns.Take(1).ToList();
+                        foreach (DataRow row in dt.Rows)
                         {
-                            command.Transaction = transaction;
-                            if (row.RowState == DataRowState.Added)
+                            using (var command = connection.CreateCommand())
                             {
-                                var set = columns.Where(c => !c.AutoIncrement && row[c] != DBNull.Value).ToList();
-                                command.CommandText = $"INSERT INTO [{dt.TableName}] ({string.Join(", ", set.Select(c => $"[{c.ColumnName}]"))}) " +
-                                                      $"VALUES ({string.Join(", ", set.Select((c, i) => "@v" + i))})";
-                                for (int i = 0; i < set.Count; i++)
-                                    AddParameter(command, "v" + i, row[set[i]]);
+                                command.Transaction = transaction;
+                                if (row.RowState == DataRowState.Added)
+                                {
+                                    var set = columns.Where(c => !c.AutoIncrement && row[c] != DBNull.Value).ToList();
+                                    command.CommandText = $"INSERT INTO [{dt.TableName}] ({string.Join(", ", set.Select(c => $"[{c.ColumnName}]"))}) " +
+                                                          $"VALUES ({string.Join(", ", set.Select((c, i) => "@v" + i))})";
+                                    for (int i = 0; i < set.Count; i++)
+                                        AddParameter(command, "v" + i, row[set[i]]);
+                                }
+                                else if (row.RowState == DataRowState.Modified)
+                                {
+                                    var set = columns.Except(keys).ToList();
+                                    command.CommandText = $"UPDATE [{dt.TableName}] SET {string.Join(", ", set.Select((c, i) => $"[{c.ColumnName}] = @v{i}"))} " +
+                                                          $"WHERE {string.Join(" AND ", keys.Select((c, i) => $"[{c.ColumnName}] = @k{i}"))}";
+                                    for (int i = 0; i < set.Count; i++)
+                                        AddParameter(command, "v" + i, row[set[i]]);
+                                    for (int i = 0; i < keys.Count; i++)
+                                        AddParameter(command, "k" + i, row[keys[i], DataRowVersion.Original]);
+                                }
+                                else if (row.RowState == DataRowState.Deleted)
+                                {
+                                    command.CommandText = $"DELETE FROM [{dt.TableName}] WHERE {string.Join(" AND ", keys.Select((c, i) => $"[{c.ColumnName}] = @k{i}"))}";
+                                    for (int i = 0; i < keys.Count; i++)
+                                        AddParameter(command, "k" + i, row[keys[i], DataRowVersion.Original]);
+                                }
+                                else
+                                    continue;
+                                command.ExecuteNonQuery();
                             }
-                            else if (row.RowState == DataRowState.Modified)
-                            {
-                                var set = columns.Except(keys).ToList();
-                                command.CommandText = $"UPDATE [{dt.TableName}] SET {string.Join(", ", set.Select((c, i) => $"[{c.ColumnName}] = @v{i}"))} " +
-                                                      $"WHERE {string.Join(" AND ", keys.Select((c, i) => $"[{c.ColumnName}] = @k{i}"))}";
-                                for (int i = 0; i < set.Count; i++)
-                                    AddParameter(command, "v" + i, row[set[i]]);
-                                for (int i = 0; i < keys.Count; i++)
-                                    AddParameter(command, "k" + i, row[keys[i], DataRowVersion.Original]);
-                            }
-                            else if (row.RowState == DataRowState.Deleted)
-                            {
-                                command.CommandText = $"DELETE FROM [{dt.TableName}] WHERE {string.Join(" AND ", keys.Select((c, i) => $"[{c.ColumnName}] = @k{i}"))}";
-                                for (int i = 0; i < keys.Count; i++)
-                                    AddParameter(command, "k" + i, row[keys[i], DataRowVersion.Original]);
-                            }
-                            else
-                                continue;
-                            command.ExecuteNonQuery();
                         }
                     }
+                    transaction.Commit();
                 }
-                transaction.Commit();
+                catch (DbException ex)
+                {
+                    transaction.Rollback();
+                    MessageBox.Show(ex.Message);
+                    return false;
+                }
             }
             if (acceptChanges)
                 ds.AcceptChanges();

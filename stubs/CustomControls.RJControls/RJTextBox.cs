@@ -99,6 +99,19 @@ namespace CustomControls.RJControls
             textBox1.Focus();
         }
 
+        /// <summary>
+        /// Under Mono a box whose value was refused while the focus was coming here is left as
+        /// this control's ActiveControl; selecting it when the focus comes again would throw, so
+        /// the inner text box takes the focus instead.
+        /// </summary>
+        protected override void WndProc(ref Message m)
+        {
+            if (m.Msg == 0x0007 && ActiveControl != null && !Contains(ActiveControl))
+                textBox1.Focus();
+            else
+                base.WndProc(ref m);
+        }
+
         private void SetFocused(bool focused)
         {
             isFocused = focused;

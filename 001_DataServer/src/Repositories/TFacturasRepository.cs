@@ -982,7 +982,8 @@ namespace DataServer.Repositories
         /// Serves nCantidadEnvio of order line eDocIdLinea of order eDocId. With boGenerarAlbaran a
         /// new delivery note is made from the order header, dated fechaEnvio, numbered in the
         /// user's default note series and linked to the order with the shipment data; otherwise the
-        /// line goes to delivery note eDocIdAlbaran. Returns the delivery note's DocId.
+        /// line goes to delivery note eDocIdAlbaran. Returns the delivery note's DocId, or 0 when the
+        /// new note's header is refused.
         /// </summary>
         public long ServirPedidoClienteParcial(bool boGenerarAlbaran, long eDocIdAlbaran, long eDocId, long eDocIdLinea, decimal nCantidadEnvio, DateTime fechaEnvio, REL_PEDIV_ALBAV_ENVIOS datosEnvios)
         {
@@ -1023,7 +1024,12 @@ namespace DataServer.Repositories
                 dtCab.TableName = oNameTable;
                 DataSet dsNew = new DataSet();
                 dsNew.Tables.Add(dtCab);
-                new SqlBase().SqlWrite(dsNew, true);
+                if (!new SqlBase().SqlWrite(dsNew, true))
+                {
+                    this.oNameTable = oNameTableBak;
+                    this.oNameTableLinea = LineaBak;
+                    return 0;
+                }
 
                 // The shipment row links the order to the new note.
                 SqlParams.Add("Pedido", eDocId);
@@ -1101,7 +1107,8 @@ namespace DataServer.Repositories
         /// Makes a corrective invoice of invoice eDocId in this type's tables, numbered in series
         /// eSerie of year eEjercicio and branch eDelegacion. A complete cancellation copies every
         /// line with its quantity negated; a partial one has a single line of -Cantidad x Precio
-        /// with Descripcion, taking the rest from the invoice's first line. Returns the new DocId.
+        /// with Descripcion, taking the rest from the invoice's first line. Returns the new DocId, or
+        /// 0 when its header is refused.
         /// </summary>
         public long AnularFactura(string eEjercicio, string eDelegacion, long eDocId, string NumeroCompletoFraOrigen, string eSerie, bool AnularCompleto, string Descripcion, decimal Cantidad, decimal Precio)
         {
@@ -1166,7 +1173,8 @@ namespace DataServer.Repositories
             dtCab.TableName = oNameTable;
             DataSet dsNew = new DataSet();
             dsNew.Tables.Add(dtCab);
-            new SqlBase().SqlWrite(dsNew, true);
+            if (!new SqlBase().SqlWrite(dsNew, true))
+                return 0;
 
             long nId = Select_CountLinea();
             foreach (DataRow linea in dtLineas.Rows)

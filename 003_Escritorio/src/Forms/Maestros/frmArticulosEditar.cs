@@ -733,8 +733,8 @@ namespace Escritorio.Forms.Maestros
                         // SqlWrite receives only Masterds. The warehouse rows in dtDatosAlmacenes
                         // are not part of this set and reach the database only through
                         // UpdateArticuloAlmacen above.
-                        new DataServer.SqlBase().SqlWrite(Masterds, true);
-                        this.Close();
+                        if (new DataServer.SqlBase().SqlWrite(Masterds, true))
+                            this.Close();
                     }
                     break;
                 case TipoBoton.Cancelar:

@@ -282,7 +282,8 @@ namespace Escritorio.Forms.Maestros
                         // The write runs in every mode, but the audit fields and the logo are
                         // copied into the row only in "Modificar".
                         SqlBase oSqlBase = new SqlBase();
-                        oSqlBase.SqlWrite(Masterds, true);
+                        if (!oSqlBase.SqlWrite(Masterds, true))
+                            break;
 
                         // Reloads the in-memory application values for the current company so the
                         // new settings apply without a restart.

@@ -161,10 +161,10 @@ namespace Escritorio.Forms.Maestros
                                 bsDatos.DataSource = dtDatos;
                             }
                         }
-                        oModule.SqlWrite(Masterds, true);
-                        // The dialog closes only after the write call returns; nothing is saved
-                        // when funValidar returns false.
-                        Close();
+                        // The dialog closes only when the write is done; nothing is saved when
+                        // funValidar returns false.
+                        if (oModule.SqlWrite(Masterds, true))
+                            Close();
                     }
                     break;
                 case TipoBoton.Cancelar:

@@ -115,8 +115,8 @@ namespace Escritorio.Forms.Transacciones.Ventas
                 fila["ModifyUser"] = UserLoginCache.UserName;
             var ds = new DataSet();
             ds.Tables.Add(dtDatos);
-            new SqlBase().SqlWrite(ds, true);
-            DialogResult = DialogResult.OK;
+            if (new SqlBase().SqlWrite(ds, true))
+                DialogResult = DialogResult.OK;
         }
     }
 }
