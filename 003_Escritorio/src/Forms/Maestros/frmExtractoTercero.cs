@@ -140,6 +140,8 @@ namespace Escritorio.Forms.Maestros
                 dtgDatos.Columns[6].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 dtgDatos.Columns[6].DefaultCellStyle.Format = "##,##0.00 \\€";
             }
+            else
+                lblSaldo.Text = "0 €";
 
             oEjecutarEventos = true;
         }
