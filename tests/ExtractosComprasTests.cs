@@ -199,7 +199,9 @@ namespace Tests
                 Responder(m => m.UcBoton2);
                 Control<Button>(dialogo, "btnFacturar").PerformClick();
                 tras_agregar = DocIds(facturados);
-                Seleccionar(facturados, a);
+                // The last row, clicked as a user does (its cell current).
+                facturados.CurrentCell = facturados.Rows[facturados.Rows.Count - 1].Cells[1];
+                Seleccionar(facturados, b);
                 Responder(m => m.UcBoton2);
                 Control<Button>(dialogo, "btnDeleteAlbaran").PerformClick();
                 tras_quitar = DocIds(facturados);
@@ -207,9 +209,9 @@ namespace Tests
 
             Assert.Equal(new[] { b, c }, pendientes);
             Assert.Equal(new[] { a, b }, tras_agregar);
-            Assert.Equal(new[] { b }, tras_quitar);
-            Assert.Equal(new[] { b }, AlbaranesDe(factura));
-            Assert.Equal(2, Convert.ToInt32(bd.SqlSelect("n", $"select sum(nCantidad) from TDocumentos_FAC_Lineas where DocId={factura}").Rows[0][0]));
+            Assert.Equal(new[] { a }, tras_quitar);
+            Assert.Equal(new[] { a }, AlbaranesDe(factura));
+            Assert.Equal(1, Convert.ToInt32(bd.SqlSelect("n", $"select sum(nCantidad) from TDocumentos_FAC_Lineas where DocId={factura}").Rows[0][0]));
         }
 
         [Fact]

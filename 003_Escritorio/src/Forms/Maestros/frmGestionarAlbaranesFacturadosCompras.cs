@@ -113,6 +113,8 @@ namespace Escritorio.Forms.Maestros
         {
             //***** Datos de Albaranes ya facturados ********
             dtgDatos.AutoGenerateColumns = true;
+            // Unbound while the data changes: Mono's grid would keep a current row past the new data's end.
+            dtgDatos.DataSource = null;
             bsDatos.DataSource = Paginado();
             dtgDatos.DataSource = bsDatos;
             if (bsDatos.Count > 0)
@@ -146,6 +148,7 @@ namespace Escritorio.Forms.Maestros
 
             //***** Datos de Albaranes pendientes de Facturar ********
             dtgDatosPdtes.AutoGenerateColumns = true;
+            dtgDatosPdtes.DataSource = null;
             bsDatosPdtes.DataSource = PaginadoPdtes();
             dtgDatosPdtes.DataSource = bsDatosPdtes;
             if (bsDatosPdtes.Count > 0)
