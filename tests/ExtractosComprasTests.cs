@@ -37,7 +37,7 @@ namespace Tests
         }
 
         /// <summary>A third party of the type, as its list shows it.</summary>
-        private static Guid Tercero(string tipo, string nombre)
+        internal static Guid Tercero(string tipo, string nombre)
         {
             var model = new TTerceroModel(tipo);
             DataTable nuevo = model.Select_NewRow_Registro();
@@ -179,6 +179,29 @@ namespace Tests
                 finally { dialogo.Close(); }
             });
             Control<Button>(lista, "btnAlbaranes").PerformClick();
+        }
+
+        [Fact]
+        public void UnaFacturaRecibidaSeImprimeDesdeSuListaConSuNumeroDeProveedor()
+        {
+            var panel = AbrirPanel();
+            long factura = Facturar(Documentos.Crear("ALBA-C", proveedor, 2, 1));
+            Facturar(Documentos.Crear("ALBA-C", Guid.NewGuid(), 5));
+            panel.AbrirFormulario<frmFacturasCompras>();
+            var lista = panel.pCentral.Controls.OfType<frmFacturasCompras>().Single();
+            var filas = Control<DataGridView>(lista, "dtgDatos");
+            filas.CurrentCell = filas.Rows.Cast<DataGridViewRow>().Single(f => Convert.ToInt64(f.Cells["DocId"].Value) == factura).Cells["Num_Doc"];
+            Tuple<string, ILookup<string, DataRow>> visto = null;
+            UiHelper.WhenShown<frmInformes>(informe =>
+            {
+                visto = InformesTests.Visto(informe);
+                informe.Close();
+            });
+            Control<Button>(lista, "btnImprimir").PerformClick();
+
+            Assert.Equal("Escritorio.Informes.Report_DocFacturasRecibidas.rdlc", visto.Item1);
+            Assert.Equal(new[] { "FP-1", "FP-1" }, visto.Item2["ds_FacturasEmitidas"].Select(r => r["NumeroDoc_Cab"].ToString()));
+            Assert.Equal("36,30", visto.Item2["ds_PieFacturasEmitidas"].Single()["Imp_Total_Documento_Pie"]);
         }
 
         [Fact]

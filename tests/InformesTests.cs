@@ -42,7 +42,7 @@ namespace Tests
         }
 
         /// <summary>The layout and the rows of each data source the report window shows.</summary>
-        private static Tuple<string, ILookup<string, DataRow>> Visto(frmInformes informe)
+        internal static Tuple<string, ILookup<string, DataRow>> Visto(frmInformes informe)
         {
             LocalReport report = Control<ReportViewer>(informe, "reportViewer1").LocalReport;
             return Tuple.Create(report.ReportEmbeddedResource,
@@ -108,6 +108,57 @@ namespace Tests
             Assert.Equal(new[] { "A-TORN", "A-TUER" }, articulos.Item2["ds_TArticulos"].Select(r => r["Codigo"].ToString()));
             Assert.Equal("Escritorio.Informes.Report_TSaldoCliente.rdlc", extracto.Item1);
             Assert.Equal(2, extracto.Item2["ds_SaldoTercero"].Count());
+        }
+
+        [Fact]
+        public void UnaListaImprimeSuInformeConLasFilasDelSelectDeInformeDeSuModelo()
+        {
+            var panel = StartTests.AbrirPanel();
+            ExtractosComprasTests.Tercero("CLI", "CLIENTE UNO");
+            ExtractosComprasTests.Tercero("CLI", "CLIENTE DOS");
+            ExtractosComprasTests.Tercero("PRO", "PROVEEDOR");
+            Tuple<string, ILookup<string, DataRow>> visto = null;
+            panel.AbrirFormulario<frmClientesLista>();
+            var lista = panel.pCentral.Controls.OfType<frmClientesLista>().Single();
+            UiHelper.WhenShown<frmInformes>(informe =>
+            {
+                visto = Visto(informe);
+                informe.Close();
+            });
+            Control<Button>(lista, "btnImprimir").PerformClick();
+
+            Assert.Equal("Escritorio.Informes.Report_TClientes.rdlc", visto.Item1);
+            DataRow[] filas = visto.Item2["ds_TClientes"].ToArray();
+            Assert.Equal(new[] { "CLIENTE DOS", "CLIENTE UNO" }, filas.Select(r => r["Nombre"].ToString().Trim()));
+            // The report select's columns (the address), not the list's (its id).
+            Assert.True(filas[0].Table.Columns.Contains("Direccion"));
+            Assert.False(filas[0].Table.Columns.Contains("Id"));
+        }
+
+        [Fact]
+        public void UnaListaDeInformesMuestraLasFilasDelPeriodoElegido()
+        {
+            var panel = StartTests.AbrirPanel();
+            long anterior = Documentos.Crear("FACT-V", Guid.NewGuid(), 1);
+            long actual = Documentos.Crear("FACT-V", Guid.NewGuid(), 2);
+            DateTime hoy = DateTime.Today, haceUnAno = hoy.AddYears(-1);
+            bd.SqlParams.Add("Id", anterior);
+            bd.SqlParams.Add("Fecha", haceUnAno);
+            bd.SqlParams.Add("Ejercicio", haceUnAno.Year.ToString());
+            bd.SqlParams.Add("Mes", haceUnAno.Month);
+            bd.SqlSelect("f", "UPDATE TDocumentos_FAV_Cab SET Fecha_Doc=@Fecha, EjercicioCode=@Ejercicio, PerCode=@Mes WHERE DocId=@Id");
+            panel.AbrirFormulario<frmListFacturasEmitidas>();
+            var lista = panel.pCentral.Controls.OfType<frmListFacturasEmitidas>().Single();
+            Func<DateTime, DateTime, string[]> buscar = (desde, hasta) =>
+            {
+                Control<DateTimePicker>(lista, "dtpDesde").Value = desde;
+                Control<DateTimePicker>(lista, "dtpHasta").Value = hasta;
+                Control<Button>(lista, "btnBuscar").PerformClick();
+                return Control<DataGridView>(lista, "dtgDatos").Rows.Cast<DataGridViewRow>().Select(f => f.Cells["Nombre o Razón Social"].Value.ToString()).ToArray();
+            };
+
+            Assert.Equal(new[] { "CLIENTE " + anterior }, buscar(new DateTime(haceUnAno.Year, 1, 1), new DateTime(haceUnAno.Year, 12, 31)));
+            Assert.Equal(new[] { "CLIENTE " + actual }, buscar(hoy, hoy));
         }
 
         /// <summary>The number a document is printed with (serie/number) and its total, as the footer gives it.</summary>

@@ -3,6 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using Common.Cache;
 using DLL_Plantillas.Clases;
 
 namespace DLL_Plantillas.Objects
@@ -11,7 +12,8 @@ namespace DLL_Plantillas.Objects
     /// Template of the list screens the dashboard opens inside its central panel: a title, a row
     /// of buttons each list adds for itself, and a read-only grid of the rows CargarDatos gives.
     /// A list shows only the columns it names in Columnas (every column when it names none).
-    /// btnClose, at the title's right, closes the list.
+    /// btnClose, at the title's right, closes the list. A list with a report adds Imprimir
+    /// (AgregarImprimir); a report list adds the period it reads (AgregarPeriodo).
     /// </summary>
     public class frmMaestroLista : Form
     {
@@ -20,6 +22,8 @@ namespace DLL_Plantillas.Objects
         protected FlowLayoutPanel panelBotones;
         protected DataGridView dtgDatos;
         protected BindingSource bsDatos;
+        protected DateTimePicker dtpDesde;
+        protected DateTimePicker dtpHasta;
 
         public frmMaestroLista()
         {
@@ -124,6 +128,44 @@ namespace DLL_Plantillas.Objects
             boton.Click += oClick;
             this.panelBotones.Controls.Add(boton);
             return boton;
+        }
+
+        /// <summary>
+        /// True while Imprimir reads the rows: a list whose model has a report select passes it as
+        /// the model's oReport, so the report gets that select's rows.
+        /// </summary>
+        protected bool lInforme { get; private set; }
+
+        /// <summary>
+        /// Adds Imprimir, which hands the list's report rows to oImprimir (the program's report
+        /// window, which names the list's report type).
+        /// </summary>
+        protected void AgregarImprimir(Action<DataTable> oImprimir)
+        {
+            AgregarBoton("Imprimir", (s, e) =>
+            {
+                DataTable dt;
+                lInforme = true;
+                try { dt = CargarDatos(); }
+                finally { lInforme = false; }
+                oImprimir(dt);
+            });
+        }
+
+        /// <summary>
+        /// Adds the period a report list reads (Desde / Hasta, at first the default fiscal year)
+        /// and Buscar, which reads the rows again for it.
+        /// </summary>
+        protected void AgregarPeriodo()
+        {
+            int nAno = int.Parse(UserLoginCache.DefaultEjercicio);
+            this.dtpDesde = new DateTimePicker { Format = DateTimePickerFormat.Short, Name = "dtpDesde", Value = new DateTime(nAno, 1, 1), Width = 120 };
+            this.dtpHasta = new DateTimePicker { Format = DateTimePickerFormat.Short, Name = "dtpHasta", Value = new DateTime(nAno, 12, 31), Width = 120 };
+            this.panelBotones.Controls.Add(new Label { AutoSize = true, Text = "Desde", Margin = new Padding(3, 10, 3, 3) });
+            this.panelBotones.Controls.Add(this.dtpDesde);
+            this.panelBotones.Controls.Add(new Label { AutoSize = true, Text = "Hasta", Margin = new Padding(3, 10, 3, 3) });
+            this.panelBotones.Controls.Add(this.dtpHasta);
+            AgregarBoton("Buscar", (s, e) => Recargar());
         }
 
         /// <summary>Reads the rows again, e.g. after an editor saved a change.</summary>

@@ -13,8 +13,8 @@ namespace Escritorio.Comunes
 {
     /// <summary>
     /// The report window: shows the rows in dt with the report layout that _TipoDocCode names
-    /// (through GenerateReport) and exports it to PDF (through GeneratePdf). A sales document also
-    /// shows its footer, dtPie.
+    /// (through GenerateReport), else the one of _TipoReporte, and exports it to PDF (through
+    /// GeneratePdf). A document also shows its footer, dtPie.
     /// </summary>
     public class frmInformes : frmMaestroEditar
     {
@@ -23,6 +23,7 @@ namespace Escritorio.Comunes
         public string _TipoDocCode { get; set; }
         public string _TipoInforme { get; set; }
         public bool _Facturacion { get; set; }
+        public ReportType _TipoReporte { get; set; } = ReportType.TArticulos;
 
         private readonly ReportViewer reportViewer1;
         private readonly Button btnPdf;
@@ -52,7 +53,9 @@ namespace Escritorio.Comunes
                 case "PEDI-V": return ReportType.TDOCPEDIDOVENTAS;
                 case "ALBA-V": return ReportType.TDOCALBARANVENTAS;
                 case "FACT-V": return ReportType.TDOCFACTURASEMITIDAS;
-                default: return ReportType.TArticulos;
+                case "ALBA-C": return ReportType.TDOCALBARANCOMPRAS;
+                case "FACT-C": return ReportType.TDOCFACTURASRECIBIDAS;
+                default: return _TipoReporte;
             }
         }
 
@@ -61,9 +64,20 @@ namespace Escritorio.Comunes
             new GenerateReport(dt, dtPie).GenerarReport(reportViewer1, _TipoInforme, new Uri(UserLoginCache.LOGOFACTEMP).AbsoluteUri, (int)TipoReporte());
         }
 
+        /// <summary>Shows a list's report: its rows dt in the layout of report type eTipo.</summary>
+        public static void Imprimir(ReportType eTipo, DataTable dt)
+        {
+            using (var frm = new frmInformes { dt = dt, _TipoReporte = eTipo, _TipoInforme = eTipo.ToString() })
+            {
+                frm.setTitulo("Imprimir " + eTipo);
+                frm.ShowDialog();
+            }
+        }
+
         /// <summary>
-        /// Shows the sales document of a list row (its DocId) with its lines and footer: a quote
-        /// (PRES-V), order (PEDI-V), delivery note (ALBA-V) or invoice (FACT-V).
+        /// Shows the document of a list row (its DocId) with its lines and footer: a sales quote
+        /// (PRES-V), order (PEDI-V), delivery note (ALBA-V) or invoice (FACT-V), or a purchase
+        /// delivery note (ALBA-C) or invoice (FACT-C).
         /// </summary>
         public static void ImprimirDocumento(string cTipoDoc, DataRowView fila)
         {
@@ -78,6 +92,8 @@ namespace Escritorio.Comunes
                     case "PRES-V": frm.dt = oModel.Select_Presupuesto_Ventas_Report(docId); break;
                     case "PEDI-V": frm.dt = oModel.Select_Pedido_Ventas_Report(docId); break;
                     case "ALBA-V": frm.dt = oModel.Select_Albaran_Ventas_Report(docId); break;
+                    case "FACT-C": frm.dt = oModel.Select_Factura_Recibida_Report(docId); break;
+                    // FACT-V, and ALBA-C from the model's own (purchase note) tables.
                     default: frm.dt = oModel.Select_Factura_Emitida_Report(docId); break;
                 }
                 frm.dtPie = oModel.Select_Factura_EmitidaPie_Report(docId);

@@ -1,6 +1,7 @@
 using Common.Cache;
 using DataServer.Models;
 using DLL_Plantillas.Objects;
+using Escritorio.Comunes;
 using System.Data;
 
 namespace Escritorio.Forms.Facturacion
@@ -14,6 +15,7 @@ namespace Escritorio.Forms.Facturacion
         public frmAlbaranCompras()
         {
             setTitulo("Albaranes de compras");
+            AgregarBoton("Imprimir", (s, e) => frmInformes.ImprimirDocumento("ALBA-C", FilaActual));
         }
 
         protected override DataTable CargarDatos()

@@ -1,6 +1,8 @@
 using Common.Cache;
+using DataServer.Enums;
 using DataServer.Models;
 using DLL_Plantillas.Objects;
+using Escritorio.Comunes;
 using System.Data;
 
 namespace Escritorio.Forms.Facturacion
@@ -13,12 +15,13 @@ namespace Escritorio.Forms.Facturacion
         public frmDeudasLista()
         {
             setTitulo("Cobros y pagos");
+            AgregarImprimir(dt => frmInformes.Imprimir(ReportType.DeudasAgrupado, dt));
         }
 
         protected override DataTable CargarDatos()
         {
             string cEjercicio = UserLoginCache.DefaultEjercicio;
-            return new THistoricoPagosModel().Select_Lista_View_DeudaAgrupada("FACT-V", int.Parse(cEjercicio), cEjercicio + "-01-01", cEjercicio + "-12-31", "");
+            return new THistoricoPagosModel().Select_Lista_View_DeudaAgrupada("FACT-V", int.Parse(cEjercicio), cEjercicio + "-01-01", cEjercicio + "-12-31", "", lInforme);
         }
 
         protected override string[] Columnas => new[] { "Nombre", "Documentos", "Total", "Pagado", "Pendiente" };

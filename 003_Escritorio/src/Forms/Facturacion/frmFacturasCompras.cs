@@ -1,6 +1,7 @@
 using Common.Cache;
 using DataServer.Models;
 using DLL_Plantillas.Objects;
+using Escritorio.Comunes;
 using Escritorio.Forms.Maestros;
 using System;
 using System.Data;
@@ -16,6 +17,7 @@ namespace Escritorio.Forms.Facturacion
         public frmFacturasCompras()
         {
             setTitulo("Facturas de compras");
+            AgregarBoton("Imprimir", (s, e) => frmInformes.ImprimirDocumento("FACT-C", FilaActual));
             AgregarBoton("Albaranes", (s, e) => GestionarAlbaranes());
         }
 

@@ -1,12 +1,14 @@
-using Common.Cache;
+using DataServer.Enums;
 using DataServer.Models;
 using DLL_Plantillas.Objects;
+using Escritorio.Comunes;
+using System;
 using System.Data;
 
 namespace Escritorio.Forms.Facturacion
 {
     /// <summary>
-    /// The register of issued delivery notes of the current fiscal year, one row per note and
+    /// The register of issued delivery notes of the chosen period (Desde / Hasta), one row per note and
     /// VAT band.
     /// </summary>
     public class frmListAlbaranesEmitidos : frmMaestroLista
@@ -14,12 +16,14 @@ namespace Escritorio.Forms.Facturacion
         public frmListAlbaranesEmitidos()
         {
             setTitulo("Albaranes emitidos");
+            AgregarPeriodo();
+            AgregarImprimir(dt => frmInformes.Imprimir(ReportType.TALBARANESENTRADAS, dt));
         }
 
         protected override DataTable CargarDatos()
         {
-            string cEjercicio = UserLoginCache.DefaultEjercicio;
-            return new TFacturasModel("ALBA-V").Select_Lista_RegistrosView_Emitidas(int.Parse(cEjercicio), 1, 12, cEjercicio + "-01-01", cEjercicio + "-12-31", "", "", "");
+            DateTime dDesde = dtpDesde.Value, dHasta = dtpHasta.Value;
+            return new TFacturasModel("ALBA-V").Select_Lista_RegistrosView_Emitidas(dDesde.Year, dDesde.Month, dHasta.Month, dDesde.ToString("yyyy-MM-dd"), dHasta.ToString("yyyy-MM-dd"), "", "", "", lInforme);
         }
     }
 }

@@ -1,12 +1,14 @@
-using Common.Cache;
+using DataServer.Enums;
 using DataServer.Models;
 using DLL_Plantillas.Objects;
+using Escritorio.Comunes;
+using System;
 using System.Data;
 
 namespace Escritorio.Forms.Facturacion
 {
     /// <summary>
-    /// The register of issued invoices of the current fiscal year, one row per invoice and VAT
+    /// The register of issued invoices of the chosen period (Desde / Hasta), one row per invoice and VAT
     /// band.
     /// </summary>
     public class frmListFacturasEmitidas : frmMaestroLista
@@ -14,12 +16,14 @@ namespace Escritorio.Forms.Facturacion
         public frmListFacturasEmitidas()
         {
             setTitulo("Facturas emitidas");
+            AgregarPeriodo();
+            AgregarImprimir(dt => frmInformes.Imprimir(ReportType.TFACTURASVENTAS, dt));
         }
 
         protected override DataTable CargarDatos()
         {
-            string cEjercicio = UserLoginCache.DefaultEjercicio;
-            return new TFacturasModel("FACT-V").Select_Lista_RegistrosView_Emitidas(int.Parse(cEjercicio), 1, 12, cEjercicio + "-01-01", cEjercicio + "-12-31", "", "", "");
+            DateTime dDesde = dtpDesde.Value, dHasta = dtpHasta.Value;
+            return new TFacturasModel("FACT-V").Select_Lista_RegistrosView_Emitidas(dDesde.Year, dDesde.Month, dHasta.Month, dDesde.ToString("yyyy-MM-dd"), dHasta.ToString("yyyy-MM-dd"), "", "", "", lInforme);
         }
     }
 }

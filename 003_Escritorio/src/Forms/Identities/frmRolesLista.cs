@@ -1,5 +1,7 @@
+using DataServer.Enums;
 using DataServer.Models;
 using DLL_Plantillas.Objects;
+using Escritorio.Comunes;
 using System.Data;
 
 namespace Escritorio.Forms.Identities
@@ -12,6 +14,7 @@ namespace Escritorio.Forms.Identities
         public frmRolesLista()
         {
             setTitulo("Roles");
+            AgregarImprimir(dt => frmInformes.Imprimir(ReportType.Roles, dt));
         }
 
         protected override DataTable CargarDatos()

@@ -1,5 +1,7 @@
+using DataServer.Enums;
 using DataServer.Models;
 using DLL_Plantillas.Objects;
+using Escritorio.Comunes;
 using System.Data;
 
 namespace Escritorio.Forms.Maestros
@@ -12,6 +14,7 @@ namespace Escritorio.Forms.Maestros
         public frmBussinessLista()
         {
             setTitulo("Empresas");
+            AgregarImprimir(dt => frmInformes.Imprimir(ReportType.Empresas, dt));
         }
 
         protected override DataTable CargarDatos()

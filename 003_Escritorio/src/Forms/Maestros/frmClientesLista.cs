@@ -1,3 +1,6 @@
+using DataServer.Enums;
+using Escritorio.Comunes;
+
 namespace Escritorio.Forms.Maestros
 {
     /// <summary>
@@ -7,6 +10,7 @@ namespace Escritorio.Forms.Maestros
     {
         public frmClientesLista() : base("Clientes", "CLI", "Cliente")
         {
+            AgregarImprimir(dt => frmInformes.Imprimir(ReportType.TClientes, dt));
         }
     }
 }

@@ -1,5 +1,7 @@
+using DataServer.Enums;
 using DataServer.Models;
 using DLL_Plantillas.Objects;
+using Escritorio.Comunes;
 using System.Data;
 
 namespace Escritorio.Forms.Maestros
@@ -12,11 +14,12 @@ namespace Escritorio.Forms.Maestros
         public frmFPagoLista()
         {
             setTitulo("Formas de pago");
+            AgregarImprimir(dt => frmInformes.Imprimir(ReportType.TFPago, dt));
         }
 
         protected override DataTable CargarDatos()
         {
-            return new TFPagoModel().Select_Lista_RegistrosView();
+            return new TFPagoModel().Select_Lista_RegistrosView(lInforme);
         }
     }
 }

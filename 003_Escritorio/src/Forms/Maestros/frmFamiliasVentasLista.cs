@@ -1,5 +1,7 @@
+using DataServer.Enums;
 using DataServer.Models;
 using DLL_Plantillas.Objects;
+using Escritorio.Comunes;
 using System.Data;
 
 namespace Escritorio.Forms.Maestros
@@ -12,11 +14,12 @@ namespace Escritorio.Forms.Maestros
         public frmFamiliasVentasLista()
         {
             setTitulo("Familias");
+            AgregarImprimir(dt => frmInformes.Imprimir(ReportType.TFamiliasVentas, dt));
         }
 
         protected override DataTable CargarDatos()
         {
-            return new TFamiliasVentasModel().Select_Lista_RegistrosView();
+            return new TFamiliasVentasModel().Select_Lista_RegistrosView(lInforme);
         }
     }
 }

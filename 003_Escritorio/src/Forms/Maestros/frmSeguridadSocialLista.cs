@@ -1,6 +1,8 @@
 using Common.Cache;
+using DataServer.Enums;
 using DataServer.Models;
 using DLL_Plantillas.Objects;
+using Escritorio.Comunes;
 using System.Data;
 
 namespace Escritorio.Forms.Maestros
@@ -13,12 +15,13 @@ namespace Escritorio.Forms.Maestros
         public frmSeguridadSocialLista()
         {
             setTitulo("Seguridad Social");
+            AgregarImprimir(dt => frmInformes.Imprimir(ReportType.TSeguridadSocial, dt));
         }
 
         protected override DataTable CargarDatos()
         {
             string cEjercicio = UserLoginCache.DefaultEjercicio;
-            return new TSeguridadSocialModel(cEjercicio).Select_Lista_RegistrosView(cEjercicio);
+            return new TSeguridadSocialModel(cEjercicio).Select_Lista_RegistrosView(cEjercicio, lInforme);
         }
 
         protected override string[] Columnas => new[] { "Ano", "Mes", "Name", "Importe" };

@@ -1,5 +1,7 @@
+using DataServer.Enums;
 using DataServer.Models;
 using DLL_Plantillas.Objects;
+using Escritorio.Comunes;
 using System;
 using System.Data;
 
@@ -16,6 +18,7 @@ namespace Escritorio.Forms.Maestros
             AgregarBoton("Nuevo", (s, e) => Editar(frm => frm.Anadir("Añadir")));
             AgregarBoton("Modificar", (s, e) => Modificar());
             dtgDatos.DoubleClick += (s, e) => Modificar();
+            AgregarImprimir(dt => frmInformes.Imprimir(ReportType.TSerie, dt));
         }
 
         protected override DataTable CargarDatos()

@@ -38,7 +38,7 @@ namespace Escritorio.Forms.Maestros
 
         protected override DataTable CargarDatos()
         {
-            return new TTerceroModel(oTipoTercero).Select_Lista_RegistrosView();
+            return new TTerceroModel(oTipoTercero).Select_Lista_RegistrosView(lInforme);
         }
 
         protected override string[] Columnas => new[] { "DNI/CIF", "Nombre", "Poblacion", "Telefono", "Movil", "Email", "Cta. Contable" };

@@ -1,5 +1,7 @@
+using DataServer.Enums;
 using DataServer.Models;
 using DLL_Plantillas.Objects;
+using Escritorio.Comunes;
 using System.Data;
 
 namespace Escritorio.Forms.Maestros
@@ -12,6 +14,7 @@ namespace Escritorio.Forms.Maestros
         public frmTipoEstadoEnvioLista()
         {
             setTitulo("Estados de envío");
+            AgregarImprimir(dt => frmInformes.Imprimir(ReportType.TTipoEstadoEnvio, dt));
         }
 
         protected override DataTable CargarDatos()
