@@ -172,6 +172,8 @@ namespace DLL_Plantillas.Objects
         public void Recargar()
         {
             this.bsDatos.DataSource = CargarDatos();
+            // Mono's grid sizes the columns of new data only to their headers.
+            this.dtgDatos.AutoResizeColumns();
         }
 
         private void frmMaestroLista_Load(object sender, EventArgs e)
