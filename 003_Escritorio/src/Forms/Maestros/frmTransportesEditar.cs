@@ -302,11 +302,10 @@ namespace Escritorio.Forms.Maestros
                         }
 
                         // The general record is written before the supplier record, and the form
-                        // closes only after both writes return.
+                        // closes only when both writes are done.
                         var dbWrite = new DataServer.SqlBase();
-                        dbWrite.SqlWrite(Masterds, true);
-                        dbWrite.SqlWrite(MasterdsPro, true);
-                        this.Close();
+                        if (dbWrite.SqlWrite(Masterds, true) && dbWrite.SqlWrite(MasterdsPro, true))
+                            this.Close();
                     }
                     break;
 
