@@ -95,6 +95,35 @@ namespace Tests
         }
 
         [Fact]
+        public void PedidoDeVariosPresupuestosSumaLasLineasDeTodos()
+        {
+            long a = Documento("PRES-V", 2), b = Documento("PRES-V", 3, 1);
+            long pedido = 0;
+
+            Assert.True(new TFacturasModel("PRES-V").GenerarPedidoCliente(0, Lista(a, b), ref pedido));
+
+            Assert.Equal(60m, Importe($"select nGeneSubtotal from TDocumentos_PEV_Cab where DocId={pedido}"));
+        }
+
+        [Fact]
+        public void LineaDeCantidadPrecioYDescuentoEnterosGuardaSusDecimales()
+        {
+            long a = Documento("ALBA-V");
+            var albaranes = new TFacturasModel("ALBA-V");
+            DataTable lin = albaranes.Select_NewRow_RegistroLinea(a, 0);
+            lin.Rows[0]["CodeArticulo"] = "ART1";
+            lin.Rows[0]["nCantidad"] = 3;
+            lin.Rows[0]["nPrecio"] = 7;
+            lin.Rows[0]["nPorcDto"] = 10;
+            lin.Rows[0]["nPorcIva"] = 21;
+            Grabar(albaranes, lin);
+
+            DataTable importes = Consulta($"select nImporteDto, nImporteNeto from TDocumentos_ALV_Lineas where DocId={a}");
+            Assert.Equal(2.10m, Convert.ToDecimal(importes.Rows[0]["nImporteDto"]));
+            Assert.Equal(18.90m, Convert.ToDecimal(importes.Rows[0]["nImporteNeto"]));
+        }
+
+        [Fact]
         public void AlbaranSeAgregaYSeQuitaDeUnaFactura()
         {
             long a = Documento("ALBA-V", 1), b = Documento("ALBA-V", 2, 3);
@@ -107,7 +136,7 @@ namespace Tests
             Assert.Equal(72.60m, Importe($"select nImporteTOTAL from TDocumentos_FAV_Cab where DocId={f}"));
             Assert.Equal(2, albaranes.Select_Lista_RegistrosView_Albaranes_Facturados(f).Rows.Count);
 
-            albaranes.EliminarAlbaranFactura(f, b.ToString());
+            Assert.True(albaranes.EliminarAlbaranFactura(f, b.ToString()));
             Assert.Equal(1, Numero($"select sum(nCantidad) from TDocumentos_FAV_Lineas where DocId={f}"));
             Assert.Equal(12.10m, Importe($"select nImporteTOTAL from TDocumentos_FAV_Cab where DocId={f}"));
             Assert.Equal(new[] { a }, albaranes.Select_Lista_RegistrosView_Albaranes_Facturados(f).Rows.Cast<DataRow>()

@@ -4,8 +4,8 @@
 // functions called in FROM, CREATE FUNCTION .. RETURNS TABLE and the restricted CREATE TABLE of
 // the schema scripts, and 'yyyy-MM-dd' literals, which become the 'yyyy-MM-dd HH:mm:ss' text the
 // database keeps for dates. FORMAT, MONTH, YEAR, DAY, CEILING and the CAST targets run as the SQLite
-// functions of TSqlFunctions.cs; [names], @parameters, ROUND, REPLACE and UPDATE .. FROM run as
-// SQLite has them.
+// functions of TSqlFunctions.cs; '/' divides as decimals, as SQL Server divides the amounts the
+// program divides; [names], @parameters, ROUND, REPLACE and UPDATE .. FROM run as SQLite has them.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -270,6 +270,17 @@ namespace SqlServerStandIn
                 RewriteCall(g, i);
             Top(g);
             Concatenation(g);
+            Division(g);
+        }
+
+        /// <summary>
+        /// a / b becomes a * 1.0 / b ('*' and '/' bind alike, so a is the same operand): SQLite keeps a
+        /// whole decimal as an integer and would divide two of them without the fraction.
+        /// </summary>
+        private static void Division(Group g)
+        {
+            foreach (var token in g.OfType<Token>().Where(t => t.Kind == Kind.Symbol && t.Text == "/"))
+                token.Text = " * 1.0 /";
         }
 
         /// <summary>FROM fn_X('a', 'b') becomes FROM (its SELECT with the arguments put for the parameters) fn_X.</summary>

@@ -57,7 +57,7 @@ namespace DataServer.Repositories
 
                 SqlSelect("REL_ALBAV_FACTV", consulta);
                 ActualizarSubtotalesCabecera("TDocumentos_FAV_Cab", "TDocumentos_FAV_Lineas", eDocIdFactura);
-                return false;
+                return true;
             }
 
             return false;

@@ -536,7 +536,8 @@ namespace DataServer.Repositories
             }
             else
             {
-                // With several quotes, the header comes from the first quote in dt.
+                // With several quotes, the header is copied from the first quote in dt, and its
+                // subtotals then follow the lines of all of them.
                 if (dt.Rows.Count > 0)
                 {
                     oNameTable = "TDocumentos_PEV_Cab";
@@ -613,6 +614,7 @@ namespace DataServer.Repositories
                         // Insertar relación de presupuesto y pedido
                         SqlSelect("REL_PRESV_PEDIV", strSQL);
                     }
+                    ActualizarSubtotalesCabecera(oNameTable, oNameTableLinea, nidles);
                 }
                 else
                 {
