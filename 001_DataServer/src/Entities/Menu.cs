@@ -11,7 +11,6 @@ namespace DataServer.Entities
     {
         [Key]
         [Required]
-        [StringLength(5)]
         [DatabaseGenerated(DatabaseGeneratedOption.None)]
         public int MenuId { get; set; }
 
