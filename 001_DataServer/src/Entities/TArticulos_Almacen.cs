@@ -11,7 +11,6 @@ namespace DataServer.Entities
     public class TArticulos_Almacen
     {
         [Key]
-        [StringLength(20)]
         public Guid Id { get; set; }
 
         [StringLength(20)]
