@@ -140,7 +140,6 @@ namespace DataServer.Entities
             get;
         } = "";
 
-        [StringLength(20)]
         [Required]
         public int Indentar
         {
