@@ -35,10 +35,9 @@ namespace DataServer.Entities
         public DateTime? Fecha_Doc_Operacion { get; set; }
         public int IdTercero_Old { get; set; }
         /// <summary>
-        /// StringLength only applies to strings and arrays, so on a Guid it has no effect, and
-        /// Required passes even for Guid.Empty.
+        /// A Guid is never null, so Required passes even for Guid.Empty.
         /// </summary>
-        [Required, StringLength(20)]
+        [Required]
         public Guid IdTercero { get; set; }
         [Required, StringLength(20)]
         public string DNI_CIF { get; set; }
