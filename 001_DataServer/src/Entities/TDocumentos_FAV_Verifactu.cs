@@ -95,7 +95,7 @@ namespace DataServer.Entities
             get;
         }
         [Required]
-        private DateTime Fecha_Facturacion
+        public DateTime Fecha_Facturacion
         {
             set;
             get;
