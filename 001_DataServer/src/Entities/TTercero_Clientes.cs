@@ -12,9 +12,7 @@ namespace DataServer.Entities
     {
 
         [Key]
-        [StringLength(20)]
         public Guid Id { get; set; }
-        [StringLength(20)]
         public Guid IdTercero { get; set; }
         [StringLength(20)]
         public string? CodeFPago { get; set; } = "";
