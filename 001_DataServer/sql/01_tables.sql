@@ -695,7 +695,7 @@ CREATE TABLE TTercero_CtasBancarias (
     CCC_CodDC nvarchar(2) NULL,
     CCC_CodNumCta nvarchar(10) NULL,
     Num_CCC nvarchar(20) NULL,
-    IBAN nvarchar(24) NULL,
+    IBAN nvarchar(34) NULL,
     Cod_SWIFT nvarchar(11) NULL,
     IsDefault bit NOT NULL DEFAULT 1,
     IsActive bit NOT NULL DEFAULT 1,

@@ -89,9 +89,9 @@ namespace DataServer.Entities
         public string Num_CCC { get; set; } = "";
 
         /// <summary>
-        /// IBAN is capped at 24 characters and Cod_SWIFT at 11.
+        /// IBAN is capped at 34 characters and Cod_SWIFT at 11.
         /// </summary>
-        [StringLength(24)]
+        [StringLength(34)]
         public string IBAN { get; set; } = "";
 
         [StringLength(11)]
