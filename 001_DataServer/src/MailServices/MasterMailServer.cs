@@ -79,13 +79,13 @@ namespace DataServer.MailServices
                 soporteImgLogo.ContentId = "logo";
                 message.Attachments.Add(soporteImgLogo);
 
-                // The message is sent through a new client that always enables SSL and turns off
-                // default credentials, whatever oSSL says.
+                // The message is sent through a new client that enables SSL as oSSL says and turns
+                // off default credentials.
                 using (SmtpClient smtp = new SmtpClient(oHost, oPort))
                 {
                     smtp.UseDefaultCredentials = false;
                     smtp.Credentials = new NetworkCredential(oEmail, oPassword);
-                    smtp.EnableSsl = true;
+                    smtp.EnableSsl = oSSL;
                     smtp.Send(message);
                 }
             }
