@@ -16,7 +16,7 @@ namespace DataServer.Models
         // interface
         IRolesRepository oRepository = new RoleRepository();
 
-        List<RolesModel> list;
+        List<RolesModel> list = new List<RolesModel>();
         public DataTable Select_Lista_Registros()
         {
             return oRepository.Select_Lista_Registros();
