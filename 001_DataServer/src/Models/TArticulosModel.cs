@@ -15,7 +15,7 @@ namespace DataServer.Models
     {
         private string nombre;
         private readonly ITArticulosRepository oRepository;
-        private List<TArticulosModel> list;
+        private List<TArticulosModel> list = new List<TArticulosModel>();
 
         public TArticulosModel()
         {
