@@ -27,7 +27,7 @@ namespace DataServer.Models
 
         //Repository
         ITFacturasRepository oRepository;
-        List<TFacturasModel> list;
+        List<TFacturasModel> list = new List<TFacturasModel>();
 
         #region Constructor
         /// <summary>
@@ -380,7 +380,7 @@ namespace DataServer.Models
         /// <returns></returns>
         public RangoFechasDto ObtenerRangoFechasFacturas(Boolean oNuevo, long oId, String oEjercicio, String oDelegacion = "00", String oSerie = "F")
         {
-            return oRepository.ObtenerRangoFechasFacturas(oNuevo, oId, oEjercicio = DateTime.Now.Year.ToString(), oDelegacion, oSerie);
+            return oRepository.ObtenerRangoFechasFacturas(oNuevo, oId, oEjercicio, oDelegacion, oSerie);
         }
 
         /// <summary>
