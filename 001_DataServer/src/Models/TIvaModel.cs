@@ -14,7 +14,7 @@ namespace DataServer.Models
         string nombre;
         // interface
         ITIvaRepository oRepository;
-        List<TIvaModel> list;
+        List<TIvaModel> list = new List<TIvaModel>();
         public TIvaModel()
         {
             oRepository = new TIvaRepository();
