@@ -16,7 +16,7 @@ namespace DataServer.Models
         string nombre;
         // interface
         ITMesesRepository oRepository;
-        List<TMesesModel> list;
+        List<TMesesModel> list = new List<TMesesModel>();
         public TMesesModel()
         {
             oRepository = new TMesesRepository();
