@@ -12,7 +12,7 @@ namespace DataServer.Models
     {
         private string nombre;
         private readonly ITTipoEstadoEnvioRepository oRepository;
-        private List<TTipoEstadoEnvioModel> list;
+        private List<TTipoEstadoEnvioModel> list = new List<TTipoEstadoEnvioModel>();
 
         /// <summary>
         /// Each instance builds its own repository.
