@@ -13,7 +13,7 @@ namespace DataServer.Models
     {
         private string nombre;
         private readonly ITTipoPagoRepository oRepository;
-        private List<TTipoPagoModel> list;
+        private List<TTipoPagoModel> list = new List<TTipoPagoModel>();
 
         /// <summary>
         /// Each instance builds its own repository.
