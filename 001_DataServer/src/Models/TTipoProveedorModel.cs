@@ -14,7 +14,7 @@ namespace DataServer.Models
         string nombre;
         // interface
         ITTipoProveedorRepository oRepository;
-        List<TTipoProveedorModel> list;
+        List<TTipoProveedorModel> list = new List<TTipoProveedorModel>();
         
         public TTipoProveedorModel()
         {
@@ -44,7 +44,7 @@ namespace DataServer.Models
             return oRepository.Select_Lista_RegistrosView(oReport);
         }
         /// <summary>
-        /// Case-insensitive substring search on nombre over list, which is unset unless assigned
+        /// Case-insensitive substring search on nombre over list, which is empty unless filled
         /// elsewhere.
         /// </summary>
         public IEnumerable<TTipoProveedorModel> FindById(string filtro)
