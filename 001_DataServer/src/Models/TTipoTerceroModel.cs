@@ -16,7 +16,7 @@ namespace DataServer.Models
         string nombre;
         // interface
         ITTipoTerceroRepository oRepository;
-        List<TTipoTerceroModel> list;
+        List<TTipoTerceroModel> list = new List<TTipoTerceroModel>();
         public TTipoTerceroModel()
         {
             oRepository = new TTipoTerceroRepository();
