@@ -14,7 +14,7 @@ namespace DataServer.Models
 
         private string nombre;
         private readonly ITTipoUnidadesRepository oRepository;
-        private List<TTipoUnidadesModel> list;
+        private List<TTipoUnidadesModel> list = new List<TTipoUnidadesModel>();
 
         /// <summary>
         /// Each instance builds its own repository.
