@@ -12,7 +12,7 @@ namespace DataServer.Models
     {
         private string nombre;
         private readonly ITTipoUsarnumSerieRepository oRepository;
-        private List<TTipoUsarNumSerieModel> list;
+        private List<TTipoUsarNumSerieModel> list = new List<TTipoUsarNumSerieModel>();
         /// <summary>
         /// The repository interface name uses a lowercase n in "num", unlike the class it is built
         /// from.
