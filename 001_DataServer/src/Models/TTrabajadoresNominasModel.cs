@@ -16,7 +16,7 @@ namespace DataServer.Models
     {
         private string nombre;
         private readonly ITTrabajadoresNominasRepository oRepository;
-        private List<TTrabajadoresNominasModel> list;
+        private List<TTrabajadoresNominasModel> list = new List<TTrabajadoresNominasModel>();
         /// <summary>
         /// nAno and nMes are fixed for the repository, while the view call takes its own year and
         /// month.
