@@ -16,7 +16,7 @@ namespace DataServer.Models
         IUserRepository oRepository = new UserRepository();
         string name;
 
-        List<UserModel> list;
+        List<UserModel> list = new List<UserModel>();
         public DataTable Select_Lista_Registros()
         {
             return oRepository.Select_Lista_Registros();
@@ -34,7 +34,7 @@ namespace DataServer.Models
             return oRepository.Select_NewRow_Registro();
         }
         /// <summary>
-        /// Case-insensitive substring filter on name; list is never set in this class.
+        /// Case-insensitive substring filter on name; list is never filled in this class.
         /// </summary>
         public IEnumerable<UserModel> FindById(string filtro)
         {
