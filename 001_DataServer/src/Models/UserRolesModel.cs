@@ -19,16 +19,15 @@ namespace DataServer.Models
         List<UserRolesModel> oList;
 
         /// <summary>
-        /// The pattern accepts letters only, so any value containing digits or hyphens fails
-        /// validation. The length limit is 450.
+        /// The pattern accepts letters, digits and hyphens. The length limit is 450.
         /// </summary>
         [Required]
-        [RegularExpression(@"^[a-zA-Z]+$", ErrorMessage = "El campo nombre solo puede contener letras")]
+        [RegularExpression(@"^[a-zA-Z0-9-]+$", ErrorMessage = "El campo solo puede contener letras, números y guiones")]
         [StringLength(450)]
         public string IdUser { set => idUser = value; get => idUser; }
         
         /// <summary>
-        /// Same letters-only rule, limited to 256 characters.
+        /// Letters only, limited to 256 characters.
         /// </summary>
         [Required]
         [RegularExpression(@"^[a-zA-Z]+$", ErrorMessage = "El campo nombre solo puede contener letras")]
@@ -36,10 +35,10 @@ namespace DataServer.Models
         public string UserName { set => userName = value; get => userName; }
 
         /// <summary>
-        /// Letters-only, at most 450 characters, and required.
+        /// Letters, digits and hyphens, at most 450 characters, and required.
         /// </summary>
         [Required]
-        [RegularExpression(@"^[a-zA-Z]+$", ErrorMessage = "El campo nombre solo puede contener letras")]
+        [RegularExpression(@"^[a-zA-Z0-9-]+$", ErrorMessage = "El campo solo puede contener letras, números y guiones")]
         [StringLength(450)]
         public string IdRole { set => idRole = value; get => idRole; }
         /// <summary>
