@@ -161,6 +161,41 @@ namespace Tests
             Assert.Equal(new[] { "CLIENTE " + actual }, buscar(hoy, hoy));
         }
 
+        [Fact]
+        public void LosRegistrosDeFacturasDanUnNumeroPorFacturaYVanPorFecha()
+        {
+            var panel = StartTests.AbrirPanel();
+            int ano = DateTime.Today.Year;
+            // An issued invoice with a general and a reduced band gives a row for each band.
+            long emitida = Documentos.Crear("FACT-V", Guid.NewGuid(), 1);
+            bd.SqlParams.Add("Id", emitida);
+            bd.SqlSelect("f", "UPDATE TDocumentos_FAV_Cab SET nReduSubtotal=5, nReduPorcIva=10 WHERE DocId=@Id");
+            // Two received invoices, the later one written first.
+            var recibidas = new[] { new DateTime(ano, 2, 5), new DateTime(ano, 1, 10) }.Select(fecha =>
+            {
+                long recibida = Documentos.Crear("FACT-C", Guid.NewGuid(), 1);
+                bd.SqlParams.Add("Id", recibida);
+                bd.SqlParams.Add("Fecha", fecha);
+                bd.SqlParams.Add("Mes", fecha.Month);
+                bd.SqlSelect("f", "UPDATE TDocumentos_FAC_Cab SET Fecha_Doc=@Fecha, Fecha_Doc_FC=@Fecha, PerCode=@Mes WHERE DocId=@Id");
+                return "CLIENTE " + recibida;
+            }).ToArray();
+            string[] Columna<T>(string columna) where T : Form, new()
+            {
+                panel.AbrirFormulario<T>();
+                var lista = panel.pCentral.Controls.OfType<T>().Single();
+                Control<DateTimePicker>(lista, "dtpDesde").Value = new DateTime(ano, 1, 1);
+                Control<DateTimePicker>(lista, "dtpHasta").Value = new DateTime(ano, 12, 31);
+                Control<Button>(lista, "btnBuscar").PerformClick();
+                return Control<DataGridView>(lista, "dtgDatos").Rows.Cast<DataGridViewRow>().Select(f => f.Cells[columna].Value.ToString()).ToArray();
+            }
+
+            string[] numeros = Columna<frmListFacturasEmitidas>("nº Fra.");
+            Assert.Equal(2, numeros.Length);
+            Assert.Single(numeros.Distinct());
+            Assert.Equal(new[] { recibidas[1], recibidas[0] }, Columna<frmListFacturasRecibidas>("Nombre o Razón Social"));
+        }
+
         /// <summary>The number a document is printed with (serie/number) and its total, as the footer gives it.</summary>
         private Tuple<string, string> NumeroYTotal(long docId)
         {

@@ -168,7 +168,7 @@ namespace DataServer.Repositories {
                 oConsultaText += string.Format(" and (t.EjercicioCode={0} ) ", oEjercicioD);
             }
 
-            if (oPeriodoD > 0 || oPeriodoH > 0 || oPeriodoD <= oPeriodoH)
+            if ((oPeriodoD > 0 || oPeriodoH > 0) && oPeriodoD <= oPeriodoH)
             {
                 oConsultaText += string.Format(" and (t.PerCode between {0}  and {1}) ", oPeriodoD, oPeriodoH);
             }
@@ -236,7 +236,7 @@ namespace DataServer.Repositories {
                          FROM 
 
                         (
-	                        SELECT t.DelegacionCode+'/'+ t.EjercicioCode+'/'+t.seriecode+'/'+t.NumeroDoc Num_Doc,
+	                        SELECT /*t.DelegacionCode+'/'+ t.EjercicioCode+'/'+*/t.seriecode+'/'+t.NumeroDoc Num_Doc,
 		                           FORMAT(t.Fecha_Doc,'dd/MM/yyyy') fecha_exp,
 		                           case when FORMAT(isnull(t.Fecha_Doc_Operacion,''),'dd/MM/yyyy')='01/01/1900' 
 		                               then '' else FORMAT(isnull(t.Fecha_Doc_Operacion,''),'dd/MM/yyyy') end fecha_operacion,
@@ -340,7 +340,7 @@ namespace DataServer.Repositories {
                 oConsultaText += string.Format(" and (t.EjercicioCode={0} ) ", oEjercicioD);
             }
 
-            if (oPeriodoD > 0 || oPeriodoH > 0 || oPeriodoD <= oPeriodoH)
+            if ((oPeriodoD > 0 || oPeriodoH > 0) && oPeriodoD <= oPeriodoH)
             {
                 oConsultaText += string.Format(" and (t.PerCode between {0}  and {1}) ", oPeriodoD, oPeriodoH);
             }
@@ -471,7 +471,7 @@ namespace DataServer.Repositories {
 	                        FROM " + oNameTable + @" t
 	                        WHERE " + oConsultaText + @" and CONVERT(DECIMAL(12,2),(t.nExclBIImporte))<>0
                         ) Consulta
-                        order by Consulta.fecha_exp
+                        order by CONVERT(date, Consulta.fecha_exp, 103)
 ";
 
             return SqlSelect(oNameTable, oSentence);
