@@ -326,8 +326,8 @@ namespace DataServer.Repositories
             return true;
         }
         /// <summary>
-        /// This builds a readable text form of any object. Null gives "null". Primitives, strings
-        /// and decimals use ToString. Sequences give "[a, b]". Other objects give "{ Prop: value,
+        /// This builds a readable text form of any object. Null gives "null". Primitives, strings,
+        /// decimals and date-times use ToString. Sequences give "[a, b]". Other objects give "{ Prop: value,
         /// ... }" from their public instance properties, and each value is converted recursively.
         /// </summary>
         public string ConvertOBJ(object obj)
@@ -338,7 +338,7 @@ namespace DataServer.Repositories
             Type type = obj.GetType();
             // Strings are caught here, before the IEnumerable test, so they print whole and not as
             // a list of characters.
-            if (type.IsPrimitive || obj is string || obj is decimal)
+            if (type.IsPrimitive || obj is string || obj is decimal || obj is DateTime)
                 return obj.ToString();
 
             if (obj is System.Collections.IEnumerable enumerable)
