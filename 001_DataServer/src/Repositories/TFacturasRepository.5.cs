@@ -549,7 +549,7 @@ namespace DataServer.Repositories
                     DataTable dt2 = SqlSelect(oNameTableBak, string.Format(@"
                     select {0} from {1} 
                     T where {2} and 
-                            DocId={3}", oCampos, oNameTableBak, consulta_ctenant.Substring(5), dt.Rows[0][0]));
+                            DocId={3}", oCamposPresu, oNameTableBak, consulta_ctenant.Substring(5), dt.Rows[0][0]));
                     DataRow dr = dt2.Rows[0];
 
                     String eEjercicio = dt2.Rows[0]["EjercicioCode"].ToString();
