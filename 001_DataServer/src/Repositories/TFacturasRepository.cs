@@ -531,17 +531,17 @@ namespace DataServer.Repositories
 			                LEFT JOIN {oNameTableLinea} LIN
 				                ON CAB.DocId=LIN.DocId 
 		                WHERE CAST(cab.Fecha_Doc AS date) between '" + fechaDesde.ToString("yyyy-MM-dd") + @"' and 
-                                                    '" + fechaHasta.ToString("yyyy-MM-dd") + @"' " + comandoSQL + @"
+                                                    '" + fechaHasta.ToString("yyyy-MM-dd") + @"' " + comandoSQL + consulta_ctenant.Replace("T.", "CAB.") + @"
 		                GROUP BY LIN.CodeArticulo
                    ) ENTRADAS
 		                ON ENTRADAS.CodeArticulo=TA.Code
 	                LEFT JOIN (
 		                SELECT LIN.CodeArticulo,SUM(LIN.nCantidad) Cantidad
-		                FROM TDocumentos_FV_Cab CAB
-			                LEFT JOIN TDocumentos_FV_Lineas LIN
+		                FROM TDocumentos_FAV_Cab CAB
+			                LEFT JOIN TDocumentos_FAV_Lineas LIN
 				                ON CAB.DocId=LIN.DocId 
 		                WHERE CAST(cab.Fecha_Doc AS date) between '" + fechaDesde.ToString("yyyy-MM-dd") + @"' and 
-                                                    '" + fechaHasta.ToString("yyyy-MM-dd") + @"' " + comandoSQL + @"
+                                                    '" + fechaHasta.ToString("yyyy-MM-dd") + @"' " + comandoSQL + consulta_ctenant.Replace("T.", "CAB.") + @"
 		                GROUP BY LIN.CodeArticulo
                    ) VENTAS
 		                ON VENTAS.CodeArticulo=TA.Code
