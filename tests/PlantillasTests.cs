@@ -181,13 +181,13 @@ namespace Tests
                 grid.ClearSelection();
 
                 grid.Tecla(Keys.Down);
-                Assert.False(grid[1, 0].Selected);
+                Assert.Equal(1, grid.CurrentCell.RowIndex);
                 grid.EnableBottomDown = true;
                 grid.Tecla(Keys.Down);
-                Assert.True(grid[1, 0].Selected);
+                Assert.Equal(0, grid.CurrentCell.RowIndex);
 
                 Assert.True(grid.Dialogo(Keys.Enter));
-                Assert.Equal(1, grid.CurrentCell.RowIndex);
+                Assert.Equal(0, grid.CurrentCell.RowIndex);
                 form.Hide();
             }
         }

@@ -228,24 +228,33 @@ namespace DLL_Plantillas.CustomControls
         }
 
         /// <summary>
+        /// Mono's grid moves on a key after OnKeyDown even when it is handled; a handled key, such
+        /// as a wrap, is not moved again, as on .NET.
+        /// </summary>
+        protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+        {
+            return e.Handled || base.ProcessDataGridViewKey(e);
+        }
+
+        /// <summary>
         /// The row and column come from the current cell, and the grid has at least one row, so
         /// these indexes are in range.
         /// </summary>
         private void GoToFirstColumn(int row)
         {
-            this[0, row].Selected = true;
+            CurrentCell = this[0, row];
         }
         private void GoToLastColumn(int lastCol, int row)
         {
-            this[lastCol, row].Selected = true;
+            CurrentCell = this[lastCol, row];
         }
         private void GoToFirstRow(int col)
         {
-            this[col, 0].Selected = true;
+            CurrentCell = this[col, 0];
         }
         private void GoToLastRow(int col, int lastRow)
         {
-            this[col, lastRow].Selected = true;
+            CurrentCell = this[col, lastRow];
         }
     }
 }
