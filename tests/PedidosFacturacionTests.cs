@@ -113,17 +113,21 @@ namespace Tests
         {
             Documentos.Crear("PEDI-V", cliente, 5);
             var pedidos = Abrir<frmPedidoVentas>(TipoBarra.PedidoVentas);
-            string aviso = null;
 
-            UiHelper.WhenShown<ControlesVB_DLL.MessageBox>(m =>
+            // More than is pending, and a quantity that is not a number.
+            foreach (string cantidad in new[] { "6", "seis" })
             {
-                aviso = m.Controls.Find("LabelTitulo", true).Single().Text;
-                m.UcBoton3.PerformClick();
-            });
+                string aviso = null;
+                UiHelper.WhenShown<ControlesVB_DLL.MessageBox>(m =>
+                {
+                    aviso = m.Controls.Find("LabelTitulo", true).Single().Text;
+                    m.UcBoton3.PerformClick();
+                });
 
-            Servir(pedidos, "6", DateTime.Today);
+                Servir(pedidos, cantidad, DateTime.Today);
 
-            Assert.Equal("Servir Pedido Parcial ERROR", aviso);
+                Assert.Equal("Servir Pedido Parcial ERROR", aviso);
+            }
             Assert.Equal(0L, Convert.ToInt64(Consulta("select count(*) from TDocumentos_ALV_Cab").Rows[0][0]));
         }
 

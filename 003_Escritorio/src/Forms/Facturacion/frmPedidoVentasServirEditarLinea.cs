@@ -340,15 +340,15 @@ namespace Escritorio.Forms.Facturacion
 			switch (eBoton)
 			{
 			case TipoBoton.Grabar:
-					if (string.IsNullOrEmpty(txtnCantidadEnviar.Texts))
+					if (string.IsNullOrEmpty(txtnCantidadEnviar.Texts) || !decimal.TryParse(txtnCantidadEnviar.Texts, out _))
 					{
 						GenMessageBox.MensajeError("Servir Pedido Parcial ERROR", "Debe indicar un valor valido para enviar(Debe ser menor o igual que la unidad pendiente por enviar de esta Linea de Pedido). Muchas gracias.");
 						return;
 					}
 
 					// The shipped quantity may equal the pending units but not exceed them. The
-					// Texts value is parsed with the current culture, so text that is not a number
-					// throws here instead of showing a message.
+					// Texts value is parsed with the current culture; text that is not a number
+					// was already rejected above with a message.
 					if (oUnidadesPdtes < decimal.Parse(txtnCantidadEnviar.Texts))
 					{
 						GenMessageBox.MensajeError("Servir Pedido Parcial ERROR", "No es posible enviar una cantidad superior a las Pendientes por enviar, introduzca un valor valido. Muchas gracias.");
