@@ -161,6 +161,8 @@ namespace Tests
             {
                 Escribir(f, "txtRegPorPagina", "40");
                 Elegir(f, "cboSerieFacV", "R");
+                // A code typed a character at a time begins with "#", which is no colour yet.
+                Escribir(f, "txtColor", "#");
                 // The colour button opens the colour dialog on the box's colour; accepting it
                 // puts that colour's code in the box (Mono's dialog form is a DialogForm).
                 StartTests.Control<RJTextBox>(f, "txtColor").BackColor = Color.Red;

@@ -187,6 +187,8 @@ namespace Escritorio.Forms.Maestros
             catch (Exception x)
             {
                 Console.WriteLine(x.Message.ToString());
+                btnSave.Enabled = false;
+                MessageBox.Show(x.Message);
             }
 
         }
@@ -368,7 +370,16 @@ namespace Escritorio.Forms.Maestros
 
             // FromFile keeps the file locked while the image is alive.
             if (features.ShowDialog() == DialogResult.OK)
-                Logo.Image = System.Drawing.Image.FromFile(features.FileName);
+            {
+                try
+                {
+                    Logo.Image = System.Drawing.Image.FromFile(features.FileName);
+                }
+                catch (Exception x)
+                {
+                    MessageBox.Show(x.Message);
+                }
+            }
 
 
         }
@@ -394,7 +405,13 @@ namespace Escritorio.Forms.Maestros
         /// </summary>
         private void txtColor__TextChanged(object sender, EventArgs e)
         {
-            txtColor.BackColor = System.Drawing.ColorTranslator.FromHtml(txtColor.Texts);
+            try
+            {
+                txtColor.BackColor = System.Drawing.ColorTranslator.FromHtml(txtColor.Texts);
+            }
+            catch (Exception)
+            {
+            }
         }
 
         private void btnBuscarCli_Click(object sender, EventArgs e)
