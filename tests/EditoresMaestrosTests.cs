@@ -8,6 +8,7 @@ using Common.Cache;
 using CustomControls.RJControls;
 using DataServer;
 using DataServer.Enums;
+using DataServer.Models;
 using Escritorio.Forms.MDI;
 using Escritorio.Forms.Maestros;
 using FontAwesome.Sharp;
@@ -116,6 +117,20 @@ namespace Tests
             });
             StartTests.Control<Button>(lista, "btnModificar").PerformClick();
             Assert.Equal("P", tipoMostrado);
+
+            // A new carrier keeps the supplier type picked for it, with that type's account.
+            string cuenta = new TTerceroModel("AGT").ObtenerCtaContable("AGT", "P");
+            UiHelper.WhenShown<frmTransportesEditar>(f =>
+            {
+                Escribir(f, "txtNombre", "TRANSPORTES LENTOS");
+                Elegir(f, "cboTipoProveedor", "P");
+                Elegir(f, "cboPortes", "PAG");
+                Grabar(f);
+            });
+            StartTests.Control<Button>(lista, "btnNuevo").PerformClick();
+            tercero = Filas("TTERCERO").Single(r => "TRANSPORTES LENTOS".Equals(r["Name"]));
+            Assert.Equal("P", tercero["CodeTipoProveedor"]);
+            Assert.Equal(cuenta, tercero["CodeCtaContable"]);
         }
 
         [Fact]

@@ -290,12 +290,14 @@ namespace Escritorio.Forms.Maestros
                         else
                         {
 
-                            // On any save outside "Modificar" these values are written regardless
-                            // of what the combos show.
+                            // On any save outside "Modificar" these values are written; supplier
+                            // type and country only when the combos left them empty.
                             dtDatos.Rows[0]["ID_OLD"] = 0;
                             dtDatos.Rows[0]["CODETIPOTERCERO"] = "AGT";
-                            dtDatos.Rows[0]["CODETIPOPROVEEDOR"] = "ACR";
-                            dtDatos.Rows[0]["CODEPAIS"] = "ES";
+                            if (Convert.IsDBNull(dtDatos.Rows[0]["CODETIPOPROVEEDOR"]))
+                                dtDatos.Rows[0]["CODETIPOPROVEEDOR"] = "ACR";
+                            if (Convert.IsDBNull(dtDatos.Rows[0]["CODEPAIS"]))
+                                dtDatos.Rows[0]["CODEPAIS"] = "ES";
 
 
 
