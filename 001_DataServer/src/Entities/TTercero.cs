@@ -11,11 +11,7 @@ namespace DataServer.Entities
     public class TTercero
     {
 
-        /// <summary>
-        /// StringLength has no effect on a Guid, so the key length comes from the Guid type.
-        /// </summary>
         [Key]
-        [StringLength(20)]
         public Guid Id { get; set; }
         /// <summary>
         /// ID_OLD is a required numeric identifier kept alongside the Guid key.

@@ -11,7 +11,6 @@ namespace DataServer.Entities
     public class TTercero_CtasBancarias
     {
         [Key]
-        [StringLength(20)]
         public Guid Id { get; set; }
         [Required]
         [StringLength(20)]
@@ -20,11 +19,9 @@ namespace DataServer.Entities
         [StringLength(20)]
         public string? BussinessCode { get; set; }
         /// <summary>
-        /// StringLength is ignored on Guid properties, and [Required] cannot fail on a non-nullable
-        /// value type.
+        /// [Required] cannot fail on a non-nullable value type.
         /// </summary>
         [Required]
-        [StringLength(20)]
         public Guid TTerceroCode { get; set; }
         [Required]
         [StringLength(20)]

@@ -12,13 +12,11 @@ namespace DataServer.Entities
     {
 
         [Key]
-        [StringLength(20)]        
         public Guid Id { get; set; }
 
         /// <summary>
-        /// StringLength is ignored on Guid properties; IdTercero is a plain Guid reference.
+        /// IdTercero is a plain Guid reference.
         /// </summary>
-        [StringLength(20)]
         public Guid IdTercero { get; set; }
 
         [StringLength(20)]

@@ -11,10 +11,8 @@ namespace DataServer.Entities
     public class TTercero_Trabajadores
     {
         [Key]
-        [StringLength(20)]
         public Guid Id { get; set; }
 
-        [StringLength(20)]
         public Guid IdTercero { get; set; }
 
         /// <summary>
