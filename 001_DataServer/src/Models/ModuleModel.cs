@@ -14,7 +14,7 @@ namespace DataServer.Models
         string nombre;
         // interface
         IModulesRepository oRepository;
-        List<ModuleModel> list;
+        List<ModuleModel> list = new List<ModuleModel>();
         public ModuleModel()
         {
             oRepository = new ModuleRepository();
@@ -36,7 +36,7 @@ namespace DataServer.Models
             return oRepository.Select_NewRow_Registro();
         }
         /// <summary>
-        /// Case-insensitive substring filter on nombre; list must be assigned before use.
+        /// Case-insensitive substring filter on nombre; list is empty unless filled.
         /// </summary>
         public IEnumerable<ModuleModel> FindById(string filtro)
         {

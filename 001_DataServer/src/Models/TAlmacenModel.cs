@@ -16,7 +16,7 @@ namespace DataServer.Models
         string nombre;
         // interface
         IAlmacenRepository oRepository;
-        List<TAlmacenModel> list;
+        List<TAlmacenModel> list = new List<TAlmacenModel>();
         public TAlmacenModel()
         {
             oRepository = new TAlmacenRepository();
@@ -38,7 +38,7 @@ namespace DataServer.Models
             return oRepository.Select_NewRow_Registro();
         }
         /// <summary>
-        /// Matches nombre case-insensitively by substring; list is unset in this class.
+        /// Matches nombre case-insensitively by substring; list is never filled in this class.
         /// </summary>
         public IEnumerable<TAlmacenModel> FindById(string filtro)
         {

@@ -20,7 +20,7 @@ namespace DataServer.Models
         private String nombre;
 
         ITCatProfesionalRepository oRepository;
-        List<TCatProfesionalModel> list;
+        List<TCatProfesionalModel> list = new List<TCatProfesionalModel>();
 
         #region Constructor
 

@@ -24,7 +24,7 @@ namespace DataServer.Models
         /// own repository for its whole lifetime.
         /// </summary>
         ITMaeConfigAppRepository oRepository;
-        List<TConfigAppModel> list;
+        List<TConfigAppModel> list = new List<TConfigAppModel>();
 
 
         #region Constructor

@@ -23,7 +23,7 @@ namespace DataServer.Models
         private String nombre;
 
         ITCuentasContablesRepository oRepository;
-        List<TCuentasContablesModel> list;
+        List<TCuentasContablesModel> list = new List<TCuentasContablesModel>();
 
 
         #region Constructor

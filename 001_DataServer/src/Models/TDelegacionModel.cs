@@ -12,7 +12,7 @@ namespace DataServer.Models
     {
         private string nombre;
         private readonly ITDelegacionRepository oRepository;
-        private List<TDelegacionModel> list;
+        private List<TDelegacionModel> list = new List<TDelegacionModel>();
         /// <summary>
         /// Each instance builds its own repository, with no arguments.
         /// </summary>

@@ -14,7 +14,7 @@ namespace DataServer.Models
     {
         private string nombre;
         private readonly ITDepartamentosRepository oRepository;
-        private List<TDepartamentosModel> list;
+        private List<TDepartamentosModel> list = new List<TDepartamentosModel>();
         /// <summary>
         /// A fresh repository is built for each instance, with no arguments.
         /// </summary>

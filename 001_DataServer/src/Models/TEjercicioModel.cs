@@ -14,7 +14,7 @@ namespace DataServer.Models
     {
         private string nombre;
         private readonly ITEjercicioRepository oRepository;
-        private List<TEjercicioModel> list;
+        private List<TEjercicioModel> list = new List<TEjercicioModel>();
         public TEjercicioModel()
         {
             oRepository = new TEjercicioRepository();

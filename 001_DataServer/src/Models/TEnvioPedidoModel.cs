@@ -22,7 +22,7 @@ namespace DataServer.Models
         private String nombre;
 
         ITEnvioPedidoRepository oRepository;
-        List<TEnvioPedidoModel> list;
+        List<TEnvioPedidoModel> list = new List<TEnvioPedidoModel>();
 
 
         #region Constructor

@@ -14,7 +14,7 @@ namespace DataServer.Models
         string nombre;
         // interface
         ITFPagoRepository oRepository;
-        List<TFPagoModel> list;
+        List<TFPagoModel> list = new List<TFPagoModel>();
         public TFPagoModel()
         {
             oRepository = new TFPagoRepository();
@@ -45,8 +45,7 @@ namespace DataServer.Models
             return oRepository.Select_NewRow_Registro();
         }
         /// <summary>
-        /// Case-insensitive substring search on nombre; list is not populated here, so callers must
-        /// set it.
+        /// Case-insensitive substring search on nombre; list is not populated here.
         /// </summary>
         public IEnumerable<TFPagoModel> FindById(string filtro)
         {

@@ -12,7 +12,7 @@ namespace DataServer.Models
     {
         private string nombre;
         private readonly ITFamiliasComprasRepository oRepository;
-        private List<TFamiliasComprasModel> list;
+        private List<TFamiliasComprasModel> list = new List<TFamiliasComprasModel>();
         public TFamiliasComprasModel()
         {
             oRepository = new TFamiliasComprasRepository();

@@ -20,7 +20,7 @@ namespace DataServer.Models
         private String nombre;
 
         ITFamiliasComprasTarifasRepository oRepository;
-        List<TFamiliasComprasTarifasModel> list;
+        List<TFamiliasComprasTarifasModel> list = new List<TFamiliasComprasTarifasModel>();
 
 
         #region Constructor

@@ -14,7 +14,7 @@ namespace DataServer.Models
     {
         private string nombre;
         private readonly ITFamiliasRepository oRepository;
-        private List<TFamiliasModel> list;
+        private List<TFamiliasModel> list = new List<TFamiliasModel>();
         /// <summary>
         /// Each instance builds its own repository, so two models never share one repository
         /// object.

@@ -20,7 +20,7 @@ namespace DataServer.Models
         private String nombre;
 
         ITFamiliasVentasRepository oRepository;
-        List<TFamiliasVentasModel> list;
+        List<TFamiliasVentasModel> list = new List<TFamiliasVentasModel>();
 
 
         #region Constructor

@@ -16,7 +16,7 @@ namespace DataServer.Models
     {
         private string nombre;
         private readonly ITHistoricoPagosRepository oRepository;
-        private List<THistoricoPagosModel> list;
+        private List<THistoricoPagosModel> list = new List<THistoricoPagosModel>();
         public THistoricoPagosModel()
         {
             oRepository = new THistoricoPagosRepository();

@@ -20,7 +20,7 @@ namespace DataServer.Models
         private String nombre;
 
         ITPaisesDivisasRepository oRepository;
-        List<TPaisesDivisasModel> list;
+        List<TPaisesDivisasModel> list = new List<TPaisesDivisasModel>();
 
 
         #region Constructor

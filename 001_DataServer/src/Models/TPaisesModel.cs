@@ -14,7 +14,7 @@ namespace DataServer.Models
         string nombre;
         // interface
         ITPaisesRepository oRepository;
-        List<TPaisesModel> list;
+        List<TPaisesModel> list = new List<TPaisesModel>();
         public TPaisesModel()
         {
             oRepository = new TPaisesRepository();
@@ -43,8 +43,7 @@ namespace DataServer.Models
             return oRepository.Select_NewRow_Registro();
         }
         /// <summary>
-        /// Case-insensitive substring filter on nombre; list is never filled here, so it must be
-        /// set before this is called.
+        /// Case-insensitive substring filter on nombre; list is never filled here.
         /// </summary>
         public IEnumerable<TPaisesModel> FindById(string filtro)
         {

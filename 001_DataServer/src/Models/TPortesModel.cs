@@ -14,7 +14,7 @@ namespace DataServer.Models
         string nombre;
         // interface
         ITPortesRepository oRepository;
-        List<TPortesModel> list;
+        List<TPortesModel> list = new List<TPortesModel>();
         public TPortesModel()
         {
             oRepository = new TPortesRepository();

@@ -15,7 +15,7 @@ namespace DataServer.Models
     {
         private string nombre;
         private readonly ITProyectosRepository oRepository;
-        private List<TProyectosModel> list;
+        private List<TProyectosModel> list = new List<TProyectosModel>();
         /// <summary>
         /// cDepartamentos is fixed for the lifetime of the model. Every later call goes through a
         /// repository that was built with it.

@@ -16,7 +16,7 @@ namespace DataServer.Models
     {
         private string nombre;
         private readonly ITSeguridadSocialRepository oRepository;
-        private List<TSeguridadSocialModel> list;
+        private List<TSeguridadSocialModel> list = new List<TSeguridadSocialModel>();
         /// <summary>
         /// nAno is fixed here for the repository, while the view call below also takes a year of
         /// its own.

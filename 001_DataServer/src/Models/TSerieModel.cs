@@ -14,7 +14,7 @@ namespace DataServer.Models
         string nombre;
         // interface
         ITSerieRepository oRepository;
-        List<TSerieModel> list;
+        List<TSerieModel> list = new List<TSerieModel>();
         public TSerieModel()
         {
             oRepository = new TSerieRepository();
@@ -37,7 +37,7 @@ namespace DataServer.Models
         }
 
         /// <summary>
-        /// Upper-cases both values so the match ignores case; list must be assigned first.
+        /// Upper-cases both values so the match ignores case; list is empty unless filled.
         /// </summary>
         public IEnumerable<TSerieModel> FindById(string filtro)
         {

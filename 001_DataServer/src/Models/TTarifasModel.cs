@@ -13,7 +13,7 @@ namespace DataServer.Models
     {
         private string nombre;
         private readonly ITTarifasRepository oRepository;
-        private List<TTarifasModel> list;
+        private List<TTarifasModel> list = new List<TTarifasModel>();
 
         /// <summary>
         /// Each instance builds its own repository.

@@ -18,7 +18,7 @@ namespace DataServer.Models
         string nombre;
         // interface
         ITTerceroRepository oRepository;
-        List<TTerceroModel> list;
+        List<TTerceroModel> list = new List<TTerceroModel>();
         
         /// <summary>
         /// The type code is fixed for the lifetime of the instance, so calls like
@@ -129,7 +129,7 @@ namespace DataServer.Models
         }
         /// <summary>
         /// Filters the in-memory list by a case-insensitive substring of nombre. The list field is
-        /// never filled in this class, so this throws unless it has been set.
+        /// never filled in this class.
         /// </summary>
         public IEnumerable<TTerceroModel> FindById(string filtro)
         {

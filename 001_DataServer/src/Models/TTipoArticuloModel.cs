@@ -12,7 +12,7 @@ namespace DataServer.Models
     {
         private string nombre;
         private readonly ITTipoArticuloRepository oRepository;
-        private List<TTipoArticuloModel> list;
+        private List<TTipoArticuloModel> list = new List<TTipoArticuloModel>();
 
         /// <summary>
         /// Each instance builds its own repository.

@@ -12,7 +12,7 @@ namespace DataServer.Models
     {
         private string nombre;
         private readonly ITTipoCalculoSobreRepository oRepository;
-        private List<TTipoCalculoSobreModel> list;
+        private List<TTipoCalculoSobreModel> list = new List<TTipoCalculoSobreModel>();
         /// <summary>
         /// Each instance builds its own repository.
         /// </summary>

@@ -13,7 +13,7 @@ namespace DataServer.Models
     {
         private string nombre;
         private readonly ITTipoCalculoTarifaRepository oRepository;
-        private List<TTipoCalculoTarifaModel> list;
+        private List<TTipoCalculoTarifaModel> list = new List<TTipoCalculoTarifaModel>();
         /// <summary>
         /// Each instance builds its own repository, with no arguments.
         /// </summary>

@@ -13,7 +13,7 @@ namespace DataServer.Models
     {
         private string nombre;
         private readonly ITTipoComisionRepository oRepository;
-        private List<TTipoComisionModel> list;
+        private List<TTipoComisionModel> list = new List<TTipoComisionModel>();
         /// <summary>
         /// Each instance builds its own repository.
         /// </summary>

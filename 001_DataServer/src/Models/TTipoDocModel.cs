@@ -16,7 +16,7 @@ namespace DataServer.Models
         string nombre;
         // interface
         ITTipoDocRepository oRepository;
-        List<TTipoDocModel> list;
+        List<TTipoDocModel> list = new List<TTipoDocModel>();
         public TTipoDocModel()
         {
             oRepository = new TTipoDocRepository();
