@@ -260,8 +260,8 @@ namespace DataServer.Repositories
             {
                 lsWhere += string.Format(" and (t.EjercicioCode={0} ) ", oEjercicioD);
             }
-            // The period range is added as BETWEEN oPeriodoD AND oPeriodoH.
-            if (oPeriodoD > 0 || oPeriodoH > 0 || oPeriodoD <= oPeriodoH)
+            // The period range is added as BETWEEN oPeriodoD AND oPeriodoH when either is set.
+            if ((oPeriodoD > 0 || oPeriodoH > 0) && oPeriodoD <= oPeriodoH)
             {
                 lsWhere += string.Format(" and (t.PerCode between {0}  and {1}) ", oPeriodoD, oPeriodoH);
             }
@@ -495,7 +495,7 @@ namespace DataServer.Repositories
             {
                 lsWhere += string.Format(" and (t.EjercicioCode={0} ) ", oEjercicioD);
             }
-            if (oPeriodoD > 0 || oPeriodoH > 0 || oPeriodoD <= oPeriodoH)
+            if ((oPeriodoD > 0 || oPeriodoH > 0) && oPeriodoD <= oPeriodoH)
             {
                 lsWhere += string.Format(" and (t.PerCode between {0}  and {1}) ", oPeriodoD, oPeriodoH);
             }
