@@ -1993,7 +1993,7 @@ CREATE TABLE TDocumentos_FAC_Cab (
 GO
 
 -- Document lines, one table per kind. The stored columns stand in the physical order the
--- positional "INSERT INTO <lines> SELECT ..." statements of TFacturasRepository.4.cs/.5.cs need
+-- positional "INSERT INTO <lines> SELECT ..." statements of TFacturasRepository.AlbaranesYVerifactu.cs and .FacturarYPedidos.cs need
 -- (invoice lines copied from delivery-note lines, order lines from quote lines): AgrupAlbaran is the
 -- seventh column, which receives their 'Albarán nº: ...' / 'Presupuesto nº: ...' text; after
 -- DescripcionAmpliada comes the DocId of the source document (DocId_Albaran on invoice lines, which

@@ -50,7 +50,7 @@ GO
 -- The statement of one customer (fn_ExtractoClientes) or supplier (fn_ExtractoProveedores) between
 -- two dates given as 'yyyy-MM-dd' ('' leaves that end open): its invoices and the payments recorded
 -- against them in THistorico_Doc_Pagos (TipoDOCCode 'FACT-V' / 'FACT-C'). Read by
--- Select_Lista_Saldos_* (TFacturasRepository.2.cs) for frmExtractoTercero, which hides column 0,
+-- Select_Lista_Saldos_* (TFacturasRepository.SaldosYRegistros.cs) for frmExtractoTercero, which hides column 0,
 -- titles column 3 "Tipo Pago", shows columns 4-6 as amounts and the first row's column 6 as the
 -- balance. So the rows come newest first and Saldo is the running balance up to each row (invoiced
 -- less paid): the window runs from each row over the older ones that follow it, and the rows come
