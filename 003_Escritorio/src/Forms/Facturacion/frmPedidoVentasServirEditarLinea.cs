@@ -367,7 +367,7 @@ namespace Escritorio.Forms.Facturacion
 			}
 		}
 
-		private void frmFPagoEditar_Resize(object sender, EventArgs e)
+		private void frmPedidoVentasServirEditarLinea_Resize(object sender, EventArgs e)
 		{
 			// The form is clipped to a rounded rectangle, and the region is rebuilt on every
 			// resize to match the new size.
@@ -1656,7 +1656,7 @@ namespace Escritorio.Forms.Facturacion
 			Name = "frmPedidoVentasServirEditarLinea";
 			Text = "frmModuleEditar";
 			Shown += frmFacturasEmitidasEditarLinea_Shown;
-			Resize += frmFPagoEditar_Resize;
+			Resize += frmPedidoVentasServirEditarLinea_Resize;
 			panelLista.ResumeLayout(false);
 			panelLista.PerformLayout();
 			((ISupportInitialize)bsDatos).EndInit();

@@ -2704,7 +2704,7 @@ namespace Escritorio.Forms.Maestros
             ClientSize = new System.Drawing.Size(1100, 720);
             Name = "frmArticulosEditar";
             Text = "frmArticulosEditar";
-            Resize += frmFPagoEditar_Resize;
+            Resize += frmArticulosEditar_Resize;
             panelLista.ResumeLayout(false);
             panelLista.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)this.bsDatos).EndInit();

@@ -745,7 +745,7 @@ namespace Escritorio.Forms.Maestros
             }
         }
 
-        private void frmFPagoEditar_Resize(object sender, EventArgs e)
+        private void frmArticulosEditar_Resize(object sender, EventArgs e)
         {
             base.Region = Region.FromHrgn(RoundObject.RegionRound(2, 3, base.Width, base.Height, 15, 15));
         }

@@ -1614,7 +1614,7 @@ namespace Escritorio.Forms.Maestros
             ClientSize = new System.Drawing.Size(1218, 853);
             Name = "frmConfigAppEditar";
             Text = "frmModuleEditar";
-            Resize += frmFPagoEditar_Resize;
+            Resize += frmConfigAppEditar_Resize;
             panelLista.ResumeLayout(false);
             panelLista.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)this.bsDatos).EndInit();

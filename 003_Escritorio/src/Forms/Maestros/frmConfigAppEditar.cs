@@ -313,7 +313,7 @@ namespace Escritorio.Forms.Maestros
         #region EventosFormulario
 
 
-        private void frmFPagoEditar_Resize(object sender, EventArgs e)
+        private void frmConfigAppEditar_Resize(object sender, EventArgs e)
         {
             // Clips the window to a rounded rectangle; it must run again on every resize because
             // the region is fixed to the current size.

@@ -317,7 +317,7 @@ namespace Escritorio.Forms.Maestros
                     break;
             }
         }
-        private void frmFPagoEditar_Resize(object sender, System.EventArgs e)
+        private void frmTransportesEditar_Resize(object sender, System.EventArgs e)
         {
             // The region is fixed to a size, so it is rebuilt on every resize to keep the rounded
             // corners matching the form.
@@ -1610,7 +1610,7 @@ namespace Escritorio.Forms.Maestros
             this.ClientSize = new Size(1152, 735);
             this.Name = "frmTransportesEditar";
             this.Text = "frmModuleEditar";
-            this.Resize += new EventHandler(this.frmFPagoEditar_Resize);
+            this.Resize += new EventHandler(this.frmTransportesEditar_Resize);
             this.panelLista.ResumeLayout(false);
             this.panelLista.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.bsDatos)).EndInit();
