@@ -89,7 +89,7 @@ namespace Tests
 
             DataRow tercero = Filas("TTERCERO").Single();
             DataRow proveedor = Filas("TTercero_Proveedores").Single();
-            Assert.Equal(new object[] { "AGT", "ACR", "B12345678", "TRANSPORTES RAPIDOS", "4000000001", "ES", "01" },
+            Assert.Equal(new object[] { "AGT", "ACR", "B12345678", "TRANSPORTES RAPIDOS", "4100000001", "ES", "01" },
                 new[] { "CodeTipoTercero", "CodeTipoProveedor", "DNI_CIF", "Name", "CodeCtaContable", "CodePais", "BussinessCode" }.Select(c => tercero[c]));
             Assert.Equal(tercero["Id"].ToString(), proveedor["IdTercero"].ToString());
             Assert.Equal("PAG", proveedor["CodePortes"]);

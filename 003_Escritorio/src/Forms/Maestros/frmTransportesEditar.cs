@@ -223,9 +223,9 @@ namespace Escritorio.Forms.Maestros
             dtDatosPro.Rows[0]["DtoLinea"] = 0;
             dtDatosPro.Rows[0]["PorcIRPF"] = 0;
 
-            // The account code starts from the "PRO" type and is recomputed whenever the user
-            // picks another supplier type.
-            dtDatos.Rows[0]["CODECTACONTABLE"] = oModule.ObtenerCtaContable("AGT", "PRO");
+            // The account code starts from the "ACR" type the row is given below and is recomputed
+            // whenever the user picks another supplier type.
+            dtDatos.Rows[0]["CODECTACONTABLE"] = oModule.ObtenerCtaContable("AGT", "ACR");
             dtDatos.Rows[0]["CodeTipoTercero"] = "AGT";
             dtDatos.Rows[0]["CodeTipoProveedor"] = "ACR";
             dtDatos.Rows[0]["FechaAlta"] = DateTime.Today;
