@@ -110,11 +110,3 @@ RETURNS TABLE AS RETURN (
     ) m
 )
 GO
-
--- TFacturasRepository.Select_List_Kilos (R.cs) reads the sales invoices as TDocumentos_FV_Cab and
--- TDocumentos_FV_Lineas; these two views give it the sales invoice tables under those names.
-CREATE VIEW TDocumentos_FV_Cab AS SELECT * FROM TDocumentos_FAV_Cab
-GO
-
-CREATE VIEW TDocumentos_FV_Lineas AS SELECT * FROM TDocumentos_FAV_Lineas
-GO
