@@ -69,6 +69,8 @@ namespace Tests
                 {
                     Escribir(e, "rjTextBox10", "TORNILLO 5MM");
                     Elegir(e, "cboFamVentas", "FV2");
+                    // Only one stock box filled: the other two count as 0, and the article is saved.
+                    Escribir(e, "txtStockActual", "5");
                     Grabar(e);
                 });
                 StartTests.Control<Button>(lista, "btnModificar").PerformClick();

@@ -7,7 +7,7 @@ namespace Common.Cache
 {
     public static class Seguridad
     {
-        private static string Hash { get; set; } = "YOUR_ENCRYPTION_KEY";
+        private static string Hash { get; set; } = ConfigurationManager.AppSettings["ClaveCifrado"];
 
         /// <summary>
         /// Add or update a key.

@@ -1636,12 +1636,9 @@ namespace Escritorio.Clases
             // name is overwritten by File.Create, and the folder must be writable or the call
             // throws.
             ruta = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), filename + @".pdf");
+            clsFunciones.deteleFile(ruta);
             using (System.IO.FileStream fs = System.IO.File.Create(ruta))
             {
-                // This runs while the FileStream is still open on the same path, so whatever
-                // clsFunciones.deteleFile does happens after File.Create has already created or
-                // truncated the file and before the bytes are written.
-                clsFunciones.deteleFile(ruta);
                 fs.Write(bytes, 0, bytes.Length);
                 // Opening happens inside the using block, before the stream is flushed and closed.
                 // The viewer started here may therefore find the file still locked or incomplete.

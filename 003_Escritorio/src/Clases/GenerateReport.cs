@@ -1030,10 +1030,10 @@ namespace Escritorio.Clases
             // The downloads path is concatenated directly, so it must already end with a
             // separator.
             rutaFile = clsFunciones.obtenerRutaDescargas() + filename + "." + "PDF";
-            // File.Create overwrites any existing file with the same name.
+            // An existing file with the same name is deleted before File.Create makes it anew.
+            clsFunciones.deteleFile(rutaFile);
             using (FileStream fs = System.IO.File.Create(rutaFile))
             {
-                clsFunciones.deteleFile(rutaFile);
                 fs.Write(bytes, 0, bytes.Length);
                 if (AbrirFile)
                 {

@@ -30,8 +30,8 @@ namespace Escritorio.Clases
         }
 
         /// <summary>
-        /// Deletes the file unless it is in use: the exports call it on the file they have just
-        /// created and still hold open, which must stay.
+        /// Deletes the file, if there is one and it is not in use: the exports call it before
+        /// they write a PDF of the same name.
         /// </summary>
         public static void deteleFile(string path)
         {

@@ -724,10 +724,11 @@ namespace Escritorio.Forms.Maestros
                             if  (!String.IsNullOrEmpty(this.txtStockActual.Texts) || !string.IsNullOrEmpty(this.txtStockMin.Texts) || !string.IsNullOrEmpty(this.txtStockMax.Texts))
                             {
                                 // The three stock texts lose every ",00" before parsing, so
-                                // "15,00" is parsed as "15". The resulting decimals are parsed
+                                // "15,00" is parsed as "15", and an empty box, which shows the
+                                // placeholder "0,00", counts as 0. The resulting decimals are parsed
                                 // with the current culture. The row updated is whichever warehouse
                                 // line was last entered in dtgDatos.
-                                this.oArticulos.UpdateArticuloAlmacen(_DocIdArticuloAlmacen, decimal.Parse(this.txtStockActual.Texts.Replace(",00", "")) , decimal.Parse(this.txtStockMin.Texts.Replace(",00", "")), decimal.Parse(this.txtStockMax.Texts.Replace(",00", "")));
+                                this.oArticulos.UpdateArticuloAlmacen(_DocIdArticuloAlmacen, decimal.Parse(this.txtStockActual.Texts == "" ? "0" : this.txtStockActual.Texts.Replace(",00", "")) , decimal.Parse(this.txtStockMin.Texts == "" ? "0" : this.txtStockMin.Texts.Replace(",00", "")), decimal.Parse(this.txtStockMax.Texts == "" ? "0" : this.txtStockMax.Texts.Replace(",00", "")));
                             }
                         }
                         // SqlWrite receives only Masterds. The warehouse rows in dtDatosAlmacenes
