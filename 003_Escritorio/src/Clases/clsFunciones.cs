@@ -30,21 +30,12 @@ namespace Escritorio.Clases
         }
 
         /// <summary>
-        /// Deletes the file, if there is one and it is not in use: the exports call it before
-        /// they write a PDF of the same name.
+        /// Deletes the file, if there is one: the exports call it before they write a PDF of the
+        /// same name.
         /// </summary>
         public static void deteleFile(string path)
         {
-            try
-            {
-                using (File.Open(path, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
-                {
-                }
-                File.Delete(path);
-            }
-            catch (IOException)
-            {
-            }
+            File.Delete(path);
         }
     }
 }
